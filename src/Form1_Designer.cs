@@ -1,0 +1,6 @@
+namespace Win8Reducer
+{
+    public partial class Form1 : System.Windows.Forms.Form
+    {
+    }
+}
