@@ -7,9 +7,6 @@ namespace Win8Reducer
 {
     public partial class Form1 : Form
     {
-        string WR8_Architecture, WR8_MountFolder;
-        private Process Remove_Process;
-        string component_Removed="", folder_Removed="", boot_Wim;
         private ComboBox Unattended_Boot_ComboBox_Language_2;
         #region Components<<<<<<<<<<<<<<<<<<<<<
         #region Armenian_(Remove_Armenian)

@@ -4,13 +4,8 @@ namespace Win8Reducer
 {
     public partial class Form1 : Form
     {
-        private string WR8_Architecture;
-        private string WR8_MountFolder;
 
-        private System.Diagnostics.Process Remove_Process;
 
-        private string component_Removed;
-        private string folder_Removed;
 
 
         /// <summary>

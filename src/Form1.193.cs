@@ -23,8 +23,6 @@ namespace Win8Reducer
     /// directory.
     /// </summary>
     private Process Remove_Process;
-    private string component_Removed;
-    private string folder_Removed;
 
     /// <summary>
     /// Removes the Bubbles screensaver in three waves. First the side-by-side folders, manifests

@@ -3,14 +3,9 @@ namespace Win8Reducer
     using System.Diagnostics;
     using System.Windows.Forms;
 
-    public class Form1 : System.Windows.Forms.Form
+    public partial class Form1 : System.Windows.Forms.Form
     {
-        private string WR8_Architecture;
-        private string WR8_MountFolder;
-        private Process Remove_Process;
 
-        private string component_Removed;
-        private string folder_Removed;
 
         private void CR_Accessories_WindowsEasyTransfer()
         {

@@ -2,7 +2,6 @@ using System.Drawing.Text;
 using System.Windows.Forms;
 using System.Diagnostics;
 using Microsoft.Win32;
-using ZoomButtons;
 
 namespace Win8Reducer
 {
@@ -10,11 +9,6 @@ namespace Win8Reducer
 	{
 		#region Globalization
 
-		/// <summary>
-		/// Picks the APPS subfolder and the SetACL executable suffix.
-		/// </summary>
-		string WR8_Architecture;
-		string WR8_MountFolder;
 
 
 		#endregion
@@ -23,11 +17,5 @@ namespace Win8Reducer
 
 
 
-		/// <summary>
-		/// Shared by every removal step; Arguments are overwritten before each Start.
-		/// </summary>
-		private System.Diagnostics.Process Remove_Process;
-		private string component_Removed;
-		private string folder_Removed;
 	}
 }

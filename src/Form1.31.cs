@@ -4,7 +4,6 @@ using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
 using System.ComponentModel;
-using Win8Reducer.Properties;
 
 namespace Win8Reducer
 {

@@ -5,17 +5,7 @@ namespace Win8Reducer
 {
     public partial class Form1 : Form
     {
-        private string WR8_Architecture;
-        private string WR8_MountFolder;
 
-        /// <summary>
-        /// One Process instance is shared by every step. Each step only swaps StartInfo.Arguments
-        /// and calls Start again, so the FileName and other StartInfo settings made elsewhere must
-        /// stay the same for every command below.
-        /// </summary>
-        private System.Diagnostics.Process Remove_Process = new System.Diagnostics.Process();
-        private string component_Removed;
-        private string folder_Removed;
 
         /// <summary>
         /// Removes the Write accessory from the mounted image: its side-by-side folders, manifests

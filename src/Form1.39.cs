@@ -5,20 +5,6 @@ namespace Win8Reducer
 {
     public partial class Form1 : Form
     {
-	    /// <summary>
-	    /// Selects the APPS\&lt;arch&gt; folder and the SetACL_&lt;arch&gt;.exe name. For example,
-	    /// "x64" gives APPS\x64\SetACL_x64.exe, resolved against the working directory because the
-	    /// path is relative.
-	    /// </summary>
-	    string WR8_Architecture;
-	    string WR8_MountFolder;
-	    /// <summary>
-	    /// One Process object is reused for every command. Only the Arguments change between Start
-	    /// calls, so StartInfo must already name cmd.exe for the "/C" strings to work.
-	    /// </summary>
-	    Process Remove_Process;
-	    string component_Removed;
-	    string folder_Removed;
 	    
 	    
 		/// <summary>

@@ -1,4 +1,3 @@
-using Win8Reducer.Properties;
 using System;
 using System.Windows.Forms;
 

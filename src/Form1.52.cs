@@ -7,13 +7,7 @@ namespace Win8Reducer
     public partial class Form1 : Form
     {
 
-		private string WR8_Architecture;
-		private string WR8_MountFolder;
-		private Process Remove_Process;
 		
-		private string component_Removed;
-		private string folder_Removed;
-		private string boot_Wim;
 
 		
         // Remove Network Marvell Yukon

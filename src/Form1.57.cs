@@ -7,17 +7,6 @@ namespace Win8Reducer
     public partial class Form1 : Form
     {
         /// <summary>
-        /// Used as a folder name inside APPS and as the suffix of the SetACL file name, so it must
-        /// match one of those folder names exactly.
-        /// </summary>
-        String WR8_Architecture;
-        /// <summary>
-        /// Root of the mounted image; every file path is built as WR8_MountFolder + "\\" +
-        /// folder_Removed.
-        /// </summary>
-        String WR8_MountFolder;
-        private Process Remove_Process;
-        /// <summary>
         /// Search text for the current pass. It holds no spaces, so it can sit in the quoted search
         /// patterns without changing how they are split.
         /// </summary>

@@ -3,21 +3,8 @@ using System.IO;
 using System.Windows.Forms;
 namespace Win8Reducer
 {
-    public class Form1 : Form
+    public partial class Form1 : Form
     {
-    /// <summary>
-    /// Used both as the APPS subfolder name and as the suffix of the SetACL executable name.
-    /// </summary>
-    private string WR8_Architecture;
-    /// <summary>
-    /// Root of the mounted install image. It is concatenated directly into quoted cmd arguments, so
-    /// a path containing a double quote would break the command line.
-    /// </summary>
-    private string WR8_MountFolder;
-    private Process Remove_Process;
-    private string component_Removed;
-    private string folder_Removed;
-    private string boot_Wim;
     private string Presets_VMware;
 
     /// <summary>

@@ -3,30 +3,8 @@ using System.Windows.Forms;
 
 namespace Win8Reducer
 {
-    public class Form1 : System.Windows.Forms.Form
+    public partial class Form1 : System.Windows.Forms.Form
     {
-        /// <summary>
-        /// This value is used both as a folder name under APPS and as a suffix of the helper's file
-        /// name.
-        /// </summary>
-        private string WR8_Architecture;
-        private string WR8_MountFolder;
-        /// <summary>
-        /// Remove_Process is shared by every removal step, and each step replaces its
-        /// StartInfo.Arguments before calling Start. It is expected to be set up to run cmd, since
-        /// all arguments begin with /C.
-        /// </summary>
-        private Process Remove_Process;
-        /// <summary>
-        /// This holds the name or pattern that the current step searches for. It is reassigned
-        /// before each group of steps.
-        /// </summary>
-        private string component_Removed;
-        /// <summary>
-        /// This holds the relative folder under the mount point, or, for registry steps, the
-        /// absolute registry path.
-        /// </summary>
-        private string folder_Removed;
 
         /// <summary>
         /// This method removes the static font cache component from the mounted image: its winsxs

@@ -4,11 +4,6 @@ namespace Win8Reducer
 {
     public partial class Form1 : Form
     {
-        string WR8_Architecture;
-        string WR8_MountFolder;
-        System.Diagnostics.Process Remove_Process;
-        string component_Removed;
-        string folder_Removed;
 
         /// <summary>
         /// Removes one font from the mounted image in three stages: its component folders,

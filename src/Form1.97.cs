@@ -8,23 +8,10 @@ namespace Win8Reducer
     {
         #region Windows 8 Reducer Settings
         // Windows 8 Reducer Common Settings
-        private string WR8_Architecture;
-        /// <summary>
-        /// Root of the mounted image. Every file path passed to the shell is built as
-        /// WR8_MountFolder + "\\" + folder_Removed.
-        /// </summary>
-        private string WR8_MountFolder;
 
         // Provider Process
-        private System.Diagnostics.Process Remove_Process;
 
         // Image Remove Settings
-        private string component_Removed;
-        /// <summary>
-        /// Holds either a path relative to WR8_MountFolder or a full registry key, depending on the
-        /// step.
-        /// </summary>
-        private string folder_Removed;
         #endregion
 
         #region Remove Components

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using ZoomButtons;
 
 namespace Win8Reducer
 {
