@@ -695,6 +695,7 @@ namespace Win8Reducer
             this.Splash_Button_ExtractFolder.Text = "Choose the extracted image folder ...";
             this.Splash_Button_ExtractFolder.UseVisualStyleBackColor = true;
             this.Splash_Button_ExtractFolder.Name = "Splash_Button_ExtractFolder";
+            this.Splash_Button_ExtractFolder.Click += new EventHandler(this.Splash_Button_ExtractFolder_Click);
             //
             // Splash_Label_ExtractFolder
             //
@@ -710,6 +711,7 @@ namespace Win8Reducer
             this.Splash_Button_Mount.Text = "Mount";
             this.Splash_Button_Mount.UseVisualStyleBackColor = true;
             this.Splash_Button_Mount.Name = "Splash_Button_Mount";
+            this.Splash_Button_Mount.Click += new EventHandler(this.Splash_Button_Mount_Click);
             //
             // Splash_Button_Options
             //
@@ -2880,6 +2882,8 @@ namespace Win8Reducer
             this.tabControl_Modules.Visible = false;
             this.tabControl_Modules.Name = "tabControl_Modules";
             this.bGW_Removal.WorkerReportsProgress = true;
+            this.bGW_Mount.DoWork += new DoWorkEventHandler(this.bGW_Mount_DoWork);
+            this.bGW_Mount.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bGW_Mount_RunWorkerCompleted);
             //
             // Form1
             //
