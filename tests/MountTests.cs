@@ -1,0 +1,165 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml;
+using Xunit;
+
+namespace Reducer.Tests
+{
+    public class MountTests
+    {
+        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        static readonly string Stubs = FindStubs(AppDomain.CurrentDomain.BaseDirectory);
+
+        static string FindStubs(string dir) =>
+            Directory.Exists(Path.Combine(dir, "stubs")) ? Path.Combine(dir, "stubs") : FindStubs(Path.GetDirectoryName(dir));
+
+        static T Field<T>(object o, string name) => (T)typeof(Win8Reducer.Form1).GetField(name, Private).GetValue(o);
+
+        static void Call(object o, string name, params object[] args) => typeof(Win8Reducer.Form1).GetMethod(name, Private).Invoke(o, args);
+
+        static void Pump(Func<bool> done)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!done() && clock.Elapsed < TimeSpan.FromSeconds(60)) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+        }
+
+        /// <summary>A test image: a zip holding images.txt and one folder per edition index.</summary>
+        static void Wim(string path, string images, params string[][] editions)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            using (var zip = ZipFile.Open(path, ZipArchiveMode.Create))
+                foreach (var file in editions.SelectMany(e => e).Prepend("images.txt=" + images))
+                    using (var entry = new StreamWriter(zip.CreateEntry(file.Split('=')[0]).Open(), new UTF8Encoding(false)))
+                        entry.Write(file.Substring(file.IndexOf('=') + 1));
+        }
+
+        /// <summary>One edition's files: its hives (SYSTEM holds the Beep service, not W32Time) and more.</summary>
+        static string[] Edition(string index, params string[] files) => files.Select(f => index + "/" + f).Concat(new[] {
+            index + "/Windows/System32/config/SOFTWARE=Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners\n",
+            index + "/Windows/System32/config/SYSTEM=ControlSet001\\Services\\Beep\tStart=1\nControlSet001\\Services\\EventLog\\System\\beep\n",
+            index + "/Windows/System32/config/DEFAULT=Control Panel\\Sound\tBeep=yes\n" }).ToArray();
+
+        /// <summary>
+        /// Starts the program as Program.Main does, in a run folder whose Config.xml has the update
+        /// check off, with the stand-ins on PATH and the imaging stand-in provided as Options copies it.
+        /// </summary>
+        static Win8Reducer.Form1 Start(RunFolder run)
+        {
+            typeof(Win8Reducer.Form1).Assembly.GetType("Module1").GetMethod("Config_Xml", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            var config = new XmlDocument();
+            config.Load(run.File("APPS", "Config.xml"));
+            config.SelectSingleNode("Config/Update").InnerText = "false";
+            config.Save(run.File("APPS", "Config.xml"));
+            var arch = config.SelectSingleNode("Config/Architecture").InnerText;
+            File.Copy(Path.Combine(Stubs, "imagex.exe"), run.File("APPS", arch, "ImageX_" + arch + ".exe"));
+            if (!Environment.GetEnvironmentVariable("PATH").StartsWith(Stubs))
+                Environment.SetEnvironmentVariable("PATH", Stubs + ":" + Environment.GetEnvironmentVariable("PATH"));
+            var form = new Win8Reducer.Form1();
+            form.Show();
+            return form;
+        }
+
+        static void CloseAll()
+        {
+            foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+        }
+
+        [Fact]
+        public void MountingTheChosenEditionLoadsItsHivesAndFillsTheScreens()
+        {
+            using (var run = new RunFolder())
+            {
+                var image = run.File("image");
+                Wim(Path.Combine(image, "sources", "install.wim"), "1\tWindows 8\ten-US\n2\tWindows 8 Pro\tfr-FR\n",
+                    Edition("1", "Windows/WinSxS/Manifests/x86_beep.manifest=m"),
+                    Edition("2", "Windows/WinSxS/Manifests/amd64_beep.manifest=m", "Windows/SysWOW64/wow64.dll=x"));
+                Wim(Path.Combine(image, "sources", "boot.wim"), "1\tWindows PE\ten-US\n2\tWindows Setup\ten-US\n", Edition("1"), Edition("2"));
+                File.WriteAllText(Path.Combine(image, "winreducer8.wccf"), "<Packages>" +
+                    "<Element Category=\"Presets\" Name=\"Protect Sysprep\" Removed=\"true\" Tips=\"\" />" +
+                    "<Element Category=\"Accessories\" Name=\"Action Center\" Removed=\"true\" Tips=\"\" /></Packages>");
+                try
+                {
+                    var form = Start(run);
+                    Call(form, "Splash_ExtractFolder_Chosen", image);
+                    Assert.Equal("Windows 8", Field<RadioButton>(form, "Splash_RadioButton_Windows8").Text);
+                    Assert.Equal("en-US", Field<Label>(form, "Splash_Label_W8_Edition").Text);
+                    Assert.Equal("Windows 8 Pro", Field<RadioButton>(form, "Splash_RadioButton_Windows8Pro").Text);
+                    Assert.Equal("fr-FR", Field<Label>(form, "Splash_Label_W8Pro_Edition").Text);
+
+                    Field<RadioButton>(form, "Splash_RadioButton_Windows8Pro").Checked = true;
+                    Field<Button>(form, "Splash_Button_Mount").PerformClick();
+                    Pump(() => Field<TabControl>(form, "tabControl_Modules").Visible);
+
+                    Assert.True(Field<TabControl>(form, "tabControl_Modules").Visible);
+                    Assert.False(Field<GroupBox>(form, "Splash_GroupBox").Visible);
+                    Assert.True(File.Exists(run.File("TEMP", "Windows", "SysWOW64", "wow64.dll")));
+                    Assert.Equal("x64", Field<string>(form, "WR8_Architecture"));
+                    Assert.Equal("1", Field<string>(form, "boot_Wim"));
+
+                    var temp = new XmlDocument();
+                    temp.Load(run.File("APPS", "Temp.xml"));
+                    var elements = temp.GetElementsByTagName("Element").Cast<XmlElement>().ToList();
+                    string State(string name) => elements.Single(e => e.GetAttribute("Name") == name).GetAttribute("Removed");
+                    Assert.Equal("default", State("French (France)"));
+                    Assert.Equal("false", State("English (United States)"));
+                    Assert.Equal("ok", State("Action Center"));
+                    var accessories = Field<TreeView>(form, "CR_TreeView_Accessories").Nodes.Cast<TreeNode>().Select(n => n.Text).ToList();
+                    Assert.Equal(elements.Count(e => e.GetAttribute("Category") == "Accessories") - 1, accessories.Count);
+                    Assert.DoesNotContain("Action Center", accessories);
+                    Assert.True(Field<CheckBox>(form, "Presets_CheckBox_Presets_ProtectSysprep").Checked);
+
+                    // A_Mount_Services: Beep is in the image's SYSTEM hive, W32Time (Time) is not.
+                    var services = Field<TreeView>(form, "CR_TreeView_Services").Nodes.Cast<TreeNode>().Select(n => n.Text).ToList();
+                    Assert.Contains("Beep", services);
+                    Assert.DoesNotContain("Time", services);
+                    Assert.Contains("Fax", services);
+
+                    var loaded = File.ReadAllLines(run.File("stub-registry.txt")).Select(l => l.Split('\t')).ToDictionary(l => l[0], l => l[1]);
+                    Assert.Equal(run.File("TEMP", "Windows", "System32", "config", "SOFTWARE"), loaded["HKLM\\WR8_Software"]);
+                    Assert.Equal(run.File("TEMP", "Windows", "System32", "config", "SYSTEM"), loaded["HKLM\\WR8_System"]);
+                    Assert.Equal(run.File("TEMP", "Windows", "System32", "config", "DEFAULT"), loaded["HKLM\\WR8_Default"]);
+                    Assert.Equal(run.File("TEMP_Boot", "Windows", "System32", "config", "SOFTWARE"), loaded["HKLM\\WR8_Boot_Software"]);
+                    Assert.Equal(run.File("TEMP_Boot", "Windows", "System32", "config", "SYSTEM"), loaded["HKLM\\WR8_Boot_System"]);
+                }
+                finally { CloseAll(); }
+            }
+        }
+
+        [Fact]
+        public void AnImageWithoutManifestsIsReportedAndTheProgramExits()
+        {
+            using (var run = new RunFolder())
+            {
+                var image = run.File("image");
+                Wim(Path.Combine(image, "sources", "install.wim"), "1\tWindows 8\ten-US\n", Edition("1"));
+                string caption = null;
+                var answer = new Timer { Interval = 100 };
+                answer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (box != null) { caption = box.Text; box.Close(); }
+                };
+                try
+                {
+                    var form = Start(run);
+                    Call(form, "Splash_ExtractFolder_Chosen", image);
+                    Field<RadioButton>(form, "Splash_RadioButton_Windows8").Checked = true;
+                    answer.Start();
+                    Field<Button>(form, "Splash_Button_Mount").PerformClick();
+                    Pump(() => caption != null && !form.Visible);
+
+                    Assert.Equal("Error", caption);
+                    Assert.False(form.Visible);
+                    Assert.False(Field<TabControl>(form, "tabControl_Modules").Visible);
+                }
+                finally { answer.Dispose(); CloseAll(); }
+            }
+        }
+    }
+}
