@@ -121,11 +121,13 @@ namespace Win8Reducer
         }
 
         /// <summary>
-        /// The imaging tool that Options copies to APPS\arch\ImageX_arch.exe, quoted for cmd.exe.
+        /// The imaging tool that Options copies to APPS\arch\ImageX_arch.exe. Left unquoted like the
+        /// removal steps' APPS\arch\SetACL_arch.exe: cmd.exe /C drops the first and last quote of a
+        /// line that starts with one.
         /// </summary>
         private String ImageX_Command()
         {
-            return "\"APPS\\" + WR8_Architecture + "\\ImageX_" + WR8_Architecture + ".exe\"";
+            return "APPS\\" + WR8_Architecture + "\\ImageX_" + WR8_Architecture + ".exe";
         }
 
         /// <summary>
