@@ -743,7 +743,7 @@ namespace Win8Reducer
             // Presets_Button_CCFLoader
             //
             this.Presets_Button_CCFLoader.Size = new Size(220, 27);
-            this.Presets_Button_CCFLoader.Text = "CCFLoader";
+            this.Presets_Button_CCFLoader.Text = "Restore ...";
             this.Presets_Button_CCFLoader.UseVisualStyleBackColor = true;
             this.Presets_Button_CCFLoader.Name = "Presets_Button_CCFLoader";
             this.Presets_Button_CCFLoader.Click += new EventHandler(this.Presets_Button_CCFLoader_Click);
@@ -764,14 +764,14 @@ namespace Win8Reducer
             //
             this.Presets_Label_ISOEdition.AutoSize = true;
             this.Presets_Label_ISOEdition.Margin = new Padding(3, 8, 3, 0);
-            this.Presets_Label_ISOEdition.Text = "ISOEdition";
+            this.Presets_Label_ISOEdition.Text = "";
             this.Presets_Label_ISOEdition.Name = "Presets_Label_ISOEdition";
             //
             // Presets_Label_Path
             //
             this.Presets_Label_Path.AutoSize = true;
             this.Presets_Label_Path.Margin = new Padding(3, 8, 3, 0);
-            this.Presets_Label_Path.Text = "Path";
+            this.Presets_Label_Path.Text = "";
             this.Presets_Label_Path.Name = "Presets_Label_Path";
             //
             // Presets_CheckBox_Presets_Help

@@ -1,0 +1,111 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Win8Reducer;
+using Xunit;
+
+namespace Reducer.Tests
+{
+    public class MainWindowTests
+    {
+        /// <summary>A Config.xml in the order Config_Xml writes it, with the given extras.</summary>
+        static void WriteConfig(RunFolder run, string update, string extract, string extra = "") =>
+            File.WriteAllText(run.File("APPS", "Config.xml"),
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><Config><Date>1</Date><Architecture>x32</Architecture>" +
+                "<Mount>" + run.File("MOUNT") + "</Mount><Extract>" + extract + "</Extract><Version>v0.55 (alpha)</Version>" +
+                "<Update>" + update + "</Update>" + extra + "</Config>");
+
+        static Form1 Start()
+        {
+            Form1 form = new Form1();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static void CloseAll()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+        }
+
+        [Fact]
+        public void StartReadsConfigWritesTempAndShowsTheStartGroupAndTheNotice()
+        {
+            using (var run = new RunFolder())
+            {
+                WriteConfig(run, "false", run.File("EXTRACT"));
+                Form1 form = Start();
+                try
+                {
+                    Assert.True(File.Exists(run.File("APPS", "Temp.xml")));
+                    Assert.Equal(run.File("MOUNT"), Ui.Get<string>(form, "WR8_MountFolder"));
+                    Assert.Equal(run.File("EXTRACT"), Ui.Get<string>(form, "WR8_ExtractFolder"));
+                    Assert.True(Ui.Get<GroupBox>(form, "Splash_GroupBox").Visible);
+                    Assert.False(Ui.Get<TabControl>(form, "tabControl_Modules").Visible);
+                    Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is Form0 && f.Visible);
+                    Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is Form5);
+                }
+                finally { CloseAll(); }
+            }
+        }
+
+        [Fact]
+        public void PresetLoaderTicksWhatTheSavedFileNamesAsOn()
+        {
+            using (var run = new RunFolder())
+            {
+                WriteConfig(run, "false", "", "<EasterEgg>Hide Splash Screen</EasterEgg>");
+                string wccf = run.File("mine.wccf");
+                File.WriteAllText(wccf, "<Packages><Components>" +
+                    "<Element Category=\"Fonts\" Name=\"Calibri\" Removed=\"true\" Tips=\"\" />" +
+                    "<Element Category=\"Fonts\" Name=\"Arial\" Removed=\"false\" Tips=\"\" />" +
+                    "<Element Category=\"Presets\" Name=\"VirtualBox\" Removed=\"ok\" Tips=\"\" />" +
+                    "</Components></Packages>");
+                Form1 form = Start();
+                try
+                {
+                    TreeView fonts = Ui.Get<TreeView>(form, "CR_TreeView_Fonts");
+                    fonts.Nodes.Add("Arial");
+                    fonts.Nodes.Add("Calibri");
+                    Ui.AnswerFileDialog(wccf);
+                    Ui.AnswerMessageBox("OK");
+                    Ui.Get<Button>(form, "Presets_Button_CCFLoader").PerformClick();
+
+                    Assert.False(fonts.Nodes[0].Checked);
+                    Assert.True(fonts.Nodes[1].Checked);
+                    Assert.True(Ui.Get<CheckBox>(form, "Presets_CheckBox_Presets_VirtualBox").Checked);
+                    Assert.Equal(wccf, Ui.Get<TextBox>(form, "Presets_TextBox_CCFLoader").Text);
+                    Assert.Equal(System.Drawing.Color.LightGreen, Ui.Get<TextBox>(form, "Presets_TextBox_CCFLoader").BackColor);
+                }
+                finally { CloseAll(); }
+            }
+        }
+
+        [Fact]
+        public void SetupAppsAddCopiesTheInstallerAndWritesItsLine()
+        {
+            using (var run = new RunFolder())
+            {
+                WriteConfig(run, "false", run.File("EXTRACT"), "<EasterEgg>Hide Splash Screen</EasterEgg>");
+                string installer = run.File("tool-setup.exe");
+                File.WriteAllText(installer, "installer");
+                Form1 form = Start();
+                try
+                {
+                    Ui.Get<TextBox>(form, "Customization_WR8Setup_TextBox_OtherApps_DisplayName").Text = "Tool";
+                    Ui.Get<TextBox>(form, "Customization_WR8Setup_TextBox_OtherApps_Name").Text = "tool-setup.exe";
+                    Ui.Get<TextBox>(form, "Customization_WR8Setup_TextBox_OtherApps_SilentSwitch").Text = "/S";
+                    Ui.Get<TextBox>(form, "Customization_WR8Setup_TextBox_App").Text = installer;
+                    Button add = Ui.Get<Button>(form, "Customization_WR8Setup_Button_Add");
+                    add.PerformClick();
+
+                    Assert.Equal("installer", File.ReadAllText(run.File("EXTRACT", "Install", "tool-setup.exe")));
+                    Assert.Contains("\"%CDROM%\\Install\\tool-setup.exe\" /S", Ui.Get<RichTextBox>(form, "Customization_WR8Setup_RichTextBox").Text);
+                    Assert.True(Ui.Get<CheckBox>(form, "Customization_WR8Setup_CheckBox_Activated").Checked);
+                    Assert.False(add.Enabled);
+                }
+                finally { CloseAll(); }
+            }
+        }
+    }
+}
