@@ -69,198 +69,198 @@ namespace Win8Reducer
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUIBing();
+                            CR_Accessories_AppsMetroUI("Bing");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Bing Finance")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUIBingFinance();
+                            CR_Accessories_AppsMetroUI("BingFinance");
                         }
 
-                        // The XML name includes "Bing", but the method called has no Bing in its
-                        // name, so search by the XML text to find this branch.
+                        // The XML name includes "Bing", but the app text passed has no Bing in it,
+                        // so search by the XML text to find this branch.
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Bing Food And Drink")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUIFoodAndDrink();
+                            CR_Accessories_AppsMetroUI("FoodAndDrink");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Bing Health And Fitness")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUIHealthAndFitness();
+                            CR_Accessories_AppsMetroUI("HealthAndFitness");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Bing Maps")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUIBingMaps();
+                            CR_Accessories_AppsMetroUI("BingMaps");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Bing News")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUIBingNews();
+                            CR_Accessories_AppsMetroUI("BingNews");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Bing Sports")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUIBingSports();
+                            CR_Accessories_AppsMetroUI("BingSports");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Bing Travel")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUIBingTravel();
+                            CR_Accessories_AppsMetroUI("BingTravel");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Bing Weather")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUIBingWeather();
+                            CR_Accessories_AppsMetroUI("BingWeather");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Camera")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUICamera();
+                            CR_Accessories_AppsMetroUI("Camera");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Help And Tips")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUIHelpAndTips();
+                            CR_Accessories_AppsMetroUI("HelpAndTips");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Immersive Control Panel")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUIImmersiveControlPanel();
+                            CR_Accessories_AppsMetroUI("ImmersiveControlPanel");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Media Play Ready")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUIMediaPlayReady();
+                            CR_Accessories_AppsMetroUI("MediaPlayReady");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Reader")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUIReader();
+                            CR_Accessories_AppsMetroUI("Reader");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Skydrive")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUISkydrive();
+                            CR_Accessories_AppsMetroUI("Skydrive");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Windows Alarms")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUIWindowsAlarms();
+                            CR_Accessories_AppsMetroUI("WindowsAlarms");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Windows Calculator")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUIWindowsCalculator();
+                            CR_Accessories_AppsMetroUI("WindowsCalculator");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Windows Java Script")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUIWindowsJavaScript();
+                            CR_Accessories_AppsMetroUI("WindowsJavaScript");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Windows Live")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUIWindowsLive();
+                            CR_Accessories_AppsMetroUI("WindowsLive");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Windows Photos")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUIWindowsPhotos();
+                            CR_Accessories_AppsMetroUI("WindowsPhotos");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Windows Reading")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUIWindowsReading();
+                            CR_Accessories_AppsMetroUI("WindowsReading");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Windows Scan")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUIWindowsScan();
+                            CR_Accessories_AppsMetroUI("WindowsScan");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Windows Sound Recorder")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUIWindowsSoundRecorder();
+                            CR_Accessories_AppsMetroUI("WindowsSoundRecorder");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Windows Store")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUIWindowsStore();
+                            CR_Accessories_AppsMetroUI("WindowsStore");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Windows Visual C++ Runtime")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUIWindowsVisualCRuntime();
+                            CR_Accessories_AppsMetroUI("WindowsVisualCRuntime");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Xbox LIVE Games")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUIXboxLIVEGames();
+                            CR_Accessories_AppsMetroUI("XboxLIVEGames");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Zune Music")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUIZuneMusic();
+                            CR_Accessories_AppsMetroUI("ZuneMusic");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Apps (Metro UI) - Zune Video")
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_AppsMetroUIZuneVideo();
+                            CR_Accessories_AppsMetroUI("ZuneVideo");
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Auto Play")
@@ -302,7 +302,7 @@ namespace Win8Reducer
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_DiagnosticsTroubleshootingControlPanel();
+                            CR_Accessories_DiagnosticsTroubleshootingWizard();
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Diagnostics Troubleshooting Wizard")
@@ -337,7 +337,7 @@ namespace Win8Reducer
                         {
                             WR8_NameCompo = "" + xml_BoosterList.Item(i).Attributes.Item(0).InnerXml + " - " + xml_BoosterList.Item(i).Attributes.Item(1).InnerXml + "";
                             bGW_Removal.ReportProgress(totalCompo);
-                            CR_Accessories_DiskSpaceCleaner();
+                            CR_Accessories_DiskCleanup();
                         }
 
                         if (xml_BoosterList.Item(i).Attributes.Item(1).InnerXml == "Display Switch")

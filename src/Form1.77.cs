@@ -6,6 +6,10 @@ namespace Win8Reducer
     public partial class Form1 : Form
     {
     private string Presets_VMware;
+    private string Presets_VirtualBox;
+    private string Presets_Protect_WinSearch;
+    private string Presets_Protect_Sysprep;
+    private string Presets_Action_Center;
 
     /// <summary>
     /// Removes every file, folder and registry key whose name contains "lsi_sas" from the mounted
