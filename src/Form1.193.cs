@@ -18,9 +18,9 @@ namespace Win8Reducer
     /// </summary>
     private string WR8_MountFolder;
     /// <summary>
-    /// Reused for every command. Arguments begin with /C, so StartInfo must run the command shell.
-    /// The APPS\ path in each command is relative, so it resolves against the shell's working
-    /// directory.
+    /// Reused for every command. Arguments begin with /C, so bGW_Removal_DoWork sets StartInfo to
+    /// start cmd.exe directly (not through the shell) and with no window. The APPS\ path in each
+    /// command is relative, so it resolves against the shell's working directory, Current_Dir.
     /// </summary>
     private Process Remove_Process;
 

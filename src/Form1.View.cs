@@ -1126,6 +1126,7 @@ namespace Win8Reducer
             this.CR_Button_Apply.Text = "Apply";
             this.CR_Button_Apply.UseVisualStyleBackColor = true;
             this.CR_Button_Apply.Name = "CR_Button_Apply";
+            this.CR_Button_Apply.Click += new EventHandler(this.CR_Button_Apply_Click);
             //
             // CR_Label_Progress
             //
@@ -2880,6 +2881,9 @@ namespace Win8Reducer
             this.tabControl_Modules.Visible = false;
             this.tabControl_Modules.Name = "tabControl_Modules";
             this.bGW_Removal.WorkerReportsProgress = true;
+            this.bGW_Removal.DoWork += new DoWorkEventHandler(this.bGW_Removal_DoWork);
+            this.bGW_Removal.ProgressChanged += new ProgressChangedEventHandler(this.bGW_Removal_ProgressChanged);
+            this.bGW_Removal.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bGW_Removal_RunWorkerCompleted);
             //
             // Form1
             //
