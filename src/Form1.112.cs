@@ -283,7 +283,7 @@ namespace Win8Reducer
                 }
             }
             // Close releases the resources held by the process component once every path has
-            // finished. Any later Start on Remove_Process would need a new setup.
+            // finished. A later Start on Remove_Process reuses the same StartInfo.
             Remove_Process.Close();
         }
         #endregion

@@ -128,7 +128,7 @@ namespace Win8Reducer
                 }
             }
             // This releases the process resources on both paths. A later method that reuses
-            // Remove_Process must set it up and start it again.
+            // Remove_Process sets new Arguments and starts it again.
             Remove_Process.Close();
         }
     }

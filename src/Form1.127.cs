@@ -278,8 +278,8 @@ namespace Win8Reducer
 
             #endregion
 
-            // Frees the resources held by Remove_Process after the last WaitForExit. The object
-            // cannot start further steps after this without being set up again.
+            // Frees the resources held by Remove_Process after the last WaitForExit. The next
+            // removal method starts the same object again with new Arguments.
             Remove_Process.Close();
         }
 

@@ -345,8 +345,8 @@ namespace Win8Reducer
                 }
             }
 
-            // Close releases the process resources. Remove_Process cannot be started again with
-            // these settings unless StartInfo is set up anew.
+            // Close releases the process resources. Remove_Process keeps its StartInfo, so the
+            // next removal method starts it again with new Arguments.
             Remove_Process.Close();
         }
     }

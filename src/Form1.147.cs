@@ -90,8 +90,8 @@ namespace Win8Reducer
 		Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 		Remove_Process.Start();
 		Remove_Process.WaitForExit();
-		// Close releases the handle of the last process only. The object must not be started again
-		// after this point.
+		// Close releases the handle of the last process only. The next removal method starts the
+		// object again with new Arguments.
 		Remove_Process.Close();
 		}
 	}

@@ -194,8 +194,8 @@ namespace Win8Reducer
             // Waits only for the EventLog run.
             Remove_Process.WaitForExit();
 
-            // Close frees the process handle; Remove_Process cannot be started again until
-            // StartInfo is set up anew.
+            // Close frees the process handle; Remove_Process keeps its StartInfo for the next
+            // removal method.
             Remove_Process.Close();
         }
     }

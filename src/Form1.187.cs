@@ -94,8 +94,8 @@ namespace Win8Reducer {
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\EventLog\\System\\W32Time";
             Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + folder_Removed + "\" /F";
             Remove_Process.Start();
-            // Close releases the process handle once the last step has ended; Remove_Process must
-            // not be started again after this unless it is set up anew.
+            // Close releases the process handle once the last step has ended; Remove_Process keeps
+            // its StartInfo for the next removal method.
             Remove_Process.WaitForExit();
             Remove_Process.Close();
         }

@@ -96,8 +96,8 @@ namespace Win8Reducer
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
             }
-            // Close releases the Process object's resources without ending a running command, and
-            // the object cannot be started again after this.
+            // Close releases the Process object's resources without ending a running command; the
+            // next removal method starts the object again with new Arguments.
             Remove_Process.Close();
         }
     }

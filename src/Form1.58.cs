@@ -107,7 +107,7 @@ namespace Win8Reducer
             };
 
             // Close frees the Process object's resources. It does not stop shells that are still
-            // running. Later use needs StartInfo to be set up again wherever it is normally set.
+            // running. Later use starts it again with the StartInfo that bGW_Removal_DoWork set.
             this.Remove_Process.Close();
         }
 

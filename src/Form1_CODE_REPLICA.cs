@@ -136,8 +136,8 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
-            // Close releases the process resources, so Remove_Process cannot be started again
-            // after this method without being recreated.
+            // Close releases the process resources; Remove_Process keeps its StartInfo, so the
+            // next removal method starts it again with new Arguments.
             Remove_Process.Close();
         }
     }

@@ -302,7 +302,7 @@ namespace Win8Reducer
             }
 
             // Close frees the resources tied to the Process component. The next method that uses
-            // Remove_Process must set it up again.
+            // Remove_Process sets new Arguments and starts it again.
             Remove_Process.Close();
         }
     }
