@@ -86,13 +86,14 @@ namespace Reducer.Tests
         {
             using (var run = new RunFolder())
             {
-                var form = Mounted(run, new[] { "notepad", "calc", "font-truetype-gabriola", "font-truetype-georgia", "ie-htmlrendering_el-gr", "ie-htmlrendering_ja-jp" },
+                var form = Mounted(run, new[] { "notepad", "calc", "font-truetype-gabriola", "font-truetype-georgia", "ie-htmlrendering_el-gr", "ie-htmlrendering_ja-jp", "nete1g.inf", "net1i.inf" },
                     new[] { "System32/notepad.exe", "System32/calc.exe", "Fonts/gabriola.ttf", "Fonts/georgia.ttf", "System32/KBDHE.DLL", "System32/KBDJPN.DLL", "System32/flpydisk.sys", "System32/cdrom.sys" });
                 var shown = new List<string>();
                 Get<Label>(form, "CR_Label_Progress").TextChanged += (s, e) => { lock (shown) shown.Add(((Label)s).Text); };
-                var ticks = new[] { ("Accessories", "Notepad", true), ("Accessories", "Calculator", false), ("Drivers", "Floppy Disk", true),
+                var ticks = new[] { ("Accessories", "Notepad", true), ("Accessories", "Calculator", false), ("Drivers", "Floppy Disk", true), ("Drivers", "Network - Ethernet - Intel", true),
                                     ("Fonts", "Gabriola", true), ("Fonts", "Georgia", false), ("Languages", "Greek (Greece)", true) };
                 foreach (var tick in ticks) Get<TreeView>(form, "CR_TreeView_" + tick.Item1).Nodes.Add(tick.Item2).Checked = tick.Item3;
+                Get<CheckBox>(form, "Presets_CheckBox_Presets_VirtualBox").Checked = true; // keeps nete1g, not net1i (VMware)
 
                 RunRemoval(form, () => typeof(Win8Reducer.Form1).GetMethod("CR_Button_Apply_Click", Private).Invoke(form, new object[] { null, EventArgs.Empty }));
 
@@ -100,8 +101,8 @@ namespace Reducer.Tests
                 temp.Load(run.File("APPS", "Temp.xml"));
                 foreach (var tick in ticks) Assert.Equal(tick.Item3 ? "true" : "false", Entry(temp, tick.Item1, tick.Item2).GetAttribute("Removed"));
                 lock (shown) Assert.Subset(new HashSet<string>(shown), new HashSet<string> { "Accessories - Notepad", "Drivers - Floppy Disk", "Fonts - Gabriola", "Languages - Greek (Greece)", "Components removal done" });
-                foreach (string c in new[] { "notepad", "font-truetype-gabriola", "ie-htmlrendering_el-gr" }) AssertRemoved(run, c, true);
-                foreach (string c in new[] { "calc", "font-truetype-georgia", "ie-htmlrendering_ja-jp" }) AssertRemoved(run, c, false);
+                foreach (string c in new[] { "notepad", "font-truetype-gabriola", "ie-htmlrendering_el-gr", "net1i.inf" }) AssertRemoved(run, c, true);
+                foreach (string c in new[] { "calc", "font-truetype-georgia", "ie-htmlrendering_ja-jp", "nete1g.inf" }) AssertRemoved(run, c, false);
                 Assert.Equal(new[] { "KBDJPN.DLL", "calc.exe", "cdrom.sys", "config" },
                     Directory.GetFileSystemEntries(run.File("TEMP", "Windows", "System32")).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
                 Assert.Equal(new[] { "georgia.ttf" }, Directory.GetFiles(run.File("TEMP", "Windows", "Fonts")).Select(Path.GetFileName));
