@@ -153,6 +153,10 @@ def delete(hive, sub, opts, root):
     else:
         low = sub.lower()
         hive.lines = [l for l in hive.lines if l[0].lower() != low and not l[0].lower().startswith(low + '\\')]
+        # The parent stays, even when only the deleted key implied it.
+        parent = sub.rpartition('\\')[0]
+        if not hive.exists(parent):
+            hive.lines.append([parent, []])
     hive.save()
     return 0
 
