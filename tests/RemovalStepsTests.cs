@@ -1,0 +1,89 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Xunit;
+
+namespace Reducer.Tests
+{
+    public class RemovalStepsTests
+    {
+        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        const string Fax = "amd64_microsoft-windows-fax-service_31bf3856ad364e35_6.2.9200.16384_none_1";
+        const string Notepad = "amd64_microsoft-windows-notepad_31bf3856ad364e35_6.2.9200.16384_none_2";
+        const string Software = @"Microsoft\Windows\CurrentVersion\";
+
+        static RemovalStepsTests()
+        {
+            // tests/bin/Debug/net48 -> the repository's stubs folder, first on PATH for cmd.exe.
+            string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs"));
+            Environment.SetEnvironmentVariable("PATH", stubs + ":" + Environment.GetEnvironmentVariable("PATH"));
+        }
+
+        static Process Shell(string arguments)
+        {
+            var process = new Process();
+            process.StartInfo.FileName = "cmd.exe";
+            process.StartInfo.UseShellExecute = false;
+            process.StartInfo.CreateNoWindow = true;
+            process.StartInfo.Arguments = arguments;
+            return process;
+        }
+
+        // The removal methods start shells without waiting for each one: wait for every child.
+        static void WaitForChildren()
+        {
+            string me = Process.GetCurrentProcess().Id.ToString();
+            Func<string, bool> running = stat => { var f = stat.Substring(stat.LastIndexOf(')') + 2).Split(' '); return f[1] == me && f[0] != "Z"; };
+            for (var end = DateTime.Now.AddSeconds(120); DateTime.Now < end; Thread.Sleep(100))
+                if (!Directory.GetDirectories("/proc", "[0-9]*").Any(d => { try { return running(File.ReadAllText(d + "/stat")); } catch (Exception) { return false; } }))
+                    return;
+        }
+
+        [Fact]
+        public void FaxRemovalDeletesItsFoldersManifestsFilesAndKeysOnly()
+        {
+            using (var run = new RunFolder())
+            {
+                string image = run.File("TEMP", "Windows");
+                foreach (var dir in new[] { Fax, Notepad, "Manifests" })
+                    Directory.CreateDirectory(Path.Combine(image, "WinSxS", dir));
+                File.WriteAllText(Path.Combine(image, "WinSxS", Fax, "fxssvc.exe"), "");
+                File.WriteAllText(Path.Combine(image, "WinSxS", "Manifests", Fax + ".manifest"), "");
+                File.WriteAllText(Path.Combine(image, "WinSxS", "Manifests", Notepad + ".manifest"), "");
+                Directory.CreateDirectory(Path.Combine(image, "System32", "config"));
+                File.WriteAllText(Path.Combine(image, "System32", "FXSAPI.dll"), "");
+                File.WriteAllText(Path.Combine(image, "System32", "notepad.exe"), "");
+                string hive = Path.Combine(image, "System32", "config", "SOFTWARE");
+                File.WriteAllText(hive, Software + @"SideBySide\Winners\" + Fax.Replace("_6.2.9200.16384", "") + "\\6.2\t=6.2.9200.16384\n"
+                    + Software + @"SideBySide\Winners\" + Notepad.Replace("_6.2.9200.16384", "") + "\n"
+                    + Software + "ShellCompatibility\\InboxApp\t56230F2FD0CC3EB4_Windows_Fax_and_Scan_lnk_amd64.lnk=1\tcalc.lnk=2\n");
+                File.Copy(Path.Combine(Environment.GetEnvironmentVariable("PATH").Split(':')[0], "SetACL.exe"), run.File("APPS", "x64", "SetACL_x64.exe"));
+                var load = Shell("/C REG LOAD \"HKLM\\WR8_Software\" \"" + run.Path + "\\TEMP\\Windows\\System32\\config\\SOFTWARE\"");
+                load.Start();
+                load.WaitForExit();
+                Assert.Equal(0, load.ExitCode);
+
+                var form = new Win8Reducer.Form1();
+                typeof(Win8Reducer.Form1).GetField("Remove_Process", Private).SetValue(form, Shell(""));
+                typeof(Win8Reducer.Form1).GetField("WR8_MountFolder", Private).SetValue(form, run.Path + "\\TEMP");
+                typeof(Win8Reducer.Form1).GetField("WR8_Architecture", Private).SetValue(form, "x64");
+                typeof(Win8Reducer.Form1).GetMethod("CR_Services_Fax", Private).Invoke(form, null);
+                WaitForChildren();
+
+                Assert.False(Directory.Exists(Path.Combine(image, "WinSxS", Fax)));
+                Assert.True(Directory.Exists(Path.Combine(image, "WinSxS", Notepad)));
+                Assert.False(File.Exists(Path.Combine(image, "WinSxS", "Manifests", Fax + ".manifest")));
+                Assert.True(File.Exists(Path.Combine(image, "WinSxS", "Manifests", Notepad + ".manifest")));
+                Assert.False(File.Exists(Path.Combine(image, "System32", "FXSAPI.dll")));
+                Assert.True(File.Exists(Path.Combine(image, "System32", "notepad.exe")));
+                string keys = File.ReadAllText(hive);
+                Assert.DoesNotContain("fax", keys, StringComparison.OrdinalIgnoreCase);
+                Assert.Contains("Winners\\amd64_microsoft-windows-notepad", keys);
+                Assert.Contains("InboxApp\tcalc.lnk=2", keys);
+            }
+        }
+    }
+}
