@@ -435,8 +435,8 @@ namespace Win8Reducer
             component_Removed = "WwanSvc";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control";
             Remove_Process.StartInfo.Arguments =
-                "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F /E \"" + component_Removed
-                + "\"') DO APPS\\"+ WR8_Architecture
+                "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"" + component_Removed
+                + "\" /E') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";

@@ -130,10 +130,9 @@ namespace Win8Reducer {
 			Remove_Process.Start();
 			Remove_Process.WaitForExit();
 			
-            // This path has no WR8_MountFolder prefix, so it is resolved against the process
-            // working directory, as the APPS path is. The SetACL calls and both RD commands take
+            // The SKB folder of the mounted image. The SetACL calls and both RD commands take
             // it as written.
-            folder_Removed            = "Windows\\SKB";
+            folder_Removed            = WR8_MountFolder + "\\Windows\\SKB";
 			// There is no FOR loop here, so only this one folder tree is handled.
 			Remove_Process.StartInfo.Arguments =
 			"/C APPS\\"  + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"" + folder_Removed + "\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +

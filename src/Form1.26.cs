@@ -82,7 +82,7 @@ namespace Win8Reducer
 
             // /F overwrites any existing HideClock value without prompting. A DWORD of 1 turns on
             // the Explorer policy that hides the taskbar clock.
-            Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Policies\\Explorer \" /F /V \"HideClock\" /T REG_DWORD /D 00000001";
+            Remove_Process.StartInfo.Arguments = "/C REG ADD \"HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Policies\\Explorer\" /F /V \"HideClock\" /T REG_DWORD /D 00000001";
             Remove_Process.Start();
 
             Remove_Process.WaitForExit();
