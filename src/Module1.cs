@@ -36,7 +36,7 @@ internal partial class Module1
         // Defaults are written only when the file is missing. An existing file keeps its entries,
         // and only Architecture and Version are refreshed below. The relative path depends on the
         // current directory, and the APPS folder must already exist or the writer throws.
-        if (!File.Exists("APPS\\Config.xml"))
+        if (!File.Exists("APPS/Config.xml"))
         {
             w = new XmlTextWriter("APPS\\Config.xml", System.Text.Encoding.UTF8);
             w.Formatting = Formatting.Indented;
