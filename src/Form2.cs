@@ -1080,7 +1080,7 @@ namespace Win8Reducer
             catch (Exception)
             {
                 MessageBox.Show("There is an error with your \"Config.xml\" file !\n\nHit \"OK\" to delete it and close WinReducer 8.\n\nThe configuration file will be recreated at the next restart of Winreducer 8 ...", "CAUTION !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                File.Delete("APPS\\Config.xml");
+                File.Delete("APPS/Config.xml");
                 Application.Exit();
             }
             this.Opacity = 0.25;
@@ -1146,7 +1146,7 @@ namespace Win8Reducer
             XmlTextWriter writer1 = null;
             XmlNodeList list = null;
             XmlDocument document1 = null;
-            if (File.Exists("APPS\\Config.xml"))
+            if (File.Exists("APPS/Config.xml"))
             {
                 writer1 = new XmlTextWriter("APPS\\Config_.xml", Encoding.UTF8);
                 writer1.Formatting = Formatting.Indented;
@@ -1314,8 +1314,8 @@ namespace Win8Reducer
                 writer1.WriteEndElement();
                 writer1.Flush();
                 writer1.Close();
-                File.Delete("APPS\\Config.xml");
-                File.Move("APPS\\Config_.xml", "APPS\\Config.xml");
+                File.Delete("APPS/Config.xml");
+                File.Move("APPS/Config_.xml", "APPS/Config.xml");
             }
         }
         private void Options_CheckBox_Software_x32_7zip_CheckedChanged(object sender, EventArgs e)
@@ -1324,7 +1324,7 @@ namespace Win8Reducer
             this.BGW = "1";
             if (this.Options_CheckBox_Software_x32_7zip.Checked == true)
             {
-                if (!File.Exists("APPS\\x32\\7z_x32.exe"))
+                if (!File.Exists("APPS/x32/7z_x32.exe"))
                 {
                     if (this.WR8_VIP == "1")
                     {
@@ -1349,9 +1349,9 @@ namespace Win8Reducer
                         dialog.Filter = "7zip File|7z.exe;7z_x32.exe";
                         if (dialog.ShowDialog() == DialogResult.OK)
                         {
-                            if (!Directory.Exists("APPS\\x32"))
+                            if (!Directory.Exists("APPS/x32"))
                             {
-                                Directory.CreateDirectory("APPS\\x32");
+                                Directory.CreateDirectory("APPS/x32");
                             }
                             if (FileVersionInfo.GetVersionInfo("" + dialog.FileName + "").FileVersion.StartsWith("9.3"))
                             {
@@ -1381,9 +1381,9 @@ namespace Win8Reducer
                 else
                 {
                     MessageBox.Show("You are trying to use an old 7zip version, that is not compatible with WinReducer.\n\nYou need to use a newer version (v9.30 minimum) !\n\nThis will delete your file ... then you could try again.", "CAUTION !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    if (File.Exists(@"APPS\x32\7z_x32.exe"))
+                    if (File.Exists(@"APPS/x32/7z_x32.exe"))
                     {
-                        File.Delete(@"APPS\x32\7z_x32.exe");
+                        File.Delete(@"APPS/x32/7z_x32.exe");
                     }
                     this.Options_CheckBox_Software_x32_7zip.Checked = false;
                     this.Options_TextBox_Software_x32_7zip.BackColor = Color.Red;
@@ -1417,7 +1417,7 @@ namespace Win8Reducer
             this.BGW = "1";
             if (this.Options_CheckBox_Software_x64_7zip.Checked == true)
             {
-                if (!File.Exists("APPS\\x64\\7z_x64.exe"))
+                if (!File.Exists("APPS/x64/7z_x64.exe"))
                 {
                     if (this.WR8_VIP == "1")
                     {
@@ -1442,9 +1442,9 @@ namespace Win8Reducer
                         dialog.Filter = "7zip File|7z.exe;7z_x64.exe";
                         if (dialog.ShowDialog() == DialogResult.OK)
                         {
-                            if (!Directory.Exists("APPS\\x64"))
+                            if (!Directory.Exists("APPS/x64"))
                             {
-                                Directory.CreateDirectory("APPS\\x64");
+                                Directory.CreateDirectory("APPS/x64");
                             }
                             if (FileVersionInfo.GetVersionInfo("" + dialog.FileName + "").FileVersion.StartsWith("9.3"))
                             {
@@ -1474,9 +1474,9 @@ namespace Win8Reducer
                 else
                 {
                     MessageBox.Show("You are trying to use an old 7zip version, that is not compatible with WinReducer.\n\nYou need to use a newer version (v9.30 minimum) !\n\nThis will delete your file ... then you could try again.", "CAUTION !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    if (File.Exists(@"APPS\x64\7z_x64.exe"))
+                    if (File.Exists(@"APPS/x64/7z_x64.exe"))
                     {
-                        File.Delete(@"APPS\x64\7z_x64.exe");
+                        File.Delete(@"APPS/x64/7z_x64.exe");
                     }
                     this.Options_CheckBox_Software_x64_7zip.Checked = false;
                     this.Options_TextBox_Software_x64_7zip.BackColor = Color.Red;
@@ -1510,7 +1510,7 @@ namespace Win8Reducer
             this.BGW = "1";
             if (this.Options_CheckBox_Software_x32_ImageX.Checked == true)
             {
-                if (!File.Exists("APPS\\x32\\ImageX_x32.exe"))
+                if (!File.Exists("APPS/x32/ImageX_x32.exe"))
                 {
                     if (this.WR8_VIP == "1")
                     {
@@ -1535,9 +1535,9 @@ namespace Win8Reducer
                         dialog.Filter = "imagex File|imagex.exe;ImageX_x32.exe";
                         if (dialog.ShowDialog() == DialogResult.OK)
                         {
-                            if (!Directory.Exists("APPS\\x32"))
+                            if (!Directory.Exists("APPS/x32"))
                             {
-                                Directory.CreateDirectory("APPS\\x32");
+                                Directory.CreateDirectory("APPS/x32");
                             }
                             File.Copy("" + dialog.FileName + "", "APPS\\x32\\ImageX_x32.exe", true);
                             this.Options_TextBox_Software_x32_ImageX.Text = "APPS\\x32\\ImageX_x32.exe";
@@ -1584,7 +1584,7 @@ namespace Win8Reducer
             this.BGW = "1";
             if (this.Options_CheckBox_Software_x64_ImageX.Checked == true)
             {
-                if (!File.Exists("APPS\\x64\\ImageX_x64.exe"))
+                if (!File.Exists("APPS/x64/ImageX_x64.exe"))
                 {
                     if (this.WR8_VIP == "1")
                     {
@@ -1609,9 +1609,9 @@ namespace Win8Reducer
                         dialog.Filter = "imagex File|imagex.exe;ImageX_x64.exe";
                         if (dialog.ShowDialog() == DialogResult.OK)
                         {
-                            if (!Directory.Exists("APPS\\x64"))
+                            if (!Directory.Exists("APPS/x64"))
                             {
-                                Directory.CreateDirectory("APPS\\x64");
+                                Directory.CreateDirectory("APPS/x64");
                             }
                             File.Copy("" + dialog.FileName + "", "APPS\\x64\\ImageX_x64.exe", true);
                             this.Options_TextBox_Software_x64_ImageX.Text = "APPS\\x64\\ImageX_x64.exe";
@@ -1658,7 +1658,7 @@ namespace Win8Reducer
             this.BGW = "1";
             if (this.Options_CheckBox_Software_x32_oscdimg.Checked == true)
             {
-                if (!File.Exists("APPS\\x32\\oscdimg_x32.exe"))
+                if (!File.Exists("APPS/x32/oscdimg_x32.exe"))
                 {
                     if (this.WR8_VIP == "1")
                     {
@@ -1683,9 +1683,9 @@ namespace Win8Reducer
                         dialog.Filter = "oscdimg File|oscdimg.exe;oscdimg_x32.exe";
                         if (dialog.ShowDialog() == DialogResult.OK)
                         {
-                            if (!Directory.Exists("APPS\\x32"))
+                            if (!Directory.Exists("APPS/x32"))
                             {
-                                Directory.CreateDirectory("APPS\\x32");
+                                Directory.CreateDirectory("APPS/x32");
                             }
                             File.Copy("" + dialog.FileName + "", "APPS\\x32\\oscdimg_x32.exe", true);
                             this.Options_TextBox_Software_x32_oscdimg.Text = "APPS\\x32\\oscdimg_x32.exe";
@@ -1732,7 +1732,7 @@ namespace Win8Reducer
             this.BGW = "1";
             if (this.Options_CheckBox_Software_x64_oscdimg.Checked == true)
             {
-                if (!File.Exists("APPS\\x64\\oscdimg_x64.exe"))
+                if (!File.Exists("APPS/x64/oscdimg_x64.exe"))
                 {
                     if (this.WR8_VIP == "1")
                     {
@@ -1757,9 +1757,9 @@ namespace Win8Reducer
                         dialog.Filter = "oscdimg File|oscdimg.exe;oscdimg_x64.exe";
                         if (dialog.ShowDialog() == DialogResult.OK)
                         {
-                            if (!Directory.Exists("APPS\\x64"))
+                            if (!Directory.Exists("APPS/x64"))
                             {
-                                Directory.CreateDirectory("APPS\\x64");
+                                Directory.CreateDirectory("APPS/x64");
                             }
                             File.Copy("" + dialog.FileName + "", "APPS\\x64\\oscdimg_x64.exe", true);
                             this.Options_TextBox_Software_x64_oscdimg.Text = "APPS\\x64\\oscdimg_x64.exe";
@@ -1806,7 +1806,7 @@ namespace Win8Reducer
             this.BGW = "1";
             if (this.Options_CheckBox_Software_x32_SetACL.Checked == true)
             {
-                if (!File.Exists(@"APPS\x32\SetACL_x32.exe"))
+                if (!File.Exists(@"APPS/x32/SetACL_x32.exe"))
                 {
                     if (this.WR8_VIP == "1")
                     {
@@ -1831,9 +1831,9 @@ namespace Win8Reducer
                         dialog.Filter = "SetACL File|SetACL.exe;SetACL_x32.exe";
                         if (dialog.ShowDialog() == DialogResult.OK)
                         {
-                            if (!Directory.Exists("APPS\\x32"))
+                            if (!Directory.Exists("APPS/x32"))
                             {
-                                Directory.CreateDirectory("APPS\\x32");
+                                Directory.CreateDirectory("APPS/x32");
                             }
                             if (FileVersionInfo.GetVersionInfo("" + dialog.FileName + "").FileVersion.StartsWith("3."))
                             {
@@ -1863,9 +1863,9 @@ namespace Win8Reducer
                 else
                 {
                     MessageBox.Show("You are trying to use an old SetACL version, that is not compatible with WinReducer.\n\nYou need to use a newer version (v3.0.6 minimum) !\n\nThis will delete your file ... then you could try again.", "CAUTION !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    if (File.Exists(@"APPS\x32\SetACL_x32.exe"))
+                    if (File.Exists(@"APPS/x32/SetACL_x32.exe"))
                     {
-                        File.Delete(@"APPS\x32\SetACL_x32.exe");
+                        File.Delete(@"APPS/x32/SetACL_x32.exe");
                     }
                     this.Options_CheckBox_Software_x32_SetACL.Checked = false;
                     this.Options_TextBox_Software_x32_SetACL.BackColor = Color.Red;
@@ -1899,7 +1899,7 @@ namespace Win8Reducer
             this.BGW = "1";
             if (this.Options_CheckBox_Software_x64_SetACL.Checked == true)
             {
-                if (!File.Exists(@"APPS\x64\SetACL_x64.exe"))
+                if (!File.Exists(@"APPS/x64/SetACL_x64.exe"))
                 {
                     if (this.WR8_VIP == "1")
                     {
@@ -1924,9 +1924,9 @@ namespace Win8Reducer
                         dialog.Filter = "SetACL File|SetACL.exe;SetACL_x64.exe";
                         if (dialog.ShowDialog() == DialogResult.OK)
                         {
-                            if (!Directory.Exists("APPS\\x64"))
+                            if (!Directory.Exists("APPS/x64"))
                             {
-                                Directory.CreateDirectory("APPS\\x64");
+                                Directory.CreateDirectory("APPS/x64");
                             }
                             if (FileVersionInfo.GetVersionInfo("" + dialog.FileName + "").FileVersion.StartsWith("3."))
                             {
@@ -1937,9 +1937,9 @@ namespace Win8Reducer
                             else
                             {
                                 MessageBox.Show("You are trying to use an old SetACL version, that is not compatible with WinReducer.\n\nYou need to use a newer version (v3.0.6 minimum) !\n\nThis will delete your file ... then you could try again.", "CAUTION !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                                if (File.Exists(@"APPS\x64\SetACL_x64.exe"))
+                                if (File.Exists(@"APPS/x64/SetACL_x64.exe"))
                                 {
-                                    File.Delete(@"APPS\x64\SetACL_x64.exe");
+                                    File.Delete(@"APPS/x64/SetACL_x64.exe");
                                 }
                                 this.Options_CheckBox_Software_x64_SetACL.Checked = false;
                                 this.Options_TextBox_Software_x64_SetACL.BackColor = Color.Red;
@@ -1960,9 +1960,9 @@ namespace Win8Reducer
                 else
                 {
                     MessageBox.Show("You are trying to use an old SetACL version, that is not compatible with WinReducer.\n\nYou need to use a newer version (v3.0.6 minimum) !\n\nThis will delete your file ... then you could try again.", "CAUTION !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    if (File.Exists(@"APPS\x64\SetACL_x64.exe"))
+                    if (File.Exists(@"APPS/x64/SetACL_x64.exe"))
                     {
-                        File.Delete(@"APPS\x64\SetACL_x64.exe");
+                        File.Delete(@"APPS/x64/SetACL_x64.exe");
                     }
                     this.Options_CheckBox_Software_x64_SetACL.Checked = false;
                     this.Options_TextBox_Software_x64_SetACL.BackColor = Color.Red;
@@ -1996,7 +1996,7 @@ namespace Win8Reducer
             this.BGW = "1";
             if (this.Options_CheckBox_Software_x32_ResHacker.Checked == true)
             {
-                if (!File.Exists(@"APPS\Resource_Hacker\ResHacker.exe"))
+                if (!File.Exists(@"APPS/Resource_Hacker/ResHacker.exe"))
                 {
                     if (this.WR8_VIP == "1")
                     {
@@ -2021,9 +2021,9 @@ namespace Win8Reducer
                         dialog.Filter = "ResHacker File|ResHacker.exe";
                         if (dialog.ShowDialog() == DialogResult.OK)
                         {
-                            if (!Directory.Exists(@"APPS\Resource_Hacker"))
+                            if (!Directory.Exists(@"APPS/Resource_Hacker"))
                             {
-                                Directory.CreateDirectory(@"APPS\Resource_Hacker");
+                                Directory.CreateDirectory(@"APPS/Resource_Hacker");
                             }
                             File.Copy("" + dialog.FileName + "", @"APPS\Resource_Hacker\ResHacker.exe", true);
                             this.Options_TextBox_Software_x32_ResHacker.Text = @"APPS\Resource_Hacker\ResHacker.exe";
