@@ -320,9 +320,9 @@ namespace Win8Reducer
 					}
 					catch (Exception)
 					{
-						if (File.Exists("APPS\\Update.xml"))
+						if (File.Exists("APPS/Update.xml"))
 						{
-							File.Delete("APPS\\Update.xml");
+							File.Delete("APPS/Update.xml");
 						}
 						this.BGW = "0";
 						MessageBox.Show("WinReducer 8 encountered a problem connecting server !\n\n Please try again later, Sorry for the inconvenient ...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -350,9 +350,9 @@ namespace Win8Reducer
 
 		private void bGW_Download_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			if (File.Exists("APPS\\Update.xml"))
+			if (File.Exists("APPS/Update.xml"))
 			{
-				File.Delete("APPS\\Update.xml");
+				File.Delete("APPS/Update.xml");
 			}
 			this.BGW = "0";
 			this.Updates_ProgressBar.Value = 100;
@@ -361,9 +361,9 @@ namespace Win8Reducer
 
 		private void Update_Exit()
 		{
-			if (File.Exists("APPS\\Update.xml"))
+			if (File.Exists("APPS/Update.xml"))
 			{
-				File.Delete("APPS\\Update.xml");
+				File.Delete("APPS/Update.xml");
 			}
 			this.BGW = "0";
 			this.Opacity = 0.0;

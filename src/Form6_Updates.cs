@@ -216,9 +216,9 @@ namespace Win8Reducer
                 {
                     e.Cancel = true;
                 }
-                else if ((result == DialogResult.Yes) && File.Exists("APPS\\Updates.wcu"))
+                else if ((result == DialogResult.Yes) && File.Exists("APPS/Updates.wcu"))
                 {
-                    File.Delete("APPS\\Updates.wcu");
+                    File.Delete("APPS/Updates.wcu");
                 }
             }
         }
