@@ -109,12 +109,19 @@ namespace Reducer.Tests
                 RedirectStandardError = true,
             });
 
+            readonly string previous = Environment.GetEnvironmentVariable("http_proxy");
+
             public WebHost()
             {
                 server.ErrorDataReceived += (s, e) => { };
                 server.BeginErrorReadLine();
-                Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + server.StandardOutput.ReadLine().Trim());
-                // The default proxy is read from http_proxy once per process: take this port.
+                Proxy("http://127.0.0.1:" + server.StandardOutput.ReadLine().Trim());
+            }
+
+            // The default proxy is read from http_proxy once per process: read it again.
+            static void Proxy(string address)
+            {
+                Environment.SetEnvironmentVariable("http_proxy", address);
                 WebRequest.DefaultWebProxy = WebRequest.GetSystemWebProxy();
             }
 
@@ -122,6 +129,7 @@ namespace Reducer.Tests
             {
                 server.Kill();
                 server.WaitForExit();
+                Proxy(previous);
             }
         }
 
