@@ -6,6 +6,7 @@ set -e
 repo=$(cd "$(dirname "$0")" && pwd)
 web=$(cd "${1:-$repo/tests/Data/web}" && pwd)
 dotnet build "$repo/src"
+dotnet build "$repo/stubs/SetACL"
 port=$(mktemp)
 python3 "$repo/stubs/webhost.py" "$web" > "$port" 2>/dev/null &
 host=$!

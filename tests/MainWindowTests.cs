@@ -23,6 +23,16 @@ namespace Reducer.Tests
             return form;
         }
 
+        /// <summary>Shows the page that holds control, as the mounted window lets a user do.</summary>
+        static void ShowPageOf(Form1 form, Control control)
+        {
+            Ui.Get<GroupBox>(form, "Splash_GroupBox").Visible = false;
+            Ui.Get<TabControl>(form, "tabControl_Modules").Visible = true;
+            for (Control c = control; c != null; c = c.Parent)
+                if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
+            Application.DoEvents();
+        }
+
         static void CloseAll()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
@@ -69,7 +79,9 @@ namespace Reducer.Tests
                     fonts.Nodes.Add("Calibri");
                     Ui.AnswerFileDialog(wccf);
                     Ui.AnswerMessageBox("OK");
-                    Ui.Get<Button>(form, "Presets_Button_CCFLoader").PerformClick();
+                    Button restore = Ui.Get<Button>(form, "Presets_Button_CCFLoader");
+                    ShowPageOf(form, restore);
+                    restore.PerformClick();
 
                     Assert.False(fonts.Nodes[0].Checked);
                     Assert.True(fonts.Nodes[1].Checked);
@@ -97,6 +109,7 @@ namespace Reducer.Tests
                     Ui.Get<TextBox>(form, "Customization_WR8Setup_TextBox_OtherApps_SilentSwitch").Text = "/S";
                     Ui.Get<TextBox>(form, "Customization_WR8Setup_TextBox_App").Text = installer;
                     Button add = Ui.Get<Button>(form, "Customization_WR8Setup_Button_Add");
+                    ShowPageOf(form, add);
                     add.PerformClick();
 
                     Assert.Equal("installer", File.ReadAllText(run.File("EXTRACT", "Install", "tool-setup.exe")));

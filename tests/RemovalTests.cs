@@ -45,7 +45,7 @@ namespace Reducer.Tests
             foreach (string file in files) File.WriteAllText(Path.Combine(mount, "Windows", file), "");
             File.WriteAllText(Path.Combine(config, "SOFTWARE"), string.Concat(components.Select(c => @"Microsoft\Windows\CurrentVersion\SideBySide\Winners\" + Winsxs(c) + "\n")));
             File.WriteAllText(Path.Combine(config, "SYSTEM"), "ControlSet001\\Services\\flpydisk\nControlSet001\\Services\\cdrom\n");
-            File.Copy(Path.Combine(Stubs, "SetACL.exe"), run.File("APPS", "x64", "SetACL_x64.exe"));
+            File.Copy(Path.Combine(Stubs, "bin", "SetACL.exe"), run.File("APPS", "x64", "SetACL_x64.exe"));
             Process.Start(new ProcessStartInfo("cmd.exe", @"/C REG LOAD ""HKLM\WR8_Software"" """ + config + @"\SOFTWARE"" & REG LOAD ""HKLM\WR8_System"" """ + config + @"\SYSTEM""") { UseShellExecute = false }).WaitForExit();
 
             foreach (string name in new[] { "Config_Xml", "Config_WR8_Temp" })

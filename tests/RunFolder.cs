@@ -26,6 +26,7 @@ namespace Reducer.Tests
 
         public void Dispose()
         {
+            Ui.Forget();
             Directory.SetCurrentDirectory(previous);
             try { Directory.Delete(Path, true); } catch (IOException) { }
         }

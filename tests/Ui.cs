@@ -38,6 +38,7 @@ namespace Reducer.Tests
         public static void When(Func<Form, bool> match, Action<Form> act)
         {
             Timer timer = new Timer { Interval = 100 };
+            waiting.Add(timer);
             timer.Tick += (s, e) =>
             {
                 Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
@@ -46,6 +47,15 @@ namespace Reducer.Tests
                 act(form);
             };
             timer.Start();
+        }
+
+        static readonly System.Collections.Generic.List<Timer> waiting = new System.Collections.Generic.List<Timer>();
+
+        /// <summary>Stops waiting for dialogs that did not come, so they cannot answer a later test's.</summary>
+        public static void Forget()
+        {
+            foreach (Timer timer in waiting) timer.Dispose();
+            waiting.Clear();
         }
 
         /// <summary>Answers the next file dialog with path, as a user types it and presses Open.</summary>
