@@ -745,7 +745,7 @@ namespace Win8Reducer
             // Presets_Button_CCFLoader
             //
             this.Presets_Button_CCFLoader.Size = new Size(220, 27);
-            this.Presets_Button_CCFLoader.Text = "CCFLoader";
+            this.Presets_Button_CCFLoader.Text = "Restore ...";
             this.Presets_Button_CCFLoader.UseVisualStyleBackColor = true;
             this.Presets_Button_CCFLoader.Name = "Presets_Button_CCFLoader";
             this.Presets_Button_CCFLoader.Click += new EventHandler(this.Presets_Button_CCFLoader_Click);
@@ -766,14 +766,14 @@ namespace Win8Reducer
             //
             this.Presets_Label_ISOEdition.AutoSize = true;
             this.Presets_Label_ISOEdition.Margin = new Padding(3, 8, 3, 0);
-            this.Presets_Label_ISOEdition.Text = "ISOEdition";
+            this.Presets_Label_ISOEdition.Text = "";
             this.Presets_Label_ISOEdition.Name = "Presets_Label_ISOEdition";
             //
             // Presets_Label_Path
             //
             this.Presets_Label_Path.AutoSize = true;
             this.Presets_Label_Path.Margin = new Padding(3, 8, 3, 0);
-            this.Presets_Label_Path.Text = "Path";
+            this.Presets_Label_Path.Text = "";
             this.Presets_Label_Path.Name = "Presets_Label_Path";
             //
             // Presets_CheckBox_Presets_Help
@@ -1128,6 +1128,7 @@ namespace Win8Reducer
             this.CR_Button_Apply.Text = "Apply";
             this.CR_Button_Apply.UseVisualStyleBackColor = true;
             this.CR_Button_Apply.Name = "CR_Button_Apply";
+            this.CR_Button_Apply.Click += new EventHandler(this.CR_Button_Apply_Click);
             //
             // CR_Label_Progress
             //
@@ -2884,6 +2885,9 @@ namespace Win8Reducer
             this.bGW_Removal.WorkerReportsProgress = true;
             this.bGW_Mount.DoWork += new DoWorkEventHandler(this.bGW_Mount_DoWork);
             this.bGW_Mount.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bGW_Mount_RunWorkerCompleted);
+            this.bGW_Removal.DoWork += new DoWorkEventHandler(this.bGW_Removal_DoWork);
+            this.bGW_Removal.ProgressChanged += new ProgressChangedEventHandler(this.bGW_Removal_ProgressChanged);
+            this.bGW_Removal.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bGW_Removal_RunWorkerCompleted);
             //
             // Form1
             //
