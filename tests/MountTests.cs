@@ -1,9 +1,9 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
@@ -13,21 +13,10 @@ namespace Reducer.Tests
 {
     public class MountTests
     {
-        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-        static readonly string Stubs = FindStubs(AppDomain.CurrentDomain.BaseDirectory);
+        static readonly string Stubs = StubsFolder();
 
-        static string FindStubs(string dir) =>
-            Directory.Exists(Path.Combine(dir, "stubs")) ? Path.Combine(dir, "stubs") : FindStubs(Path.GetDirectoryName(dir));
-
-        static T Field<T>(object o, string name) => (T)typeof(Win8Reducer.Form1).GetField(name, Private).GetValue(o);
-
-        static void Call(object o, string name, params object[] args) => typeof(Win8Reducer.Form1).GetMethod(name, Private).Invoke(o, args);
-
-        static void Pump(Func<bool> done)
-        {
-            var clock = Stopwatch.StartNew();
-            while (!done() && clock.Elapsed < TimeSpan.FromSeconds(60)) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-        }
+        static string StubsFolder([CallerFilePath] string source = "") =>
+            Path.GetFullPath(Path.Combine(Path.GetDirectoryName(source), "..", "stubs"));
 
         /// <summary>A test image: a zip holding images.txt and one folder per edition index.</summary>
         static void Wim(string path, string images, params string[][] editions)
@@ -79,28 +68,29 @@ namespace Reducer.Tests
                 Wim(Path.Combine(image, "sources", "install.wim"), "1\tWindows 8\ten-US\n2\tWindows 8 Pro\tfr-FR\n",
                     Edition("1", "Windows/WinSxS/Manifests/x86_beep.manifest=m"),
                     Edition("2", "Windows/WinSxS/Manifests/amd64_beep.manifest=m", "Windows/SysWOW64/wow64.dll=x"));
-                Wim(Path.Combine(image, "sources", "boot.wim"), "1\tWindows PE\ten-US\n2\tWindows Setup\ten-US\n", Edition("1"), Edition("2"));
+                Wim(Path.Combine(image, "sources", "boot.wim"), "1\tWindows PE\ten-US\n2\tWindows Setup\ten-US\n", Edition("1"), Edition("2", "sources/setup.exe=s"));
                 File.WriteAllText(Path.Combine(image, "winreducer8.wccf"), "<Packages>" +
                     "<Element Category=\"Presets\" Name=\"Protect Sysprep\" Removed=\"true\" Tips=\"\" />" +
                     "<Element Category=\"Accessories\" Name=\"Action Center\" Removed=\"true\" Tips=\"\" /></Packages>");
                 try
                 {
                     var form = Start(run);
-                    Call(form, "Splash_ExtractFolder_Chosen", image);
-                    Assert.Equal("Windows 8", Field<RadioButton>(form, "Splash_RadioButton_Windows8").Text);
-                    Assert.Equal("en-US", Field<Label>(form, "Splash_Label_W8_Edition").Text);
-                    Assert.Equal("Windows 8 Pro", Field<RadioButton>(form, "Splash_RadioButton_Windows8Pro").Text);
-                    Assert.Equal("fr-FR", Field<Label>(form, "Splash_Label_W8Pro_Edition").Text);
+                    Ui.Call(form, "Splash_ExtractFolder_Chosen", image);
+                    Assert.Equal("Windows 8", Ui.Get<RadioButton>(form, "Splash_RadioButton_Windows8").Text);
+                    Assert.Equal("en-US", Ui.Get<Label>(form, "Splash_Label_W8_Edition").Text);
+                    Assert.Equal("Windows 8 Pro", Ui.Get<RadioButton>(form, "Splash_RadioButton_Windows8Pro").Text);
+                    Assert.Equal("fr-FR", Ui.Get<Label>(form, "Splash_Label_W8Pro_Edition").Text);
 
-                    Field<RadioButton>(form, "Splash_RadioButton_Windows8Pro").Checked = true;
-                    Field<Button>(form, "Splash_Button_Mount").PerformClick();
-                    Pump(() => Field<TabControl>(form, "tabControl_Modules").Visible);
+                    Ui.Get<RadioButton>(form, "Splash_RadioButton_Windows8Pro").Checked = true;
+                    Ui.Get<Button>(form, "Splash_Button_Mount").PerformClick();
+                    Ui.PumpUntil(() => Ui.Get<TabControl>(form, "tabControl_Modules").Visible);
 
-                    Assert.True(Field<TabControl>(form, "tabControl_Modules").Visible);
-                    Assert.False(Field<GroupBox>(form, "Splash_GroupBox").Visible);
+                    Assert.True(Ui.Get<TabControl>(form, "tabControl_Modules").Visible);
+                    Assert.False(Ui.Get<GroupBox>(form, "Splash_GroupBox").Visible);
                     Assert.True(File.Exists(run.File("TEMP", "Windows", "SysWOW64", "wow64.dll")));
-                    Assert.Equal("x64", Field<string>(form, "WR8_Architecture"));
-                    Assert.Equal("1", Field<string>(form, "boot_Wim"));
+                    Assert.Equal("x64", Ui.Get<string>(form, "WR8_Architecture"));
+                    Assert.Equal("1", Ui.Get<string>(form, "boot_Wim"));
+                    Assert.True(File.Exists(run.File("TEMP_Boot", "sources", "setup.exe")));
 
                     var temp = new XmlDocument();
                     temp.Load(run.File("APPS", "Temp.xml"));
@@ -109,13 +99,13 @@ namespace Reducer.Tests
                     Assert.Equal("default", State("French (France)"));
                     Assert.Equal("false", State("English (United States)"));
                     Assert.Equal("ok", State("Action Center"));
-                    var accessories = Field<TreeView>(form, "CR_TreeView_Accessories").Nodes.Cast<TreeNode>().Select(n => n.Text).ToList();
+                    var accessories = Ui.Get<TreeView>(form, "CR_TreeView_Accessories").Nodes.Cast<TreeNode>().Select(n => n.Text).ToList();
                     Assert.Equal(elements.Count(e => e.GetAttribute("Category") == "Accessories") - 1, accessories.Count);
                     Assert.DoesNotContain("Action Center", accessories);
-                    Assert.True(Field<CheckBox>(form, "Presets_CheckBox_Presets_ProtectSysprep").Checked);
+                    Assert.True(Ui.Get<CheckBox>(form, "Presets_CheckBox_Presets_ProtectSysprep").Checked);
 
                     // A_Mount_Services: Beep is in the image's SYSTEM hive, W32Time (Time) is not.
-                    var services = Field<TreeView>(form, "CR_TreeView_Services").Nodes.Cast<TreeNode>().Select(n => n.Text).ToList();
+                    var services = Ui.Get<TreeView>(form, "CR_TreeView_Services").Nodes.Cast<TreeNode>().Select(n => n.Text).ToList();
                     Assert.Contains("Beep", services);
                     Assert.DoesNotContain("Time", services);
                     Assert.Contains("Fax", services);
@@ -139,26 +129,20 @@ namespace Reducer.Tests
                 var image = run.File("image");
                 Wim(Path.Combine(image, "sources", "install.wim"), "1\tWindows 8\ten-US\n", Edition("1"));
                 string caption = null;
-                var answer = new Timer { Interval = 100 };
-                answer.Tick += (s, e) =>
-                {
-                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                    if (box != null) { caption = box.Text; box.Close(); }
-                };
+                Ui.When(f => f.GetType().Name == "MessageBoxForm", box => { caption = box.Text; box.Close(); });
                 try
                 {
                     var form = Start(run);
-                    Call(form, "Splash_ExtractFolder_Chosen", image);
-                    Field<RadioButton>(form, "Splash_RadioButton_Windows8").Checked = true;
-                    answer.Start();
-                    Field<Button>(form, "Splash_Button_Mount").PerformClick();
-                    Pump(() => caption != null && !form.Visible);
+                    Ui.Call(form, "Splash_ExtractFolder_Chosen", image);
+                    Ui.Get<RadioButton>(form, "Splash_RadioButton_Windows8").Checked = true;
+                    Ui.Get<Button>(form, "Splash_Button_Mount").PerformClick();
+                    Ui.PumpUntil(() => caption != null && !form.Visible);
 
                     Assert.Equal("Error", caption);
                     Assert.False(form.Visible);
-                    Assert.False(Field<TabControl>(form, "tabControl_Modules").Visible);
+                    Assert.False(Ui.Get<TabControl>(form, "tabControl_Modules").Visible);
                 }
-                finally { answer.Dispose(); CloseAll(); }
+                finally { CloseAll(); }
             }
         }
     }
