@@ -3,7 +3,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
@@ -13,10 +12,6 @@ namespace Reducer.Tests
 {
     public class MountTests
     {
-        static readonly string Stubs = StubsFolder();
-
-        static string StubsFolder([CallerFilePath] string source = "") =>
-            Path.GetFullPath(Path.Combine(Path.GetDirectoryName(source), "..", "stubs"));
 
         /// <summary>A test image: a zip holding images.txt and one folder per edition index.</summary>
         static void Wim(string path, string images, params string[][] editions)
@@ -36,7 +31,7 @@ namespace Reducer.Tests
 
         /// <summary>
         /// Starts the program as Program.Main does, in a run folder whose Config.xml has the update
-        /// check off, with the stand-ins on PATH and the imaging stand-in provided as Options copies it.
+        /// check off, with the stand-ins on PATH (RunFolder) and the imaging stand-in provided as Options copies it.
         /// </summary>
         static Win8Reducer.Form1 Start(RunFolder run)
         {
@@ -46,9 +41,7 @@ namespace Reducer.Tests
             config.SelectSingleNode("Config/Update").InnerText = "false";
             config.Save(run.File("APPS", "Config.xml"));
             var arch = config.SelectSingleNode("Config/Architecture").InnerText;
-            File.Copy(Path.Combine(Stubs, "imagex.exe"), run.File("APPS", arch, "ImageX_" + arch + ".exe"));
-            if (!Environment.GetEnvironmentVariable("PATH").StartsWith(Stubs))
-                Environment.SetEnvironmentVariable("PATH", Stubs + ":" + Environment.GetEnvironmentVariable("PATH"));
+            File.Copy(Path.Combine(RunFolder.Stubs, "imagex.exe"), run.File("APPS", arch, "ImageX_" + arch + ".exe"));
             var form = new Win8Reducer.Form1();
             form.Show();
             return form;

@@ -18,10 +18,7 @@ namespace Reducer.Tests
     /// </summary>
     public class OtherWindowsTests
     {
-        static readonly string Repo = FindRepo(AppDomain.CurrentDomain.BaseDirectory);
-
-        static string FindRepo(string dir) =>
-            File.Exists(Path.Combine(dir, "stubs", "webhost.py")) ? dir : FindRepo(Path.GetDirectoryName(dir.TrimEnd('/')));
+        static readonly string Repo = Path.GetDirectoryName(RunFolder.Stubs);
 
         /// <summary>A Config.xml as Config_Xml writes it (every entry, no tools), with the given extras.</summary>
         static void WriteConfig(RunFolder run, string version = "v0.55 (alpha)", string extra = "") =>

@@ -15,13 +15,6 @@ namespace Reducer.Tests
         const string Notepad = "amd64_microsoft-windows-notepad_31bf3856ad364e35_6.2.9200.16384_none_2";
         const string Software = @"Microsoft\Windows\CurrentVersion\";
 
-        static RemovalStepsTests()
-        {
-            // tests/bin/Debug/net48 -> the repository's stubs folder, first on PATH for cmd.exe.
-            string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs"));
-            Environment.SetEnvironmentVariable("PATH", stubs + ":" + Environment.GetEnvironmentVariable("PATH"));
-        }
-
         static Process Shell(string arguments)
         {
             var process = new Process();
@@ -60,7 +53,7 @@ namespace Reducer.Tests
                 File.WriteAllText(hive, Software + @"SideBySide\Winners\" + Fax.Replace("_6.2.9200.16384", "") + "\\6.2\t=6.2.9200.16384\n"
                     + Software + @"SideBySide\Winners\" + Notepad.Replace("_6.2.9200.16384", "") + "\n"
                     + Software + "ShellCompatibility\\InboxApp\t56230F2FD0CC3EB4_Windows_Fax_and_Scan_lnk_amd64.lnk=1\tcalc.lnk=2\n");
-                File.Copy(Path.Combine(Environment.GetEnvironmentVariable("PATH").Split(':')[0], "bin", "SetACL.exe"), run.File("APPS", "x64", "SetACL_x64.exe"));
+                File.Copy(Path.Combine(RunFolder.Stubs, "bin", "SetACL.exe"), run.File("APPS", "x64", "SetACL_x64.exe"));
                 var load = Shell("/C REG LOAD \"HKLM\\WR8_Software\" \"" + run.Path + "\\TEMP\\Windows\\System32\\config\\SOFTWARE\"");
                 load.Start();
                 load.WaitForExit();

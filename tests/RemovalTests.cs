@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
@@ -20,10 +19,6 @@ namespace Reducer.Tests
     public class RemovalTests
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-        static readonly string Stubs = StubsFolder();
-
-        static string StubsFolder([CallerFilePath] string source = "") =>
-            Path.GetFullPath(Path.Combine(Path.GetDirectoryName(source), "..", "stubs"));
 
         static string Winsxs(string component) => "amd64_microsoft-windows-" + component + "_31bf3856ad364e35_6.2.9200.16384_none_0";
 
@@ -31,8 +26,6 @@ namespace Reducer.Tests
         /// mount do: Config.xml and Temp.xml written, the folders and architecture set.</summary>
         static Win8Reducer.Form1 Mounted(RunFolder run, string[] components, string[] files)
         {
-            string path = Environment.GetEnvironmentVariable("PATH");
-            if (!path.StartsWith(Stubs)) Environment.SetEnvironmentVariable("PATH", Stubs + ":" + path);
             string mount = run.File("TEMP"), winsxs = Path.Combine(mount, "Windows", "WinSxS"), config = Path.Combine(mount, "Windows", "System32", "config");
             Directory.CreateDirectory(Path.Combine(winsxs, "Manifests"));
             Directory.CreateDirectory(config);
@@ -45,7 +38,7 @@ namespace Reducer.Tests
             foreach (string file in files) File.WriteAllText(Path.Combine(mount, "Windows", file), "");
             File.WriteAllText(Path.Combine(config, "SOFTWARE"), string.Concat(components.Select(c => @"Microsoft\Windows\CurrentVersion\SideBySide\Winners\" + Winsxs(c) + "\n")));
             File.WriteAllText(Path.Combine(config, "SYSTEM"), "ControlSet001\\Services\\flpydisk\nControlSet001\\Services\\cdrom\n");
-            File.Copy(Path.Combine(Stubs, "bin", "SetACL.exe"), run.File("APPS", "x64", "SetACL_x64.exe"));
+            File.Copy(Path.Combine(RunFolder.Stubs, "bin", "SetACL.exe"), run.File("APPS", "x64", "SetACL_x64.exe"));
             Process.Start(new ProcessStartInfo("cmd.exe", @"/C REG LOAD ""HKLM\WR8_Software"" """ + config + @"\SOFTWARE"" & REG LOAD ""HKLM\WR8_System"" """ + config + @"\SYSTEM""") { UseShellExecute = false }).WaitForExit();
 
             foreach (string name in new[] { "Config_Xml", "Config_WR8_Temp" })

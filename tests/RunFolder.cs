@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.CompilerServices;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -12,6 +13,18 @@ namespace Reducer.Tests
     /// </summary>
     public sealed class RunFolder : IDisposable
     {
+        /// <summary>The repository's stand-ins (stubs/), put first on PATH so the program finds cmd.exe.</summary>
+        public static readonly string Stubs;
+
+        static RunFolder()
+        {
+            Stubs = StubsFolder();
+            Environment.SetEnvironmentVariable("PATH", Stubs + ":" + Environment.GetEnvironmentVariable("PATH"));
+        }
+
+        static string StubsFolder([CallerFilePath] string source = "") =>
+            System.IO.Path.GetFullPath(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(source), "..", "stubs"));
+
         readonly string previous = Directory.GetCurrentDirectory();
         public string Path { get; } = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "reducer-" + Guid.NewGuid().ToString("N"));
 
