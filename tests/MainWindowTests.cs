@@ -13,7 +13,8 @@ namespace Reducer.Tests
             File.WriteAllText(run.File("APPS", "Config.xml"),
                 "<?xml version=\"1.0\" encoding=\"utf-8\"?><Config><Date>1</Date><Architecture>x32</Architecture>" +
                 "<Mount>" + run.File("MOUNT") + "</Mount><Extract>" + extract + "</Extract><Version>v0.55 (alpha)</Version>" +
-                "<Update>" + update + "</Update>" + extra + "</Config>");
+                "<Update>" + update + "</Update><_7zip_x32 /><_7zip_x64 /><ImageX_x32 /><ImageX_x64 /><oscdimg_x32 /><oscdimg_x64 />" +
+                "<SetACL_x32 /><SetACL_x64 /><ResHacker />" + extra + "</Config>");
 
         static Form1 Start()
         {
@@ -54,6 +55,11 @@ namespace Reducer.Tests
                     Assert.False(Ui.Get<TabControl>(form, "tabControl_Modules").Visible);
                     Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is Form0 && f.Visible);
                     Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is Form5);
+
+                    bool options = false;
+                    Ui.When(f => f is Form2, f => { options = true; f.Close(); });
+                    Ui.Get<Button>(form, "Splash_Button_Options").PerformClick();
+                    Assert.True(options);
                 }
                 finally { CloseAll(); }
             }
@@ -116,6 +122,32 @@ namespace Reducer.Tests
                     Assert.Contains("\"%CDROM%\\Install\\tool-setup.exe\" /S", Ui.Get<RichTextBox>(form, "Customization_WR8Setup_RichTextBox").Text);
                     Assert.True(Ui.Get<CheckBox>(form, "Customization_WR8Setup_CheckBox_Activated").Checked);
                     Assert.False(add.Enabled);
+                }
+                finally { CloseAll(); }
+            }
+        }
+
+        [Fact]
+        public void SetupAppsAddOfXbmcFetchesItsExitMenu()
+        {
+            using (var run = new RunFolder())
+            using (new WebHost())
+            {
+                WriteConfig(run, "false", run.File("EXTRACT"), "<EasterEgg>Hide Splash Screen</EasterEgg>");
+                string installer = run.File("xbmc-13.0-gotham.exe");
+                File.WriteAllText(installer, "installer");
+                Form1 form = Start();
+                try
+                {
+                    Ui.Get<CheckBox>(form, "Customization_WR8Setup_CheckBox_Xbmc_ExitMenu").Checked = true;
+                    Ui.Get<TextBox>(form, "Customization_WR8Setup_TextBox_App").Text = installer;
+                    Button add = Ui.Get<Button>(form, "Customization_WR8Setup_Button_Add");
+                    ShowPageOf(form, add);
+                    add.PerformClick();
+
+                    Assert.True(File.Exists(run.File("EXTRACT", "Install", "XBMC - 13 - Gotham.exe")));
+                    Assert.Contains("<window>", File.ReadAllText(run.File("EXTRACT", "Install", "DialogButtonMenu.xml")));
+                    Assert.False(Ui.Get<GroupBox>(form, "Customization_WR8Setup_GroupBox_Xbmc").Visible);
                 }
                 finally { CloseAll(); }
             }

@@ -18,8 +18,6 @@ namespace Reducer.Tests
     /// </summary>
     public class OtherWindowsTests
     {
-        static readonly string Repo = Path.GetDirectoryName(RunFolder.Stubs);
-
         /// <summary>A Config.xml as Config_Xml writes it (every entry, no tools), with the given extras.</summary>
         static void WriteConfig(RunFolder run, string version = "v0.55 (alpha)", string extra = "") =>
             File.WriteAllText(run.File("APPS", "Config.xml"),
@@ -94,41 +92,6 @@ namespace Reducer.Tests
             tree.SelectedNode = node;
             Ui.Flatten(dialog).OfType<Button>().First(b => b.Text == "OK").PerformClick();
         });
-
-        /// <summary>The web host stand-in serving tests/Data/web, reached through http_proxy.</summary>
-        sealed class WebHost : IDisposable
-        {
-            readonly Process server = Process.Start(new ProcessStartInfo("python3")
-            {
-                Arguments = "\"" + Path.Combine(Repo, "stubs", "webhost.py") + "\" \"" + Path.Combine(Repo, "tests", "Data", "web") + "\"",
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-            });
-
-            readonly string previous = Environment.GetEnvironmentVariable("http_proxy");
-
-            public WebHost()
-            {
-                server.ErrorDataReceived += (s, e) => { };
-                server.BeginErrorReadLine();
-                Proxy("http://127.0.0.1:" + server.StandardOutput.ReadLine().Trim());
-            }
-
-            // The default proxy is read from http_proxy once per process: read it again.
-            static void Proxy(string address)
-            {
-                Environment.SetEnvironmentVariable("http_proxy", address);
-                WebRequest.DefaultWebProxy = WebRequest.GetSystemWebProxy();
-            }
-
-            public void Dispose()
-            {
-                server.Kill();
-                server.WaitForExit();
-                Proxy(previous);
-            }
-        }
 
         [Theory]
         [InlineData("", true)]
