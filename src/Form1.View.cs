@@ -692,7 +692,7 @@ namespace Win8Reducer
             //
             this.Splash_Button_ExtractFolder.Location = new Point(12, 24);
             this.Splash_Button_ExtractFolder.Size = new Size(220, 30);
-            this.Splash_Button_ExtractFolder.Text = "Choose the extracted image folder ...";
+            this.Splash_Button_ExtractFolder.Text = "Extracted image folder ...";
             this.Splash_Button_ExtractFolder.UseVisualStyleBackColor = true;
             this.Splash_Button_ExtractFolder.Name = "Splash_Button_ExtractFolder";
             this.Splash_Button_ExtractFolder.Click += new EventHandler(this.Splash_Button_ExtractFolder_Click);
