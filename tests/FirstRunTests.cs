@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Xml;
 using Xunit;
 
@@ -8,17 +7,13 @@ namespace Reducer.Tests
 {
     public class FirstRunTests
     {
-        static void CallModule1(string name) =>
-            typeof(Win8Reducer.Form1).Assembly.GetType("Module1")
-                .GetMethod(name, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
-
         [Fact]
         public void ConfigXmlThenTempXmlAreWrittenInTheRunFolder()
         {
             using (var run = new RunFolder())
             {
-                CallModule1("Config_Xml");
-                CallModule1("Config_WR8_Temp");
+                Ui.Module1("Config_Xml");
+                Ui.Module1("Config_WR8_Temp");
 
                 var config = new XmlDocument();
                 config.Load(run.File("APPS", "Config.xml"));

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
@@ -35,7 +34,7 @@ namespace Reducer.Tests
         /// </summary>
         static Win8Reducer.Form1 Start(RunFolder run)
         {
-            typeof(Win8Reducer.Form1).Assembly.GetType("Module1").GetMethod("Config_Xml", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            Ui.Module1("Config_Xml");
             var config = new XmlDocument();
             config.Load(run.File("APPS", "Config.xml"));
             config.SelectSingleNode("Config/Update").InnerText = "false";

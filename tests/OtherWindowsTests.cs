@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using Win8Reducer;
@@ -118,7 +117,7 @@ namespace Reducer.Tests
             using (var boxes = new Answers("MessageBoxForm", "Yes", "OK"))
             {
                 Directory.CreateDirectory(run.File("MOUNT2"));
-                CallModule1("Config_Xml");
+                Ui.Module1("Config_Xml");
                 try
                 {
                     Form2 options = Open<Form2>();
@@ -130,7 +129,7 @@ namespace Reducer.Tests
                     Ui.PumpUntil(() => options.IsDisposed || !options.Visible);
                     Assert.Equal(new[] { "RESERVED OPTION FOR EXPERT", "ERROR DETECTED" }, boxes.Captions);
 
-                    CallModule1("Config_Xml");
+                    Ui.Module1("Config_Xml");
                     Form2 again = Open<Form2>();
                     Assert.Equal(run.File("MOUNT2"), Ui.Get<TextBox>(again, "Options_TextBox_MountFolder").Text);
                     Assert.False(Ui.Get<CheckBox>(again, "Options_CheckBox_EnableAutoUpdate").Checked);
@@ -245,7 +244,7 @@ namespace Reducer.Tests
             {
                 WriteConfig(run);
                 Directory.CreateDirectory(run.File("MOUNT", "Windows"));
-                CallModule1("Config_WR8_Temp");
+                Ui.Module1("Config_WR8_Temp");
                 File.WriteAllText(run.File("kb1000002_x32.msu"), "already here");
                 try
                 {
@@ -272,8 +271,5 @@ namespace Reducer.Tests
                 finally { CloseAll(); }
             }
         }
-
-        static void CallModule1(string name) =>
-            typeof(Form1).Assembly.GetType("Module1").GetMethod(name, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
     }
 }

@@ -42,7 +42,7 @@ namespace Reducer.Tests
             Process.Start(new ProcessStartInfo("cmd.exe", @"/C REG LOAD ""HKLM\WR8_Software"" """ + config + @"\SOFTWARE"" & REG LOAD ""HKLM\WR8_System"" """ + config + @"\SYSTEM""") { UseShellExecute = false }).WaitForExit();
 
             foreach (string name in new[] { "Config_Xml", "Config_WR8_Temp" })
-                typeof(Win8Reducer.Form1).Assembly.GetType("Module1").GetMethod(name, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+                Ui.Module1(name);
             var form = new Win8Reducer.Form1();
             foreach (var field in new[] { ("Current_Dir", run.Path), ("WR8_MountFolder", mount), ("WR8_Architecture", "x64") })
                 typeof(Win8Reducer.Form1).GetField(field.Item1, Private).SetValue(form, field.Item2);

@@ -19,6 +19,10 @@ namespace Reducer.Tests
 
         public static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Any).Invoke(o, args);
 
+        /// <summary>Runs one of Module1's writers (Config_Xml, Config_WR8_Temp) as the start does.</summary>
+        public static void Module1(string name) =>
+            typeof(Win8Reducer.Form1).Assembly.GetType("Module1").GetMethod(name, Any).Invoke(null, null);
+
         /// <summary>Pumps the message loop until done() holds; fails after the timeout.</summary>
         public static void PumpUntil(Func<bool> done, int seconds = 60)
         {
