@@ -34,11 +34,6 @@ namespace Reducer.Tests
             Application.DoEvents();
         }
 
-        static void CloseAll()
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
-        }
-
         [Fact]
         public void StartReadsConfigWritesTempAndShowsTheStartGroupAndTheNotice()
         {
@@ -61,7 +56,7 @@ namespace Reducer.Tests
                     Ui.Get<Button>(form, "Splash_Button_Options").PerformClick();
                     Assert.True(options);
                 }
-                finally { CloseAll(); }
+                finally { Ui.CloseAll(); }
             }
         }
 
@@ -95,7 +90,7 @@ namespace Reducer.Tests
                     Assert.Equal(wccf, Ui.Get<TextBox>(form, "Presets_TextBox_CCFLoader").Text);
                     Assert.Equal(System.Drawing.Color.LightGreen, Ui.Get<TextBox>(form, "Presets_TextBox_CCFLoader").BackColor);
                 }
-                finally { CloseAll(); }
+                finally { Ui.CloseAll(); }
             }
         }
 
@@ -123,7 +118,7 @@ namespace Reducer.Tests
                     Assert.True(Ui.Get<CheckBox>(form, "Customization_WR8Setup_CheckBox_Activated").Checked);
                     Assert.False(add.Enabled);
                 }
-                finally { CloseAll(); }
+                finally { Ui.CloseAll(); }
             }
         }
 
@@ -149,7 +144,7 @@ namespace Reducer.Tests
                     Assert.Contains("<window>", File.ReadAllText(run.File("EXTRACT", "Install", "DialogButtonMenu.xml")));
                     Assert.False(Ui.Get<GroupBox>(form, "Customization_WR8Setup_GroupBox_Xbmc").Visible);
                 }
-                finally { CloseAll(); }
+                finally { Ui.CloseAll(); }
             }
         }
     }

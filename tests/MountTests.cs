@@ -46,11 +46,6 @@ namespace Reducer.Tests
             return form;
         }
 
-        static void CloseAll()
-        {
-            foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
-        }
-
         [Fact]
         public void MountingTheChosenEditionLoadsItsHivesAndFillsTheScreens()
         {
@@ -109,7 +104,7 @@ namespace Reducer.Tests
                     Assert.Equal(run.File("TEMP_Boot", "Windows", "System32", "config", "SOFTWARE"), loaded["HKLM\\WR8_Boot_Software"]);
                     Assert.Equal(run.File("TEMP_Boot", "Windows", "System32", "config", "SYSTEM"), loaded["HKLM\\WR8_Boot_System"]);
                 }
-                finally { CloseAll(); }
+                finally { Ui.CloseAll(); }
             }
         }
 
@@ -134,7 +129,7 @@ namespace Reducer.Tests
                     Assert.False(form.Visible);
                     Assert.False(Ui.Get<TabControl>(form, "tabControl_Modules").Visible);
                 }
-                finally { CloseAll(); }
+                finally { Ui.CloseAll(); }
             }
         }
     }

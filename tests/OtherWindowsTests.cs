@@ -40,11 +40,6 @@ namespace Reducer.Tests
             return form;
         }
 
-        static void CloseAll()
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
-        }
-
         /// <summary>
         /// Answers the dialogs of a kind (MessageBoxForm, or DialogForm for file dialogs) that open,
         /// in turn, with the given buttons, and keeps their captions; one beyond the list is
@@ -106,7 +101,7 @@ namespace Reducer.Tests
                     Assert.Equal(shown, Application.OpenForms.Cast<Form>().Contains(notice) && notice.Visible);
                     if (shown) Assert.True(Ui.Get<Label>(notice, "Splash_Label_ConfigReady").Visible);
                 }
-                finally { CloseAll(); }
+                finally { Ui.CloseAll(); }
             }
         }
 
@@ -134,7 +129,7 @@ namespace Reducer.Tests
                     Assert.Equal(run.File("MOUNT2"), Ui.Get<TextBox>(again, "Options_TextBox_MountFolder").Text);
                     Assert.False(Ui.Get<CheckBox>(again, "Options_CheckBox_EnableAutoUpdate").Checked);
                 }
-                finally { CloseAll(); }
+                finally { Ui.CloseAll(); }
             }
         }
 
@@ -165,7 +160,7 @@ namespace Reducer.Tests
                         Assert.Equal(System.Drawing.Color.LightGreen, Ui.Get<TextBox>(again, "Options_TextBox_Software_x32_ImageX").BackColor);
                     }
                 }
-                finally { CloseAll(); }
+                finally { Ui.CloseAll(); }
             }
         }
 
@@ -185,7 +180,7 @@ namespace Reducer.Tests
                     Assert.Equal("ERROR DETECTED", boxes.Captions[0]);
                     Assert.True(options.Visible);
                 }
-                finally { CloseAll(); }
+                finally { Ui.CloseAll(); }
             }
         }
 
@@ -209,7 +204,7 @@ namespace Reducer.Tests
                     Assert.Equal("Hide Splash Screen", config.ChildNodes[15].InnerText);
                     Assert.False(File.Exists(run.File("APPS", "Config_.xml")));
                 }
-                finally { CloseAll(); }
+                finally { Ui.CloseAll(); }
             }
         }
 
@@ -231,7 +226,7 @@ namespace Reducer.Tests
                     Assert.Equal(captions.Length == 0 ? "" : "  v0.56 (alpha)", Ui.Get<TextBox>(update, "Updates_TextBox_Version").Text);
                     Assert.False(File.Exists(run.File("APPS", "Update.xml")));
                 }
-                finally { CloseAll(); }
+                finally { Ui.CloseAll(); }
             }
         }
 
@@ -268,7 +263,7 @@ namespace Reducer.Tests
                     Assert.False(File.Exists(run.File("APPS", "Updates.wcu")));
                     Assert.Contains("Date=\"2013.01\"", File.ReadAllText(run.File("APPS", "Temp.xml")));
                 }
-                finally { CloseAll(); }
+                finally { Ui.CloseAll(); }
             }
         }
     }

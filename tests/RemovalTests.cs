@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
@@ -18,7 +17,6 @@ namespace Reducer.Tests
     /// </summary>
     public class RemovalTests
     {
-        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
         static string Winsxs(string component) => "amd64_microsoft-windows-" + component + "_31bf3856ad364e35_6.2.9200.16384_none_0";
 
@@ -45,22 +43,18 @@ namespace Reducer.Tests
                 Ui.Module1(name);
             var form = new Win8Reducer.Form1();
             foreach (var field in new[] { ("Current_Dir", run.Path), ("WR8_MountFolder", mount), ("WR8_Architecture", "x64") })
-                typeof(Win8Reducer.Form1).GetField(field.Item1, Private).SetValue(form, field.Item2);
+                Ui.Set(form, field.Item1, field.Item2);
             return form;
         }
-
-        static T Get<T>(Win8Reducer.Form1 form, string name) => (T)typeof(Win8Reducer.Form1).GetField(name, Private).GetValue(form);
 
         /// <summary>Runs start (which starts bGW_Removal) and pumps the window's messages until the
         /// worker's RunWorkerCompleted has run.</summary>
         static void RunRemoval(Win8Reducer.Form1 form, Action start)
         {
             bool done = false;
-            Get<BackgroundWorker>(form, "bGW_Removal").RunWorkerCompleted += (s, e) => Volatile.Write(ref done, true);
+            Ui.Get<BackgroundWorker>(form, "bGW_Removal").RunWorkerCompleted += (s, e) => Volatile.Write(ref done, true);
             start();
-            var clock = Stopwatch.StartNew();
-            while (!Volatile.Read(ref done) && clock.Elapsed < TimeSpan.FromMinutes(3)) { Application.DoEvents(); Thread.Sleep(10); }
-            Assert.True(done, "bGW_Removal did not complete");
+            Ui.PumpUntil(() => Volatile.Read(ref done), 180);
         }
 
         static XmlElement Entry(XmlDocument temp, string category, string name) => temp.GetElementsByTagName("Element").Cast<XmlElement>()
@@ -82,13 +76,13 @@ namespace Reducer.Tests
                 var form = Mounted(run, new[] { "notepad", "calc", "font-truetype-gabriola", "font-truetype-georgia", "ie-htmlrendering_el-gr", "ie-htmlrendering_ja-jp", "nete1g.inf", "net1i.inf" },
                     new[] { "System32/notepad.exe", "System32/calc.exe", "Fonts/gabriola.ttf", "Fonts/georgia.ttf", "System32/KBDHE.DLL", "System32/KBDJPN.DLL", "System32/flpydisk.sys", "System32/cdrom.sys" });
                 var shown = new List<string>();
-                Get<Label>(form, "CR_Label_Progress").TextChanged += (s, e) => { lock (shown) shown.Add(((Label)s).Text); };
+                Ui.Get<Label>(form, "CR_Label_Progress").TextChanged += (s, e) => { lock (shown) shown.Add(((Label)s).Text); };
                 var ticks = new[] { ("Accessories", "Notepad", true), ("Accessories", "Calculator", false), ("Drivers", "Floppy Disk", true), ("Drivers", "Network - Ethernet - Intel", true),
                                     ("Fonts", "Gabriola", true), ("Fonts", "Georgia", false), ("Languages", "Greek (Greece)", true) };
-                foreach (var tick in ticks) Get<TreeView>(form, "CR_TreeView_" + tick.Item1).Nodes.Add(tick.Item2).Checked = tick.Item3;
-                Get<CheckBox>(form, "Presets_CheckBox_Presets_VirtualBox").Checked = true; // keeps nete1g, not net1i (VMware)
+                foreach (var tick in ticks) Ui.Get<TreeView>(form, "CR_TreeView_" + tick.Item1).Nodes.Add(tick.Item2).Checked = tick.Item3;
+                Ui.Get<CheckBox>(form, "Presets_CheckBox_Presets_VirtualBox").Checked = true; // keeps nete1g, not net1i (VMware)
 
-                RunRemoval(form, () => typeof(Win8Reducer.Form1).GetMethod("CR_Button_Apply_Click", Private).Invoke(form, new object[] { null, EventArgs.Empty }));
+                RunRemoval(form, () => Ui.Call(form, "CR_Button_Apply_Click", null, EventArgs.Empty));
 
                 var temp = new XmlDocument();
                 temp.Load(run.File("APPS", "Temp.xml"));
@@ -117,7 +111,7 @@ namespace Reducer.Tests
                 foreach (var s in states) Entry(temp, s.Item1, s.Item2).SetAttribute("Removed", s.Item4);
                 temp.Save(run.File("APPS", "Temp.xml"));
 
-                RunRemoval(form, () => Get<BackgroundWorker>(form, "bGW_Removal").RunWorkerAsync());
+                RunRemoval(form, () => Ui.Get<BackgroundWorker>(form, "bGW_Removal").RunWorkerAsync());
 
                 foreach (var s in states)
                     AssertRemoved(run, s.Item1 == "Fonts" ? "font-truetype-" + s.Item3 : s.Item3, s.Item4 == "true" || s.Item4 == "enable" || s.Item4 == "disable");

@@ -23,6 +23,12 @@ namespace Reducer.Tests
         public static void Module1(string name) =>
             typeof(Win8Reducer.Form1).Assembly.GetType("Module1").GetMethod(name, Any).Invoke(null, null);
 
+        /// <summary>Closes every window a test left open.</summary>
+        public static void CloseAll()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+        }
+
         /// <summary>Pumps the message loop until done() holds; fails after the timeout.</summary>
         public static void PumpUntil(Func<bool> done, int seconds = 60)
         {
