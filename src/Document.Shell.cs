@@ -32,14 +32,14 @@ namespace Win8Reducer
             // WHERE /r searches Manifests and its subfolders and prints the full path of every
             // file whose name matches. The stars around component_Removed turn it into a substring
             // match. With no match, WHERE writes only to stderr, which FOR /F doesn't read, so the
-            // loop body never runs. DEL /F also removes read-only files. /A:A restricts the delete
-            // to files that have the archive attribute set.
+            // loop body never runs. DEL /F also removes read-only files. /A with no attribute lets
+            // the delete take files whatever their attributes.
             Remove_Process.StartInfo.Arguments = "/C"
             + " FOR" + " /F \"tokens=* delims= \" " + "%X IN" + " (" + "'WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*"  + component_Removed + "*\""
             + "'"
             + ")" + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent " + "&"
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
-            + " DEL /F /Q /A:A \"" + "%X" + "\"";
+            + " DEL /F /Q /A \"" + "%X" + "\"";
             Remove_Process.Start();
             
             // This is a registry path, so the mount folder isn't prefixed. HKLM\WR8_Software must
@@ -82,7 +82,7 @@ namespace Win8Reducer
             + "'"
             + ")" + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent " + "&"
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
-            + " DEL /F /Q /A:A \"" + "%X" + "\"";
+            + " DEL /F /Q /A \"" + "%X" + "\"";
             Remove_Process.Start();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -120,7 +120,7 @@ namespace Win8Reducer
             + "'"
             + ")" + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent " + "&"
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
-            + " DEL /F /Q /A:A \"" + "%X" + "\"";
+            + " DEL /F /Q /A \"" + "%X" + "\"";
             Remove_Process.Start();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -152,7 +152,7 @@ namespace Win8Reducer
             + "'"
             + ")" + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent " + "&"
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
-            + " DEL /F /Q /A:A \"" + "%X" + "\"";
+            + " DEL /F /Q /A \"" + "%X" + "\"";
             Remove_Process.Start();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -188,7 +188,7 @@ namespace Win8Reducer
             + "'"
             + ")" + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent " + "&"
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
-            + " DEL /F /Q /A:A \"" + "%X" + "\"";
+            + " DEL /F /Q /A \"" + "%X" + "\"";
             Remove_Process.Start();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -220,7 +220,7 @@ namespace Win8Reducer
             + "'"
             + ")" + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent " + "&"
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
-            + " DEL /F /Q /A:A \"" + "%X" + "\"";
+            + " DEL /F /Q /A \"" + "%X" + "\"";
             Remove_Process.Start();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -255,7 +255,7 @@ namespace Win8Reducer
             + "'"
             + ")" + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent " + "&"
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
-            + " DEL /F /Q /A:A \"" + "%X" + "\"";
+            + " DEL /F /Q /A \"" + "%X" + "\"";
             Remove_Process.Start();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -287,7 +287,7 @@ namespace Win8Reducer
             + "'"
             + ")" + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent " + "&"
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
-            + " DEL /F /Q /A:A \"" + "%X" + "\"";
+            + " DEL /F /Q /A \"" + "%X" + "\"";
             Remove_Process.Start();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -316,7 +316,7 @@ namespace Win8Reducer
               "/C" + " FOR" + " /F " + "\"tokens=* delims= \" " + "%X IN" + " (" + "'" + "WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*"  + component_Removed + "*\"" + "'" + ")"
             + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent " + "&"
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
-            + " DEL /F /Q /A:A " + "\"%X\"";
+            + " DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
             
             // This is the same file pass for SysWOW64. On an image without that folder, WHERE
@@ -326,7 +326,7 @@ namespace Win8Reducer
               "/C" + " FOR" + " /F " + "\"tokens=* delims= \" " + "%X IN" + " (" + "'" + "WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*"  + component_Removed + "*\"" + "'" + ")"
             + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent " + "&"
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
-            + " DEL /F /Q /A:A " + "\"%X\"";
+            + " DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
 
 
@@ -339,7 +339,7 @@ namespace Win8Reducer
               "/C" + " FOR" + " /F " + "\"tokens=* delims= \" " + "%X IN" + " (" + "'" + "WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*"  + component_Removed + "*\"" + "'" + ")"
             + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent " + "&"
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
-            + " DEL /F /Q /A:A " + "\"%X\"";
+            + " DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\SysWOW64";
@@ -347,7 +347,7 @@ namespace Win8Reducer
               "/C" + " FOR" + " /F " + "\"tokens=* delims= \" " + "%X IN" + " (" + "'" + "WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*"  + component_Removed + "*\"" + "'" + ")"
             + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent " + "&"
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
-            + " DEL /F /Q /A:A " + "\"%X\"";
+            + " DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
 
             // The LocationNotifications and LocationApi file passes end here.
@@ -365,7 +365,7 @@ namespace Win8Reducer
               "/C" + " FOR" + " /F " + "\"tokens=* delims= \" " + "%X IN" + " (" + "'" + "WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*"  + component_Removed + "*\"" + "'" + ")"
             + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent " + "&"
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
-            + " DEL /F /Q /A:A " + "\"%X\"";
+            + " DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
 
             // The policy-template pass must exit before the registry cleanup below starts.
