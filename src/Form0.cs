@@ -225,8 +225,8 @@ namespace Win8Reducer {
             try {
                 configDocument = new XmlDocument();
                 // The path is relative, so it resolves against the current working directory. A
-                // missing or malformed file throws, and the empty catch leaves the form hidden and
-                // open.
+                // missing or malformed file throws, and the catch shows the notice without the
+                // status indicators.
                 configDocument.Load("APPS\\Config.xml");
                 test = configDocument.GetElementsByTagName("EasterEgg");
                 // Any EasterEgg element whose inner XML is exactly "Hide Splash Screen" turns the
@@ -252,6 +252,8 @@ namespace Win8Reducer {
                 }
             }
             catch (Exception) {
+                this.Opacity = 1;
+                this.Show();
             }
         }
         private void Splash_Button_OK_Click(object sender, System.EventArgs e) {

@@ -88,9 +88,10 @@ namespace Reducer.Tests
         });
 
         [Theory]
-        [InlineData("", true)]
-        [InlineData("<EasterEgg>Hide Splash Screen</EasterEgg>", false)]
-        public void StartNoticeShowsUnlessConfigHidesIt(string extra, bool shown)
+        [InlineData("", true, true)]
+        [InlineData("<EasterEgg>Hide Splash Screen</EasterEgg>", false, false)]
+        [InlineData("<Unclosed>", true, false)] // a malformed Config.xml: the notice shows without its status
+        public void StartNoticeShowsUnlessConfigHidesIt(string extra, bool shown, bool ready)
         {
             using (var run = new RunFolder())
             {
@@ -98,8 +99,8 @@ namespace Reducer.Tests
                 try
                 {
                     Form0 notice = Open<Form0>();
-                    Assert.Equal(shown, Application.OpenForms.Cast<Form>().Contains(notice) && notice.Visible);
-                    if (shown) Assert.True(Ui.Get<Label>(notice, "Splash_Label_ConfigReady").Visible);
+                    Assert.Equal(shown, Application.OpenForms.Cast<Form>().Contains(notice) && notice.Visible && notice.Opacity == 1);
+                    if (shown) Assert.Equal(ready, Ui.Get<Label>(notice, "Splash_Label_ConfigReady").Visible);
                 }
                 finally { Ui.CloseAll(); }
             }
