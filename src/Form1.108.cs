@@ -22,15 +22,17 @@ namespace Win8Reducer
 			// Administrators SID. Ownership and a full-control ACE are set before RD, because RD
 			// cannot remove these folders under their stock permissions.
 			Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-			// Start returns at once, so the next Arguments assignment and Start can run while this
-			// cmd instance is still working.
+			// Start returns at once, so WaitForExit holds the next Arguments assignment and Start
+			// until this cmd instance has finished.
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\winsxs\\Manifests";
 			// WHERE /r searches the Manifests tree recursively for file names containing the
 			// component name. Ownership is taken and access granted as two separate SetACL calls
 			// before DEL. DEL /A:A only selects files that have the archive attribute set.
 			Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// This path assumes the image's software hive is loaded under HKLM\WR8_Software. Keys
 			// here and below are edited in that loaded hive, not in the running system.
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
