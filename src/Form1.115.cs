@@ -95,6 +95,7 @@ namespace Win8Reducer
                 @"& RD /S /Q ""%X"" " +
                 @"& RD /S /Q ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\BitLockerDiscoveryVolumeContents";
             // WHERE /r lists every file below the root whose name matches the pattern. With
