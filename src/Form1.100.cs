@@ -29,7 +29,7 @@ namespace Win8Reducer
 			// component_Removed is not reassigned, so the manifest search uses the same pattern as
 			// the folder search, wrapped in wildcards for WHERE.
 			folder_Removed = @"Windows\winsxs\Manifests";
-			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
+			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 			Remove_Process.Start();
 
 			// This key path points into the image's software hive, so the hive has to be loaded
@@ -50,9 +50,9 @@ namespace Win8Reducer
 			// every file under Fonts whose name contains it, including bold or other variants.
 			component_Removed = @"ntailu";
 			folder_Removed = @"Windows\Fonts";
-			// DEL /A:A only selects files with the archive attribute set. A matched font file
-			// without that attribute is left in place.
-			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
+			// DEL /A with no attribute takes files whatever their attributes, so a matched font
+			// file is deleted even without the archive attribute.
+			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 			Remove_Process.Start();
 
 			// The value name must match the registry entry exactly, including the "(TrueType)"
@@ -91,7 +91,7 @@ namespace Win8Reducer
 			Remove_Process.Start();
 
 			folder_Removed = @"Windows\winsxs\Manifests";
-			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
+			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 			Remove_Process.Start();
 
 			folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -102,7 +102,7 @@ namespace Win8Reducer
 			// This stem also matches the bold file, so one pass deletes both faces.
 			component_Removed = @"phagspa";
 			folder_Removed = @"Windows\Fonts";
-			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
+			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 			Remove_Process.Start();
 
 			component_Removed = @"Microsoft PhagsPa (TrueType)";
@@ -130,7 +130,7 @@ namespace Win8Reducer
 			Remove_Process.Start();
 
 			folder_Removed = @"Windows\winsxs\Manifests";
-			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
+			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 			Remove_Process.Start();
 
 			folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -141,7 +141,7 @@ namespace Win8Reducer
 			// Wildcard matching removes every file in Fonts whose name contains this stem.
 			component_Removed = @"micross";
 			folder_Removed = @"Windows\Fonts";
-			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
+			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 			Remove_Process.Start();
 
 			component_Removed = @"Microsoft Sans Serif (TrueType)";
@@ -165,7 +165,7 @@ namespace Win8Reducer
 			Remove_Process.Start();
 
 			folder_Removed = @"Windows\winsxs\Manifests";
-			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
+			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 			Remove_Process.Start();
 
 			folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -177,7 +177,7 @@ namespace Win8Reducer
 			// it is deleted too.
 			component_Removed = @"taile";
 			folder_Removed = @"Windows\Fonts";
-			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
+			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 			Remove_Process.Start();
 
 			component_Removed = @"Microsoft Tai Le (TrueType)";
@@ -204,7 +204,7 @@ namespace Win8Reducer
 			Remove_Process.Start();
 
 			folder_Removed = @"Windows\winsxs\Manifests";
-			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
+			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 			Remove_Process.Start();
 
 			folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -216,7 +216,7 @@ namespace Win8Reducer
 			// whose name contains it.
 			component_Removed = @"msuighu";
 			folder_Removed = @"Windows\Fonts";
-			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
+			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 			Remove_Process.Start();
 
 			component_Removed = @"Microsoft Uighur (TrueType)";

@@ -36,13 +36,13 @@ namespace Win8Reducer
             Remove_Process.Start();
 
             // WHERE /r searches the Manifests folder recursively for any file whose name contains
-            // the component name. DEL /A:A only selects files that have the archive attribute set.
+            // the component name. DEL /A takes matching files whatever their attributes.
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X" +
             " IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + 
             "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + 
             WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-            "DEL /F /Q /A:A \"%X\"";
+            "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // The HKLM\WR8_Software key has to be the image's SOFTWARE hive, already loaded before
@@ -74,7 +74,7 @@ namespace Win8Reducer
             " IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + 
             "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + 
             WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + 
-            "DEL /F /Q /A:A \"%X\"";
+            "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -96,7 +96,7 @@ namespace Win8Reducer
             " IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + 
             "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + 
             WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-            "DEL /F /Q /A:A \"%X\"";
+            "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             component_Removed = "ssee";
@@ -105,7 +105,7 @@ namespace Win8Reducer
             " IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture +
             "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
             WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-            "DEL /F /Q /A:A \"%X\"";
+            "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             component_Removed = "ssef";
@@ -114,7 +114,7 @@ namespace Win8Reducer
             " IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture +
             "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
             WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-            "DEL /F /Q /A:A \"%X\"";
+            "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // This batch ends after the "ssef" pass. Only that last process is awaited before the
@@ -129,7 +129,7 @@ namespace Win8Reducer
             " IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + 
             "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + 
             WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-            "DEL /F /Q /A:A \"%X\"";
+            "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             component_Removed = "sere";
@@ -138,7 +138,7 @@ namespace Win8Reducer
             " IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture +
             "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
             WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-            "DEL /F /Q /A:A \"%X\"";
+            "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             component_Removed = "seriff";
@@ -147,7 +147,7 @@ namespace Win8Reducer
             " IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + 
             "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + 
             WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-            "DEL /F /Q /A:A \"%X\"";
+            "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             component_Removed = "serf";
@@ -156,7 +156,7 @@ namespace Win8Reducer
             " IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + 
             "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + 
             WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-            "DEL /F /Q /A:A \"%X\"";
+            "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             Remove_Process.WaitForExit();
@@ -270,7 +270,7 @@ namespace Win8Reducer
             " IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + 
             "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + 
             WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-            "DEL /F /Q /A:A \"%X\"";
+            "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // SideBySide keys whose name contains the component are removed along with its
@@ -293,7 +293,7 @@ namespace Win8Reducer
             " IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture +
             "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
             WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-            "DEL /F /Q /A:A \"%X\"";
+            "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // The value name includes the "(TrueType)" suffix. REG DELETE /V needs this exact name

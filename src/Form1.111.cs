@@ -44,7 +44,7 @@ namespace Win8Reducer
 			// DEL rather than RD.
 			folder_Removed = "Windows\\winsxs\\Manifests";
 			// Ownership and the ACE are set in two separate calls here, unlike the combined call
-			// used for folders. /A:A limits DEL to files that carry the archive attribute.
+			// used for folders. /A with no attribute lets DEL take files whatever their attributes.
 			this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 		{
 			"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", 
@@ -61,7 +61,7 @@ namespace Win8Reducer
 			WR8_Architecture, 
 			"\\SetACL_", 
 			WR8_Architecture, 
-			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 		});
 			this.Remove_Process.Start();
 			// The path is under HKLM\WR8_Software, so it acts on whatever hive is loaded at that
@@ -109,7 +109,7 @@ namespace Win8Reducer
 			WR8_Architecture, 
 			"\\SetACL_", 
 			WR8_Architecture, 
-			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 		});
 			this.Remove_Process.Start();
 			// This is the exact value name under the Fonts key. REG DELETE /V removes only that
@@ -187,7 +187,7 @@ namespace Win8Reducer
 			WR8_Architecture, 
 			"\\SetACL_", 
 			WR8_Architecture, 
-			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 		});
 			this.Remove_Process.Start();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -229,7 +229,7 @@ namespace Win8Reducer
 			WR8_Architecture, 
 			"\\SetACL_", 
 			WR8_Architecture, 
-			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 		});
 			this.Remove_Process.Start();
 			component_Removed = "Wingdings (TrueType)";
@@ -355,7 +355,7 @@ namespace Win8Reducer
 				WR8_Architecture, 
 				"\\SetACL_", 
 				WR8_Architecture, 
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 				this.Remove_Process.Start();
 				this.Remove_Process.WaitForExit();
@@ -418,7 +418,7 @@ namespace Win8Reducer
 				WR8_Architecture, 
 				"\\SetACL_", 
 				WR8_Architecture, 
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 				this.Remove_Process.Start();
 				// SysWOW64 is searched the same way. The search just finds nothing when the image
@@ -440,7 +440,7 @@ namespace Win8Reducer
 				WR8_Architecture, 
 				"\\SetACL_", 
 				WR8_Architecture, 
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 				this.Remove_Process.Start();
 				this.Remove_Process.WaitForExit();
@@ -619,7 +619,7 @@ namespace Win8Reducer
 					WR8_Architecture, 
 					"\\SetACL_", 
 					WR8_Architecture, 
-					".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+					".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 				});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();
@@ -662,7 +662,7 @@ namespace Win8Reducer
 					WR8_Architecture, 
 					"\\SetACL_", 
 					WR8_Architecture, 
-					".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+					".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 				});
 					this.Remove_Process.Start();
 					this.Remove_Process.WaitForExit();

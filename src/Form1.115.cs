@@ -101,8 +101,8 @@ namespace Win8Reducer
             // WHERE /r lists every file below the root whose name matches the pattern. With
             // *bg-bg* the text may appear anywhere in the name, in any case. Unlike the folder
             // passes, ownership and access are set in two separate SetACL calls before DEL runs.
-            // DEL /F also deletes read-only files. /A:A selects only files that have the archive
-            // attribute set, so a matching file without that attribute stays.
+            // DEL /F also deletes read-only files. /A with no attribute selects files whatever
+            // their attributes, so a matching file is deleted whether or not it has the archive bit.
             Remove_Process.StartInfo.Arguments = "/C " +
                 @"FOR /F ""tokens=* delims= "" %X IN " +
                 @"('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') " +
@@ -111,7 +111,7 @@ namespace Win8Reducer
                 @"-on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                 @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
                 @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                @"& DEL /F /Q /A:A ""%X""";
+                @"& DEL /F /Q /A ""%X""";
             Remove_Process.Start();
 
             // Backup, FileMaps and Manifests are searched for loose files. The winsxs pass above
@@ -127,7 +127,7 @@ namespace Win8Reducer
                 @"-on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                 @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
                 @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                @"& DEL /F /Q /A:A ""%X""";
+                @"& DEL /F /Q /A ""%X""";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\winsxs\\FileMaps";
@@ -139,7 +139,7 @@ namespace Win8Reducer
                 @"-on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                 @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
                 @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                @"& DEL /F /Q /A:A ""%X""";
+                @"& DEL /F /Q /A ""%X""";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
@@ -151,7 +151,7 @@ namespace Win8Reducer
                 @"-on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                 @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
                 @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                @"& DEL /F /Q /A:A ""%X""";
+                @"& DEL /F /Q /A ""%X""";
             Remove_Process.Start();
 
             // REG QUERY /S /K /F searches key names only (/K) through the whole subtree (/S). Each
@@ -242,7 +242,7 @@ namespace Win8Reducer
                     @"-on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                     @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
                     @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                    @"& DEL /F /Q /A:A ""%X""";
+                    @"& DEL /F /Q /A ""%X""";
                 Remove_Process.Start();
 
                 // The boot image's Winners key is searched under WR8_Boot_Software with the
@@ -291,7 +291,7 @@ namespace Win8Reducer
                     @"-on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                     @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
                     @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                    @"& DEL /F /Q /A:A ""%X""";
+                    @"& DEL /F /Q /A ""%X""";
                 Remove_Process.Start();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\Component Based Servicing\PackageDetect";
@@ -333,7 +333,7 @@ namespace Win8Reducer
                     @"-on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                     @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
                     @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                    @"& DEL /F /Q /A:A ""%X""";
+                    @"& DEL /F /Q /A ""%X""";
                 Remove_Process.Start();
 
                 folder_Removed = "Windows\\SysWOW64";
@@ -345,7 +345,7 @@ namespace Win8Reducer
                     @"-on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                     @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
                     @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                    @"& DEL /F /Q /A:A ""%X""";
+                    @"& DEL /F /Q /A ""%X""";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -359,7 +359,7 @@ namespace Win8Reducer
                     @"-on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                     @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
                     @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                    @"& DEL /F /Q /A:A ""%X""";
+                    @"& DEL /F /Q /A ""%X""";
                 Remove_Process.Start();
 
                 folder_Removed = "Windows\\SysWOW64";
@@ -371,7 +371,7 @@ namespace Win8Reducer
                     @"-on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                     @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
                     @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                    @"& DEL /F /Q /A:A ""%X""";
+                    @"& DEL /F /Q /A ""%X""";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -385,7 +385,7 @@ namespace Win8Reducer
                     @"-on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                     @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
                     @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                    @"& DEL /F /Q /A:A ""%X""";
+                    @"& DEL /F /Q /A ""%X""";
                 Remove_Process.Start();
 
                 folder_Removed = "Windows\\SysWOW64";
@@ -397,7 +397,7 @@ namespace Win8Reducer
                     @"-on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                     @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
                     @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                    @"& DEL /F /Q /A:A ""%X""";
+                    @"& DEL /F /Q /A ""%X""";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -411,7 +411,7 @@ namespace Win8Reducer
                     @"-on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                     @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
                     @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                    @"& DEL /F /Q /A:A ""%X""";
+                    @"& DEL /F /Q /A ""%X""";
                 Remove_Process.Start();
 
                 folder_Removed = "Windows\\SysWOW64";
@@ -423,7 +423,7 @@ namespace Win8Reducer
                     @"-on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                     @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
                     @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                    @"& DEL /F /Q /A:A ""%X""";
+                    @"& DEL /F /Q /A ""%X""";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
 
@@ -730,7 +730,7 @@ namespace Win8Reducer
                         @"-on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                         @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
                         @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                        @"& DEL /F /Q /A:A ""%X""";
+                        @"& DEL /F /Q /A ""%X""";
                     Remove_Process.Start();
 
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -758,7 +758,7 @@ namespace Win8Reducer
                         @"-on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                         @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
                         @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                        @"& DEL /F /Q /A:A ""%X""";
+                        @"& DEL /F /Q /A ""%X""";
                     Remove_Process.Start();
 
                     component_Removed = "KBDBGPH.DLL";
@@ -770,7 +770,7 @@ namespace Win8Reducer
                         @"-on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                         @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
                         @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                        @"& DEL /F /Q /A:A ""%X""";
+                        @"& DEL /F /Q /A ""%X""";
                     Remove_Process.Start();
 
                     component_Removed = "KBDBULG.DLL";
@@ -782,7 +782,7 @@ namespace Win8Reducer
                         @"-on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                         @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
                         @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                        @"& DEL /F /Q /A:A ""%X""";
+                        @"& DEL /F /Q /A ""%X""";
                     Remove_Process.Start();
 
                     component_Removed = "KBDBGPH1.DLL";
@@ -794,7 +794,7 @@ namespace Win8Reducer
                         @"-on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                         @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
                         @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                        @"& DEL /F /Q /A:A ""%X""";
+                        @"& DEL /F /Q /A ""%X""";
                     Remove_Process.Start();
                     // Waits only for the last of the four keyboard file passes.
                     Remove_Process.WaitForExit();

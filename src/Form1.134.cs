@@ -81,9 +81,9 @@ namespace Win8Reducer
 																		component_Removed +
 																		"*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																		".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-																		".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-			// DEL /A:A removes only files that carry the archive attribute. A match without that
-			// attribute is left in place.
+																		".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
+			// DEL /A with no attribute removes files whatever their attributes. A match without
+			// the archive attribute is removed too.
 			Remove_Process.Start();
 			folder_Removed = "Windows\\WinSxS\\Backup";
 			Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed +
@@ -91,7 +91,7 @@ namespace Win8Reducer
 																		component_Removed +
 																		"*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																		".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-																		".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+																		".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
 			folder_Removed = "Windows\\winsxs\\FileMaps";
 			Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed +
@@ -99,7 +99,7 @@ namespace Win8Reducer
 																		component_Removed +
 																		"*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																		".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-																		".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+																		".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
 			folder_Removed = "Windows\\winsxs\\Manifests";
 			Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed +
@@ -107,7 +107,7 @@ namespace Win8Reducer
 																		component_Removed +
 																		"*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																		".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-																		".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+																		".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
 
 			// The key is read through HKLM\WR8_Software, so that hive must already be loaded when
@@ -151,7 +151,7 @@ namespace Win8Reducer
 																		component_Removed +
 																		"*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																		".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-																		".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+																		".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 			Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed +
@@ -169,7 +169,7 @@ namespace Win8Reducer
 																		component_Removed +
 																		"*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																		".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-																		".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+																		".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 			Remove_Process.Start(); Remove_Process.WaitForExit();
 
 			// Unlike the passes above, this step names one fixed key and deletes only the value
@@ -216,7 +216,7 @@ namespace Win8Reducer
 																			component_Removed +
 																			"*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																			".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-																			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+																			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 				Remove_Process.Start();
 
 				// Only the Winners key is cleaned in the boot hive; PackageDetect is not touched
@@ -250,7 +250,7 @@ namespace Win8Reducer
 																			component_Removed +
 																			"*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																			".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-																			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+																			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 				Remove_Process.Start();
 				// Same PackageDetect and Winners keys as the "pl-pl" pass, now filtered on
 				// "*0415_*".
@@ -279,7 +279,7 @@ namespace Win8Reducer
 																			component_Removed +
 																			"\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																			".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-																			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+																			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 				Remove_Process.Start();
 				folder_Removed = "Windows\\SysWOW64";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed +
@@ -287,7 +287,7 @@ namespace Win8Reducer
 																			component_Removed +
 																			"\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																			".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-																			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+																			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 				// Each DLL name is searched in both System32 and SysWOW64.
 				Remove_Process.Start(); Remove_Process.WaitForExit();
 				component_Removed = "KBDPL.DLL";
@@ -297,7 +297,7 @@ namespace Win8Reducer
 																			component_Removed +
 																			"\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																			".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-																			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+																			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 				Remove_Process.Start();
 				folder_Removed = "Windows\\SysWOW64";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed +
@@ -305,7 +305,7 @@ namespace Win8Reducer
 																			component_Removed +
 																			"\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																			".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-																			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+																			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 				Remove_Process.Start(); Remove_Process.WaitForExit();
 
 				// Deletes the whole layout key 00000415 with its subkeys. Both ControlSet001 and
@@ -451,7 +451,7 @@ namespace Win8Reducer
 																				component_Removed +
 																				"*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-																				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+																				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 					Remove_Process.Start();
 					folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Boot_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 					Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed +
@@ -468,7 +468,7 @@ namespace Win8Reducer
 																				component_Removed +
 																				"*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-																				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+																				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 					Remove_Process.Start(); 
 					component_Removed = "KBDPL1.DLL";
 					Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + Directory.GetCurrentDirectory() + "\\TEMP_Boot" +
@@ -476,7 +476,7 @@ namespace Win8Reducer
 																				component_Removed +
 																				"*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-																				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+																				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 					Remove_Process.Start(); Remove_Process.WaitForExit();
 				}
 			}

@@ -49,7 +49,7 @@ namespace Win8Reducer
                                                  @"-ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                                                  @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" " +
                                                  @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                                                 @"& DEL /F /Q /A:A ""%X""";
+                                                 @"& DEL /F /Q /A ""%X""";
             Remove_Process.Start();
 
             // Registry paths are not prefixed with the mount folder. They name keys under
@@ -82,7 +82,7 @@ namespace Win8Reducer
                                                  @"-ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                                                  @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" " +
                                                  @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                                                 @"& DEL /F /Q /A:A ""%X""";
+                                                 @"& DEL /F /Q /A ""%X""";
             Remove_Process.Start();
 
             // Searching the whole Windows folder deletes every file there whose name contains
@@ -96,7 +96,7 @@ namespace Win8Reducer
                                                  @"-ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                                                  @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" " +
                                                  @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                                                 @"& DEL /F /Q /A:A ""%X""";
+                                                 @"& DEL /F /Q /A ""%X""";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
 
@@ -192,7 +192,7 @@ namespace Win8Reducer
                                                  @"-ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                                                  @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" " +
                                                  @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                                                 @"& DEL /F /Q /A:A ""%X""";
+                                                 @"& DEL /F /Q /A ""%X""";
             Remove_Process.Start();
 
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -219,7 +219,7 @@ namespace Win8Reducer
                                                  @"-ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                                                  @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" " +
                                                  @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                                                 @"& DEL /F /Q /A:A ""%X""";
+                                                 @"& DEL /F /Q /A ""%X""";
             Remove_Process.Start();
 
             // The same file is searched for again under the 32-bit system folder. On an image
@@ -233,7 +233,7 @@ namespace Win8Reducer
                                                  @"-ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                                                  @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" " +
                                                  @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                                                 @"& DEL /F /Q /A:A ""%X""";
+                                                 @"& DEL /F /Q /A ""%X""";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
 
@@ -249,7 +249,7 @@ namespace Win8Reducer
                                                  @"-ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                                                  @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" " +
                                                  @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                                                 @"& DEL /F /Q /A:A ""%X""";
+                                                 @"& DEL /F /Q /A ""%X""";
             Remove_Process.Start();
 
             folder_Removed = @"Windows\SysWOW64";
@@ -261,7 +261,7 @@ namespace Win8Reducer
                                                  @"-ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                                                  @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" " +
                                                  @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                                                 @"& DEL /F /Q /A:A ""%X""";
+                                                 @"& DEL /F /Q /A ""%X""";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
 
@@ -277,7 +277,7 @@ namespace Win8Reducer
                                                  @"-ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                                                  @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" " +
                                                  @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                                                 @"& DEL /F /Q /A:A ""%X""";
+                                                 @"& DEL /F /Q /A ""%X""";
             Remove_Process.Start();
 
             // The default user profile's Accessibility menu is searched as well, so new profiles
@@ -291,7 +291,7 @@ namespace Win8Reducer
                                                  @"-ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent " +
                                                  @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" " +
                                                  @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
-                                                 @"& DEL /F /Q /A:A ""%X""";
+                                                 @"& DEL /F /Q /A ""%X""";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
 

@@ -36,9 +36,9 @@ namespace Win8Reducer
             // this folder are matched separately by name with WHERE /r.
             folder_Removed = @"Windows\winsxs\Manifests";
             // WHERE /r searches the folder and all its subfolders for file names containing the
-            // component text. Unlike findstr, this match is not case-sensitive. DEL /A:A deletes
-            // only files that have the archive attribute set.
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A:A \"%X\"";
+            // component text. Unlike findstr, this match is not case-sensitive. DEL /A deletes
+            // the matching files whatever their attributes.
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // folder_Removed holds a registry path here, not a folder, so no mount prefix is
@@ -59,7 +59,7 @@ namespace Win8Reducer
             Remove_Process.Start();
          
             folder_Removed = @"Windows\winsxs\Manifests";
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();            
             
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -75,13 +75,13 @@ namespace Win8Reducer
             // this text, in any subfolder of the searched folder.
             component_Removed = "WMVXENCD";
             folder_Removed = @"Windows\System32";
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();              
 
             // The loop body runs only for paths WHERE writes to standard output. A mounted image
             // with no SysWOW64 folder therefore deletes nothing in this step.
             folder_Removed = @"Windows\SysWOW64";
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
          
             // Pauses on the last command started, so each pair of System32 and SysWOW64 searches
@@ -90,20 +90,20 @@ namespace Win8Reducer
          
             component_Removed = "WMVSENCD";
             folder_Removed = @"Windows\System32";
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
            
             folder_Removed = @"Windows\SysWOW64";
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
          
             component_Removed = "WMVSDECD";
             folder_Removed = @"Windows\System32";
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = @"Windows\SysWOW64";
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();            
 
             Remove_Process.WaitForExit();
@@ -112,53 +112,53 @@ namespace Win8Reducer
             // matched by the same substring rule, so any file containing either text is removed.
             component_Removed = "COLORCNV";
             folder_Removed = @"Windows\System32";
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();              
 
             folder_Removed = @"Windows\SysWOW64";
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
          
             component_Removed = "VIDRESZR";
             folder_Removed = @"Windows\System32";
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
            
             folder_Removed = @"Windows\SysWOW64";
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();   
             
             Remove_Process.WaitForExit();         
             
             component_Removed = "WMVENCOD";
             folder_Removed = @"Windows\System32";
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
          
             folder_Removed = @"Windows\SysWOW64";
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();                  
 
             // The lowercase name makes no difference to WHERE, which matches file names regardless
             // of case.
             component_Removed = "wmvdspa";
             folder_Removed = @"Windows\System32";
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
          
             folder_Removed = @"Windows\SysWOW64";
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();   
            
             Remove_Process.WaitForExit();
          
             component_Removed = "WMVDECOD";
             folder_Removed = @"Windows\System32";
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
          
             folder_Removed = @"Windows\SysWOW64";
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // This is the System32 and SysWOW64 counterpart of the windows-wmcodecdspps
@@ -166,11 +166,11 @@ namespace Win8Reducer
             // name merely contains it.
             component_Removed = "wmcodecdspps";
             folder_Removed = @"Windows\System32";
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
          
             folder_Removed = @"Windows\SysWOW64";
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();                
             
             Remove_Process.WaitForExit();

@@ -83,9 +83,9 @@ namespace Win8Reducer
             // WHERE /r walks the tree under the given root and prints the full path of every file
             // whose name fits the pattern. The text is wrapped in * on both sides, so it may sit
             // anywhere in the name. With no hit, WHERE writes only an error to stderr, so the loop
-            // body never runs. DEL /F also removes read-only files, and /Q skips the prompt. /A:A
-            // limits the delete to files that have the archive attribute set, so a file without it
-            // stays in place. For a file, the -rec cont_obj recursion has nothing to descend into.
+            // body never runs. DEL /F also removes read-only files, and /Q skips the prompt. /A
+            // with no attribute lets the delete take matching files whatever their attributes.
+            // For a file, the -rec cont_obj recursion has nothing to descend into.
             // Example: the pattern is *windows-speech* under C:\Mount\Windows\winsxs\Manifests.
             Remove_Process.StartInfo.Arguments = "/C "
                 + "FOR /F \"tokens=* delims= \" %X IN ('"
@@ -102,7 +102,7 @@ namespace Win8Reducer
                 + "APPS\\"
                 + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\""
                 + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\""
-                + " -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             // This shell runs alongside the winsxs pass above, which has not been waited for. The
             // two touch different paths.
@@ -182,7 +182,7 @@ namespace Win8Reducer
                 + "APPS\\"
                 + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\""
                 + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\""
-                + " -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
 
@@ -255,7 +255,7 @@ namespace Win8Reducer
                 + "APPS\\"
                 + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\""
                 + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\""
-                + " -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
 
@@ -319,7 +319,7 @@ namespace Win8Reducer
                 + "APPS\\"
                 + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\""
                 + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\""
-                + " -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
 
@@ -385,7 +385,7 @@ namespace Win8Reducer
                 + "APPS\\"
                 + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\""
                 + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\""
-                + " -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
 
@@ -449,7 +449,7 @@ namespace Win8Reducer
                 + "APPS\\"
                 + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\""
                 + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\""
-                + " -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
 
@@ -517,7 +517,7 @@ namespace Win8Reducer
                 + "APPS\\"
                 + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\""
                 + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\""
-                + " -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
 
@@ -584,7 +584,7 @@ namespace Win8Reducer
                 + "APPS\\"
                 + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\""
                 + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\""
-                + " -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
 
@@ -651,7 +651,7 @@ namespace Win8Reducer
                 + "APPS\\"
                 + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\""
                 + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\""
-                + " -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
 
@@ -824,7 +824,7 @@ namespace Win8Reducer
                 + "APPS\\"
                 + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\""
                 + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\""
-                + " -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
 
@@ -847,7 +847,7 @@ namespace Win8Reducer
                 + "APPS\\"
                 + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\""
                 + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\""
-                + " -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
 
@@ -871,7 +871,7 @@ namespace Win8Reducer
                 + "APPS\\"
                 + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\""
                 + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\""
-                + " -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
 
@@ -897,7 +897,7 @@ namespace Win8Reducer
                 + "APPS\\"
                 + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\""
                 + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\""
-                + " -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
 
@@ -918,7 +918,7 @@ namespace Win8Reducer
                 + "APPS\\"
                 + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\""
                 + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\""
-                + " -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
 
@@ -942,7 +942,7 @@ namespace Win8Reducer
                 + "APPS\\"
                 + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\""
                 + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\""
-                + " -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
 
@@ -965,7 +965,7 @@ namespace Win8Reducer
                 + "APPS\\"
                 + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\""
                 + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\""
-                + " -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
 

@@ -70,8 +70,8 @@ namespace Win8Reducer
             // WHERE /r searches the folder and all its subfolders for file names that match the
             // pattern, and prints each match as a full path. The asterisks on both sides let the
             // component name sit anywhere in the file name. DEL /F also removes read-only files
-            // and /Q skips the prompt. /A:A restricts DEL to files that carry the archive
-            // attribute, so a matching file without that attribute stays in place. When nothing
+            // and /Q skips the prompt. /A with no attribute lets DEL take a matching file
+            // whatever its attributes, archive set or not. When nothing
             // matches, WHERE writes only to the error stream, which FOR /F does not read, so the
             // body never runs.
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -81,7 +81,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             // The key belongs to the software hive of the image loaded under HKLM\WR8_Software,
             // not to the running system. If that hive is not loaded, REG QUERY writes only an
@@ -123,7 +123,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -160,7 +160,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -190,7 +190,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -221,7 +221,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -251,7 +251,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -282,7 +282,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -312,7 +312,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -343,7 +343,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -373,7 +373,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -404,7 +404,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -434,7 +434,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -465,7 +465,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -519,7 +519,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             // On an image that has no SysWOW64 folder, WHERE prints only an error and the body
             // never runs, so this step changes nothing there.
@@ -531,7 +531,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             // Same System32-then-SysWOW64 pair as above, for the next file name.
             component_Removed = "shimeng.dll";
@@ -543,7 +543,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -553,7 +553,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             Remove_Process.WaitForExit();
             // Each file name goes through both system folders. On an image without SysWOW64, the
@@ -567,7 +567,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -577,7 +577,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             component_Removed = "aeinv.dll";
             folder_Removed = "Windows\\System32";
@@ -588,7 +588,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -598,7 +598,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             component_Removed = "devinv.dll";
             folder_Removed = "Windows\\System32";
@@ -609,7 +609,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -619,7 +619,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             Remove_Process.WaitForExit();
             component_Removed = "aepdu.dll";
@@ -631,7 +631,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -641,7 +641,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             component_Removed = "aeevts.dll";
             folder_Removed = "Windows\\System32";
@@ -652,7 +652,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -662,7 +662,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             Remove_Process.WaitForExit();
             // aitagent.exe is matched by the same wildcard pattern, so names that only contain it
@@ -676,7 +676,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -686,7 +686,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             // WHERE /r also descends into the subfolders of apppatch, so any copy of the database
             // below it is deleted as well.
@@ -699,7 +699,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             Remove_Process.WaitForExit();
             component_Removed = "msimain.sdb";
@@ -711,7 +711,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             component_Removed = "pcamain.sdb";
             folder_Removed = "Windows\\apppatch";
@@ -722,7 +722,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             Remove_Process.WaitForExit();
             // Matching of file names ignores case, so the mixed case in these library names has no
@@ -736,7 +736,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             component_Removed = "AcWinRT.dll";
             folder_Removed = "Windows\\apppatch";
@@ -747,7 +747,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             Remove_Process.WaitForExit();
             component_Removed = "acspecfc.dll";
@@ -759,7 +759,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             component_Removed = "AcXtrnal.dll";
             folder_Removed = "Windows\\apppatch";
@@ -770,7 +770,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             Remove_Process.WaitForExit();
             component_Removed = "AcLayers.dll";
@@ -782,7 +782,7 @@ namespace Win8Reducer
                                                    "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"");
+                                                   ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
             // This key's path is fixed, so no search is needed: SetACL acts on it directly.
             // Ownership and full control are applied to the whole tree (-rec cont_obj) so that REG

@@ -77,9 +77,9 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
-            // DEL /F also removes read-only files. /A:A limits it to files that carry the archive
-            // attribute, so a matching manifest without that attribute is left in place.
+                    "DEL /F /Q /A \"%X\"";
+            // DEL /F also removes read-only files. /A with no attribute lets it take matching
+            // manifests whatever their attributes.
             Remove_Process.Start();
 
             // This pass needs the image's hive loaded as HKLM\WR8_Software; without it REG QUERY
@@ -128,7 +128,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Winners pass for this component. It may run at the same time as line 47's search of
@@ -172,7 +172,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -205,7 +205,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -241,7 +241,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -274,7 +274,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -310,7 +310,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -343,7 +343,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -378,7 +378,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -414,7 +414,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -448,7 +448,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -480,7 +480,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -515,7 +515,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -548,7 +548,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -582,7 +582,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -615,7 +615,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -650,7 +650,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -682,7 +682,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -716,7 +716,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -748,7 +748,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -783,7 +783,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -816,7 +816,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -850,7 +850,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -882,7 +882,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -917,7 +917,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -971,7 +971,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Prefix search below PolicyDefinitions and all of its subfolders. Every file whose
@@ -984,7 +984,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Same prefix over all of System32, recursively. The walk covers the whole folder tree
@@ -996,7 +996,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // In an image without SysWOW64, WHERE finds nothing and no delete runs.
@@ -1007,7 +1007,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Example of the composed search: WHERE /r "C:\Mount\Windows\System32"
@@ -1020,7 +1020,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\SysWOW64";
@@ -1030,7 +1030,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Waits only for line 889. The System32 and SysWOW64 passes started since line 816,
@@ -1046,7 +1046,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\SysWOW64";
@@ -1056,7 +1056,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Prefix match. Every file under System32 or SysWOW64 whose name begins with fveui is
@@ -1069,7 +1069,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\SysWOW64";
@@ -1079,7 +1079,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Waits only for the SysWOW64 pass from line 932.
@@ -1094,7 +1094,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\SysWOW64";
@@ -1104,7 +1104,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Prefix match, so every file whose name starts with manage-bde matches, whatever its
@@ -1117,7 +1117,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\SysWOW64";
@@ -1127,7 +1127,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Waits only for line 975. The three command lines started since line 944 are not
@@ -1142,7 +1142,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\SysWOW64";
@@ -1152,7 +1152,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Files whose names begin with fveapi, at any depth below either system folder.
@@ -1164,7 +1164,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\SysWOW64";
@@ -1174,7 +1174,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Waits only for the SysWOW64 pass from line 1018.
@@ -1188,7 +1188,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\SysWOW64";
@@ -1198,7 +1198,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Same prefix search. The WHERE pattern adds only a trailing wildcard.
@@ -1210,7 +1210,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\SysWOW64";
@@ -1220,7 +1220,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Waits only for line 1061. The three command lines started since line 1030 are not
@@ -1237,7 +1237,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\SysWOW64";
@@ -1247,7 +1247,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Prefix match on fvewiz in both system folders.
@@ -1259,7 +1259,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\SysWOW64";
@@ -1269,7 +1269,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Waits only for the SysWOW64 pass from line 1104.
@@ -1284,7 +1284,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\SysWOW64";
@@ -1294,7 +1294,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Prefix match on fveprompt.
@@ -1306,7 +1306,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\SysWOW64";
@@ -1316,7 +1316,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Waits only for line 1147.
@@ -1330,7 +1330,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\SysWOW64";
@@ -1340,7 +1340,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // The same text as the winsxs entry at line 175's component, but here it is a
@@ -1353,7 +1353,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\SysWOW64";
@@ -1363,7 +1363,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Waits only for the SysWOW64 pass from line 1190.
@@ -1377,7 +1377,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\SysWOW64";
@@ -1387,7 +1387,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Prefix match on bderepair. It is a different prefix from repair-bde at line 1193, so
@@ -1400,7 +1400,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\SysWOW64";
@@ -1410,7 +1410,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Waits only for line 1233.
@@ -1424,7 +1424,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\SysWOW64";
@@ -1434,7 +1434,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Prefix match on file names, ignoring case, at any depth under System32. It covers
@@ -1449,7 +1449,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\SysWOW64";
@@ -1459,7 +1459,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Waits only for the SysWOW64 pass from line 1276.
@@ -1473,7 +1473,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\SysWOW64";
@@ -1483,7 +1483,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Prefix match on fvecerts.
@@ -1495,7 +1495,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\SysWOW64";
@@ -1505,7 +1505,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Waits only for line 1319.
@@ -1518,7 +1518,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\SysWOW64";
@@ -1528,7 +1528,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Prefix search below Windows\ToastData. The dots are ordinary characters in the WHERE
@@ -1541,7 +1541,7 @@ namespace Win8Reducer
                 "DO " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " +
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
-                    "DEL /F /Q /A:A \"%X\"";
+                    "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Waits only for the ToastData step from line 1352. Registry steps follow.

@@ -58,14 +58,14 @@ namespace Win8Reducer
                     // sit anywhere in the file name, and WHERE ignores case. With no match WHERE
                     // writes only to stderr, so FOR gets no lines and the DO part never runs. In
                     // the DO part, DEL /F also removes read-only files and /Q skips the prompt.
-                    // /A:A selects only files that carry the archive attribute, so a matching file
-                    // without that attribute stays where it is.
+                    // /A with no attribute lets DEL take a matching file whatever its
+                    // attributes.
                     folder_Removed = @"Windows\winsxs\Manifests";
                     // Provide admin access to root directory
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') " + 
                     "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                    "& DEL /F /Q /A:A \"%X\"";
+                    "& DEL /F /Q /A \"%X\"";
                     Remove_Process.Start();
                 }
                 // Root catalog
@@ -109,7 +109,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 // The registry path is set again because the manifest step left a file path in the
                 // field.
@@ -137,7 +137,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 // Not waited on; it runs alongside this component's Winners search.
                 Remove_Process.Start();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -163,7 +163,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 // Provide admin access to root directory
@@ -189,7 +189,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 // Provide admin access to root directory
@@ -218,7 +218,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 // Provide admin access to root directory
@@ -243,7 +243,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 // Provide admin access to root directory
@@ -282,7 +282,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 // Deletes the policy files beginning with PreviousVersions. It is not waited on.
                 Remove_Process.Start();
                 // Second policy prefix. This value also stays in component_Removed for the first
@@ -293,7 +293,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 // The policy deletion for FileHistory runs without a wait, next to the System32
                 // searches that start right after.
                 Remove_Process.Start();
@@ -307,7 +307,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 // No component_Removed is assigned for this step. It still holds FileHistory from
                 // the last policy step, so this deletes every file under System32, subfolders
                 // included, whose name begins with FileHistory. The assignment in the policy block
@@ -323,7 +323,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 // This waits only for the fhengine search; the FileHistory search before it may
                 // still be running. Each WHERE /r walks the whole System32 tree, so without these
                 // periodic waits every search in the list would be walking it at the same time.
@@ -335,7 +335,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 component_Removed = "fhcat";
                 folder_Removed = @"Windows\System32";
@@ -343,7 +343,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 component_Removed = "fhsrchapi";
                 folder_Removed = @"Windows\System32";
@@ -351,7 +351,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 component_Removed = "fhsrchph";
                 folder_Removed = @"Windows\System32";
@@ -359,7 +359,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 // The Start for this prefix is followed by a WaitForExit, which waits only for the
                 // fhcfg search.
@@ -369,7 +369,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 // This waits for the fhcfg cmd only. The searches started since the last wait may
                 // still be running.
                 Remove_Process.Start(); Remove_Process.WaitForExit();
@@ -379,7 +379,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 component_Removed = "fhmanagew";
                 folder_Removed = @"Windows\System32";
@@ -387,7 +387,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 // The prefix also takes any longer file name that starts with fhsvc.
                 component_Removed = "fhsvc";
@@ -396,7 +396,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 component_Removed = "fhtask";
                 folder_Removed = @"Windows\System32";
@@ -404,7 +404,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
             	component_Removed = "fhcleanup";
                 folder_Removed = @"Windows\System32";
@@ -412,7 +412,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 // This waits for fhcleanup alone, not for the searches started before it.
                 Remove_Process.Start(); Remove_Process.WaitForExit();
                 component_Removed = "fhautoplay";
@@ -421,7 +421,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 component_Removed = "fhshl";
                 folder_Removed = @"Windows\System32";
@@ -429,7 +429,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 component_Removed = "fhcpl";
                 folder_Removed = @"Windows\System32";
@@ -437,7 +437,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 // The fhux prefixes are searched one at a time. A file is removed by whichever
                 // search reaches it first, and the later search finds nothing.
@@ -447,7 +447,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 component_Removed = "fhuxapi";
                 folder_Removed = @"Windows\System32";
@@ -455,7 +455,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 // This waits for the fhuxapi search only.
                 Remove_Process.Start(); Remove_Process.WaitForExit();
                 component_Removed = "fhuxcommon";
@@ -464,7 +464,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 component_Removed = "fhuxpresentation";
                 folder_Removed = @"Windows\System32";
@@ -472,7 +472,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 component_Removed = "fhuxgraphics";
                 folder_Removed = @"Windows\System32";
@@ -480,7 +480,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
                 // The last System32 search is not waited on and can still be walking System32
                 // while the registry steps below begin.
                 Remove_Process.Start();

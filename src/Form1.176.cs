@@ -26,14 +26,14 @@ namespace Win8Reducer
 			folder_Removed = "Windows\\winsxs\\Manifests";
 			// winsxs\Manifests holds files, not folders. This pass therefore uses WHERE and DEL
 			// instead of DIR /A:D and RD. WHERE /r searches the folder and all its subfolders for
-			// file names matching the wildcard, ignoring case, and prints full paths. DEL /A:A
-			// selects only files with the archive attribute set, so a matching file without that
-			// attribute stays in place. When nothing matches, the loop body never runs.
+			// file names matching the wildcard, ignoring case, and prints full paths. DEL /A
+			// takes the matching files whatever their attributes, so a file without the archive
+			// attribute is deleted too. When nothing matches, the loop body never runs.
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[15]
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, "\\", folder_Removed, "\" \"*", component_Removed, "*\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
 			// Component Based Servicing is searched for this component only; the components after
@@ -84,7 +84,7 @@ namespace Win8Reducer
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, "\\", folder_Removed, "\" \"*", component_Removed, "*\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -111,7 +111,7 @@ namespace Win8Reducer
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, "\\", folder_Removed, "\" \"*", component_Removed, "*\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -139,7 +139,7 @@ namespace Win8Reducer
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, "\\", folder_Removed, "\" \"*", component_Removed, "*\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -164,7 +164,7 @@ namespace Win8Reducer
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, "\\", folder_Removed, "\" \"*", component_Removed, "*\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -190,7 +190,7 @@ namespace Win8Reducer
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, "\\", folder_Removed, "\" \"*", component_Removed, "*\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -215,7 +215,7 @@ namespace Win8Reducer
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, "\\", folder_Removed, "\" \"*", component_Removed, "*\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -241,7 +241,7 @@ namespace Win8Reducer
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, "\\", folder_Removed, "\" \"*", component_Removed, "*\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -266,7 +266,7 @@ namespace Win8Reducer
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, "\\", folder_Removed, "\" \"*", component_Removed, "*\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -292,7 +292,7 @@ namespace Win8Reducer
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, "\\", folder_Removed, "\" \"*", component_Removed, "*\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -317,7 +317,7 @@ namespace Win8Reducer
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, "\\", folder_Removed, "\" \"*", component_Removed, "*\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -343,7 +343,7 @@ namespace Win8Reducer
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, "\\", folder_Removed, "\" \"*", component_Removed, "*\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -368,7 +368,7 @@ namespace Win8Reducer
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, "\\", folder_Removed, "\" \"*", component_Removed, "*\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -417,7 +417,7 @@ namespace Win8Reducer
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, "\\", folder_Removed, "\" \"*", component_Removed, "*\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
 			// SysWOW64 exists only in 64-bit images. On any other image WHERE finds nothing and
@@ -427,7 +427,7 @@ namespace Win8Reducer
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, "\\", folder_Removed, "\" \"*", component_Removed, "*\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
 			// The pattern also matches longer names that contain provsvc.dll, such as resource
@@ -438,7 +438,7 @@ namespace Win8Reducer
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, "\\", folder_Removed, "\" \"*", component_Removed, "*\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
 			// 32-bit copy; skipped on images without SysWOW64.
@@ -447,7 +447,7 @@ namespace Win8Reducer
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, "\\", folder_Removed, "\" \"*", component_Removed, "*\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
 			Remove_Process.WaitForExit();
@@ -457,7 +457,7 @@ namespace Win8Reducer
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, "\\", folder_Removed, "\" \"*", component_Removed, "*\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
 			folder_Removed = "Windows\\SysWOW64";
@@ -465,7 +465,7 @@ namespace Win8Reducer
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, "\\", folder_Removed, "\" \"*", component_Removed, "*\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
 			// The file must contain this whole text in its name to match. WHERE ignores case.
@@ -475,7 +475,7 @@ namespace Win8Reducer
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, "\\", folder_Removed, "\" \"*", component_Removed, "*\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
 			folder_Removed = "Windows\\SysWOW64";
@@ -483,7 +483,7 @@ namespace Win8Reducer
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, "\\", folder_Removed, "\" \"*", component_Removed, "*\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
 			Remove_Process.WaitForExit();
@@ -493,7 +493,7 @@ namespace Win8Reducer
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, "\\", folder_Removed, "\" \"*", component_Removed, "*\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
 			folder_Removed = "Windows\\SysWOW64";
@@ -501,7 +501,7 @@ namespace Win8Reducer
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, "\\", folder_Removed, "\" \"*", component_Removed, "*\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
 			component_Removed = "Microsoft-Windows-HomeGroupDiagnostic";
@@ -512,7 +512,7 @@ namespace Win8Reducer
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, "\\", folder_Removed, "\" \"*", component_Removed, "*\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
 			Remove_Process.WaitForExit();
@@ -524,7 +524,7 @@ namespace Win8Reducer
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, "\\", folder_Removed, "\" \"*", component_Removed, "*\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
 			folder_Removed = "Windows\\SysWOW64";
@@ -532,7 +532,7 @@ namespace Win8Reducer
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", WR8_MountFolder, "\\", folder_Removed, "\" \"*", component_Removed, "*\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
-				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\""
+				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
 			Remove_Process.WaitForExit();

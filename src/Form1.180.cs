@@ -53,9 +53,9 @@ namespace Win8Reducer
             // WHERE /r searches the folder recursively and prints the full path of every file
             // whose name fits "*name*". When nothing matches, WHERE writes only to the error
             // stream, so FOR /F gets no lines and the DO body never runs. A missing component
-            // therefore deletes nothing and raises no error. DEL /A:A selects only files that
-            // carry the archive attribute, so a matching file without that attribute is left in
-            // place. /F also removes read-only files, and /Q suppresses the prompt.
+            // therefore deletes nothing and raises no error. DEL /A selects matching files
+            // whatever their attributes, so a file without the archive attribute is deleted
+            // too. /F also removes read-only files, and /Q suppresses the prompt.
             Remove_Process.StartInfo.Arguments = "/C FOR /F "
                                                   + "\"tokens=* delims= \" "
                                                   + "%X IN ('WHERE /r "
@@ -66,7 +66,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // The key path begins with HKLM\WR8_Software, which exists only while the image's hive
@@ -123,7 +123,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\" +
@@ -166,7 +166,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\" +
@@ -209,7 +209,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\" +
@@ -241,7 +241,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\" +
@@ -271,7 +271,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\" +
@@ -301,7 +301,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\" +
@@ -331,7 +331,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\" +
@@ -361,7 +361,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\" +
@@ -395,7 +395,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             // This SysWOW64 pass starts before the System32 pass above has been waited on. The two
             // passes work on separate trees.
@@ -410,7 +410,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
             #endregion
@@ -427,7 +427,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = "/C FOR /F "
@@ -440,7 +440,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
             #endregion
@@ -457,7 +457,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = "/C FOR /F "
@@ -470,7 +470,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
             #endregion
@@ -487,7 +487,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = "/C FOR /F "
@@ -500,7 +500,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
             #endregion
@@ -517,7 +517,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = "/C FOR /F "
@@ -530,7 +530,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
             #endregion
@@ -547,7 +547,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = "/C FOR /F "
@@ -560,7 +560,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
             #endregion
@@ -577,7 +577,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = "/C FOR /F "
@@ -590,7 +590,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
             #endregion
@@ -607,7 +607,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = "/C FOR /F "
@@ -620,7 +620,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
             #endregion
@@ -638,7 +638,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
             #endregion
@@ -658,7 +658,7 @@ namespace Win8Reducer
                                                   + "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & "
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
-                                                  + "DEL /F /Q /A:A \"%X\"";
+                                                  + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
             #endregion

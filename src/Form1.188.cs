@@ -140,7 +140,7 @@ namespace Win8Reducer
             // WHERE matches without regard to case.
             RemoveStep_Run("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed
                 + "\" \"*" + component_Removed + "*\"') DO "
-                + RemoveStep_TakeOwnership("%X", "file") + " & DEL /F /Q /A:A \"%X\"");
+                + RemoveStep_TakeOwnership("%X", "file") + " & DEL /F /Q /A \"%X\"");
         }
 
         private void RemoveStep_FilesStartingWith()
@@ -149,7 +149,7 @@ namespace Win8Reducer
             // "upnp.dll" becomes "upnp.dll*".
             RemoveStep_Run("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed
                 + "\" \"" + component_Removed + "*\"') DO "
-                + RemoveStep_TakeOwnership("%X", "file") + " & DEL /F /Q /A:A \"%X\"");
+                + RemoveStep_TakeOwnership("%X", "file") + " & DEL /F /Q /A \"%X\"");
         }
 
         private void RemoveStep_RegistryKeysContaining()

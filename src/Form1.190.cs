@@ -60,10 +60,10 @@ namespace Win8Reducer
                 // its error stream, FOR /F gets no lines, and the loop body never runs.
                 folder_Removed="Windows\\winsxs\\Manifests";
                 /* --- WINDOWS-WINDOWSUPDATE FILE REMOVAL [1] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"*" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
-                // DEL /F also removes read-only files, and /Q suppresses the prompt. /A:A
-                // restricts the delete to files that carry the archive attribute, so a matched
-                // file without that attribute stays in place even after SetACL has run on it. On a
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"*" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
+                // DEL /F also removes read-only files, and /Q suppresses the prompt. /A
+                // with no attribute lets the delete take every matched file, whatever its attributes,
+                // once SetACL has run on it. On a
                 // single file, -rec cont_obj changes only that file.
                 Remove_Process.Start();
     
@@ -102,7 +102,7 @@ namespace Win8Reducer
                 
                 folder_Removed="Windows\\winsxs\\Manifests";
                 /* --- WINDOWS-W..WSUPDATECLIENT-CORE FILE REMOVAL [1] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"*" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"*" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 
                 folder_Removed="HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -130,7 +130,7 @@ namespace Win8Reducer
                 
                 folder_Removed="Windows\\winsxs\\Manifests";
                 /* --- WINDOWS-W..PDATECLIENT-ACTIVEX FILE REMOVAL [1] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"*" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"*" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 
                 folder_Removed="HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -148,7 +148,7 @@ namespace Win8Reducer
                 
                 folder_Removed="Windows\\winsxs\\Manifests";
                 /* --- WINDOWS-W..PDATE-ADM.RESOURCES FILE REMOVAL [1] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"*" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"*" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 
                 folder_Removed="HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -170,7 +170,7 @@ namespace Win8Reducer
                 
                 folder_Removed="Windows\\winsxs\\Manifests";
                 /* --- WINDOWS-W..OWSUPDATEDIAGNOSTIC FILE REMOVAL [1] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"*" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"*" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 
                 folder_Removed="HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -186,7 +186,7 @@ namespace Win8Reducer
                 
                 folder_Removed="Windows\\winsxs\\Manifests";
                 /* --- WINDOWS-W..OWSUPDATECLIENT-AUX FILE REMOVAL [1] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"*" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"*" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 
                 folder_Removed="HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -204,7 +204,7 @@ namespace Win8Reducer
                 
                 folder_Removed="Windows\\winsxs\\Manifests";
                 /* --- WINDOWS-W..LIENT-AUX.RESOURCES FILE REMOVAL [1] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"*" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"*" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 
                 folder_Removed="HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -220,7 +220,7 @@ namespace Win8Reducer
                 
                 folder_Removed="Windows\\winsxs\\Manifests";
                 /* --- WINDOWS-W..IENT-CORE.RESOURCES FILE REMOVAL [1] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"*" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"*" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 
                 folder_Removed="HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -238,7 +238,7 @@ namespace Win8Reducer
                 
                 folder_Removed="Windows\\winsxs\\Manifests";
                 /* --- WINDOWS-W..IAGNOSTIC.RESOURCES FILE REMOVAL [1] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"*" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"*" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 
                 folder_Removed="HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -254,7 +254,7 @@ namespace Win8Reducer
                 
                 folder_Removed="Windows\\winsxs\\Manifests";
                 /* --- WINDOWS-W..LIENT-UI.RESOURCES FILE REMOVAL [1] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"*" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"*" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 
                 folder_Removed="HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -274,7 +274,7 @@ namespace Win8Reducer
                 
                 folder_Removed="Windows\\winsxs\\Manifests";
                 /* --- WINDOWS-WUSA FILE REMOVAL [1] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"*" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"*" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 
                 folder_Removed="HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -304,7 +304,7 @@ namespace Win8Reducer
                 component_Removed = "WindowsUpdate";
                 folder_Removed="Windows\\diagnostics";
                 /* --- WINDOWSUPDATE FILE REMOVAL [1] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
          
          
@@ -313,7 +313,7 @@ namespace Win8Reducer
                 // level.
                 folder_Removed="Windows\\PolicyDefinitions";
                 /* --- WINDOWSUPDATE FILE REMOVAL [2] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 
                 // This WHERE walks every file in the whole winsxs tree, which is far larger than
@@ -323,7 +323,7 @@ namespace Win8Reducer
                 // deleting.
                 folder_Removed="Windows\\winsxs";
                 /* --- WINDOWSUPDATE FILE REMOVAL [3] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"*" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"*" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
     
     
@@ -333,14 +333,14 @@ namespace Win8Reducer
                 // Every file below it whose name begins with wucltux is deleted, wherever it sits.
                 folder_Removed="Windows\\System32";
                 /* --- WUCLTUX FILE REMOVAL [1] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 // On a 32-bit image SysWOW64 does not exist. WHERE then reports an error, FOR /F
                 // gets no lines, and no SetACL or DEL runs for this folder. The same holds for
                 // every SysWOW64 pass below.
                 folder_Removed="Windows\\SysWOW64";
                 /* --- WUCLTUX FILE REMOVAL [3] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
     
                 // The six commands started since the previous wait cover the diagnostics,
@@ -351,21 +351,21 @@ namespace Win8Reducer
                 component_Removed = "wushareduxresources";
                 folder_Removed="Windows\\System32";
                 /* --- WUSHAREDUXRESOURCES FILE REMOVAL [1] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 folder_Removed="Windows\\SysWOW64";
                 /* --- WUSHAREDUXRESOURCES FILE REMOVAL [3] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 
                 component_Removed = "WUSettingsProvider";
                 folder_Removed="Windows\\System32";
                 /* --- WUSETTINGSPROVIDER FILE REMOVAL [1] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 folder_Removed="Windows\\SysWOW64";
                 /* --- WUSETTINGSPROVIDER FILE REMOVAL [3] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
     
                 Remove_Process.WaitForExit();
@@ -373,21 +373,21 @@ namespace Win8Reducer
                 component_Removed = "wuaext";
                 folder_Removed="Windows\\System32";
                 /* --- WUAEXT FILE REMOVAL [1] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 folder_Removed="Windows\\SysWOW64";
                 /* --- WUAEXT FILE REMOVAL [3] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 
                 component_Removed = "wuaueng";
                 folder_Removed="Windows\\System32";
                 /* --- WUAUENG FILE REMOVAL [1] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 folder_Removed="Windows\\SysWOW64";
                 /* --- WUAUENG FILE REMOVAL [3] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
     
                 Remove_Process.WaitForExit();
@@ -395,31 +395,31 @@ namespace Win8Reducer
                 component_Removed = "wups2";
                 folder_Removed="Windows\\System32";
                 /* --- WUPS2 FILE REMOVAL [1] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 folder_Removed="Windows\\SysWOW64";
                 /* --- WUPS2 FILE REMOVAL [3] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 
                 component_Removed = "wuauclt";
                 folder_Removed="Windows\\System32";
                 /* --- WUAUCLT FILE REMOVAL [1] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 folder_Removed="Windows\\SysWOW64";
                 /* --- WUAUCLT FILE REMOVAL [3] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 
                 component_Removed = "WindowsUpdateClient-Core";
                 folder_Removed="Windows\\System32";
                 /* --- WINDOWSUPDATECLIENT-CORE FILE REMOVAL [1] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 folder_Removed="Windows\\SysWOW64";
                 /* --- WINDOWSUPDATECLIENT-CORE FILE REMOVAL [3] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
         
                 Remove_Process.WaitForExit();
@@ -599,11 +599,11 @@ namespace Win8Reducer
                 component_Removed = "wuwebv";
                 folder_Removed="Windows\\System32";
                 /* --- WUWEBV FILE REMOVAL [1] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 folder_Removed="Windows\\SysWOW64";
                 /* --- WUWEBV FILE REMOVAL [3] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
     
                 Remove_Process.WaitForExit();
@@ -611,21 +611,21 @@ namespace Win8Reducer
                 component_Removed = "wuapp";
                 folder_Removed="Windows\\System32";
                 /* --- WUAPP FILE REMOVAL [1] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 folder_Removed="Windows\\SysWOW64";
                 /* --- WUAPP FILE REMOVAL [3] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 
                 component_Removed = "WindowsUpdateDiagnostic";
                 folder_Removed="Windows\\System32";
                 /* --- WINDOWSUPDATEDIAGNOSTIC FILE REMOVAL [1] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 folder_Removed="Windows\\SysWOW64";
                 /* --- WINDOWSUPDATEDIAGNOSTIC FILE REMOVAL [3] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
     
                 Remove_Process.WaitForExit();
@@ -635,22 +635,22 @@ namespace Win8Reducer
                 component_Removed = "wups";
                 folder_Removed="Windows\\System32";
                 /* --- WUPS FILE REMOVAL [1] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 folder_Removed="Windows\\SysWOW64";
                 /* --- WUPS FILE REMOVAL [3] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 // The prefix "wusa*" matches wusa.exe and any other file in System32 or its
                 // subfolders whose name begins with those four letters.
                 component_Removed = "wusa";
                 folder_Removed="Windows\\System32";
                 /* --- WUSA FILE REMOVAL [1] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 folder_Removed="Windows\\SysWOW64";
                 /* --- WUSA FILE REMOVAL [3] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
     
                 Remove_Process.WaitForExit();
@@ -658,11 +658,11 @@ namespace Win8Reducer
                 component_Removed = "wudriver";
                 folder_Removed="Windows\\System32";
                 /* --- WUDRIVER FILE REMOVAL [1] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 folder_Removed="Windows\\SysWOW64";
                 /* --- WUDRIVER FILE REMOVAL [3] --- */
-                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+ WR8_MountFolder +"\\"+ folder_Removed +"\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture +"\\SetACL_"+ WR8_Architecture +".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 component_Removed = "945a8954-c147-4acd-923f-40c45405a658";
                 // This search runs in the hive loaded as HKLM\WR8_System. It names ControlSet001

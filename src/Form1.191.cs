@@ -46,15 +46,15 @@ namespace Win8Reducer
             // them. WHERE /r lists matching files recursively and ignores case, and the
             // surrounding asterisks let the text appear anywhere in the name.
             folder_Removed = "Windows\\winsxs\\Manifests";
-            // DEL /A:A selects only files that carry the archive attribute, so a matching file
-            // without it is left in place. /F also removes read-only files, and /Q suppresses
+            // DEL /A with no attribute selects the matching files whatever their
+            // attributes. /F also removes read-only files, and /Q suppresses
             // prompts.
             Remove_Process.StartInfo.Arguments =
                 "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\"
                 + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Keys under SideBySide\Winners whose names contain windows-wwan are removed, which
@@ -119,7 +119,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             // This runs without waiting, so the System32 and SysWOW64 searches for the same prefix
             // run side by side.
             Remove_Process.Start();
@@ -129,7 +129,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             // If the image has no SysWOW64 folder, WHERE finds nothing and the loop body never
             // runs.
@@ -139,7 +139,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // The blocks from here on repeat the System32 and SysWOW64 pair for one name prefix
@@ -152,7 +152,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -160,7 +160,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
 
@@ -173,7 +173,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             component_Removed = "wwanmm";
@@ -183,7 +183,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -191,7 +191,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
 
@@ -202,7 +202,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -210,7 +210,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             component_Removed = "Wwanadvui";
@@ -220,7 +220,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -228,7 +228,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
 
@@ -239,7 +239,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -247,7 +247,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             component_Removed = "WwanUI";
@@ -257,7 +257,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -265,7 +265,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
 
@@ -276,7 +276,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -284,7 +284,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             component_Removed = "ApnDatabase";
@@ -294,7 +294,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -302,7 +302,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
 
@@ -313,7 +313,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -321,7 +321,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             component_Removed = "wwaninst";
@@ -331,7 +331,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -339,7 +339,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
 
@@ -350,7 +350,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -358,7 +358,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // This is a separate prefix from "WWanAPI": names that begin with wwapi do not match
@@ -370,7 +370,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -378,7 +378,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
 
@@ -389,7 +389,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -397,7 +397,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"" + component_Removed + "*\"') DO APPS\\"+ WR8_Architecture
                 + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+ WR8_Architecture
-                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             #endregion
             #region REMOVE COMPONENT REGISTRY KEYS

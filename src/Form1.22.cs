@@ -31,13 +31,13 @@ namespace Win8Reducer
             // Folders in WinSxS/Manifests
             folder_Removed = "Windows\\winsxs\\Manifests";
             // WHERE /r searches recursively and matches the wildcard pattern against file names,
-            // so any manifest whose name contains the component string is deleted. /A:A limits DEL
-            // to files that have the archive attribute.
+            // so any manifest whose name contains the component string is deleted. /A lets DEL
+            // take the files whatever their attributes.
             Remove_Process.StartInfo.Arguments =
                 "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             
             // Exceptions in HKLM - WR8_Software
@@ -75,7 +75,7 @@ namespace Win8Reducer
                 "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Exceptions in HKLM - WR8_Software
@@ -100,7 +100,7 @@ namespace Win8Reducer
                 "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             
             // Files in Windows Ink Folder - x64
@@ -111,7 +111,7 @@ namespace Win8Reducer
                 "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
-                "& DEL /F /Q /A:A \"%X\"";
+                "& DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
             // Close releases the process resources after the final wait.

@@ -36,9 +36,9 @@ private void CR_Accessories_WindowsRecoveryEnvironment()
 
     // Get name of "Manifest" and remove..
     Remove_Process.StartInfo.Arguments =
-    "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "DEL /F /Q /A:A \"%X\"";
+    "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "DEL /F /Q /A \"%X\"";
     // WHERE /r searches the Manifests folder for files whose names contain the component string.
-    // DEL /A:A only selects files with the archive attribute set, so manifests without it stay.
+    // DEL /A with no attribute selects files whatever their attributes, archive set or not.
     Remove_Process.Start();
 
     // Backup new "Committed Folder" Key
@@ -76,7 +76,7 @@ private void CR_Accessories_WindowsRecoveryEnvironment()
 
     // Get name of "Manifest" and remove..
     Remove_Process.StartInfo.Arguments =
-    "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "DEL /F /Q /A:A \"%X\"";
+    "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "DEL /F /Q /A \"%X\"";
     Remove_Process.Start();
 
     // Backup new "Committed Folder" Key
@@ -108,7 +108,7 @@ private void CR_Accessories_WindowsRecoveryEnvironment()
 
     // Get name of "Manifest" and remove..
     Remove_Process.StartInfo.Arguments =
-    "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "DEL /F /Q /A:A \"%X\"";
+    "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "DEL /F /Q /A \"%X\"";
     Remove_Process.Start();
 
     // Backup new "Committed Folder" Key
@@ -135,7 +135,7 @@ private void CR_Accessories_WindowsRecoveryEnvironment()
 
     // Get name of "Manifest" and remove..
     Remove_Process.StartInfo.Arguments =
-    "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "DEL /F /Q /A:A \"%X\"";
+    "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "DEL /F /Q /A \"%X\"";
     Remove_Process.Start();
 
     // Backup new "Committed Folder" Key
@@ -157,7 +157,7 @@ private void CR_Accessories_WindowsRecoveryEnvironment()
 
     // Remove "Program Files"...
     Remove_Process.StartInfo.Arguments =
-    "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "DEL /F /Q /A:A \"%X\"";
+    "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "DEL /F /Q /A \"%X\"";
     // The *ReAgentc* wildcard matches any file under System32, at any depth, whose name contains
     // the text. That covers the executable and any file with that text in its name, such as
     // localized resource files.
@@ -168,7 +168,7 @@ private void CR_Accessories_WindowsRecoveryEnvironment()
 
     // Remove "Program Files"...
     Remove_Process.StartInfo.Arguments =
-    "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "DEL /F /Q /A:A \"%X\"";
+    "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "DEL /F /Q /A \"%X\"";
     // SysWOW64 holds the 32-bit copies. On an image without that folder, WHERE finds nothing and
     // the loop does nothing.
     Remove_Process.Start();
@@ -182,7 +182,7 @@ private void CR_Accessories_WindowsRecoveryEnvironment()
 
     // Remove "Program Files"...
     Remove_Process.StartInfo.Arguments =
-    "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "DEL /F /Q /A:A \"%X\"";
+    "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "DEL /F /Q /A \"%X\"";
     // The *boot.sdi* pattern is searched recursively, so every copy below System32 is deleted, not
     // just one.
     Remove_Process.Start();
@@ -192,7 +192,7 @@ private void CR_Accessories_WindowsRecoveryEnvironment()
 
     // Remove "Program Files"...
     Remove_Process.StartInfo.Arguments =
-    "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "DEL /F /Q /A:A \"%X\"";
+    "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "DEL /F /Q /A \"%X\"";
     Remove_Process.Start();
     // This waits for the boot.sdi pass before the protection setting decides whether ReAgent.dll
     // is removed.
@@ -208,7 +208,7 @@ private void CR_Accessories_WindowsRecoveryEnvironment()
 
     // Remove "Program Files"...
     Remove_Process.StartInfo.Arguments =
-    "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "DEL /F /Q /A:A \"%X\"";
+    "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "DEL /F /Q /A \"%X\"";
     // This runs only when Presets_Protect_Sysprep is anything other than "1". When the setting is
     // "1", ReAgent.dll stays in both system folders.
     Remove_Process.Start();
@@ -218,7 +218,7 @@ private void CR_Accessories_WindowsRecoveryEnvironment()
 
     // Remove "Program Files"...
     Remove_Process.StartInfo.Arguments =
-    "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "DEL /F /Q /A:A \"%X\"";
+    "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "DEL /F /Q /A \"%X\"";
     Remove_Process.Start();
     // This wait belongs to the protected branch. When the branch is skipped, the wait at the
     // boot.sdi step was the last one.
@@ -233,7 +233,7 @@ private void CR_Accessories_WindowsRecoveryEnvironment()
 
     // Remove "Administrative Templates"...
     Remove_Process.StartInfo.Arguments =
-    "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "DEL /F /Q /A:A \"%X\"";
+    "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "DEL /F /Q /A \"%X\"";
     // *ReAgent* matches every policy file in PolicyDefinitions whose name contains the text,
     // including those in the language subfolders, because WHERE /r searches recursively.
     Remove_Process.Start();

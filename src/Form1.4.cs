@@ -48,7 +48,7 @@ namespace Win8Reducer
                     + WR8_Architecture + "\\SetACL_" 
                     + WR8_Architecture +".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" 
                     + WR8_Architecture + "\\SetACL_" 
-                    + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 // Process.Start on this reused instance lets go of the command started before and
                 // binds to the new one, so the earlier command keeps running beside it. Each
                 // WaitForExit below waits only for the command started just before it. Every
@@ -61,9 +61,9 @@ namespace Win8Reducer
                 // string is fixed when Arguments is assigned, so changing the fields after a Start
                 // does not alter a command that is already running.
                 folder_Removed = "Windows\\SysWOW64";
-                // DEL /F also removes read-only files, and /Q suppresses the wildcard prompt. /A:A
-                // limits deletion to files that have the archive attribute set, so a match without
-                // that attribute stays in place even after its owner and permissions change.
+                // DEL /F also removes read-only files, and /Q suppresses the wildcard prompt. /A
+                // with no attribute lets the delete take a match whatever its attributes, archive
+                // set or not, once its owner and permissions have changed.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""
                     + WR8_MountFolder
                     + "\\"
@@ -72,7 +72,7 @@ namespace Win8Reducer
                     + WR8_Architecture + "\\SetACL_"
                     + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"
                     + WR8_Architecture + "\\SetACL_"
-                    + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                    + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 // Waits only for the SysWOW64 pass started just above; the System32 pass may still
                 // be running. WaitForExit has no time limit, so a command that never ends blocks
@@ -160,7 +160,7 @@ namespace Win8Reducer
                 + WR8_Architecture + "\\SetACL_" 
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" 
                 + WR8_Architecture + "\\SetACL_" 
-                + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
 
@@ -201,7 +201,7 @@ namespace Win8Reducer
                 + WR8_Architecture + "\\SetACL_" 
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" 
                 + WR8_Architecture + "\\SetACL_"
-                + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
 
@@ -244,7 +244,7 @@ namespace Win8Reducer
                 + WR8_Architecture + "\\SetACL_" 
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" 
                 + WR8_Architecture + "\\SetACL_" 
-                + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
 
@@ -281,7 +281,7 @@ namespace Win8Reducer
                 + WR8_Architecture + "\\SetACL_" 
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" 
                 + WR8_Architecture + "\\SetACL_" 
-                + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
 
@@ -319,7 +319,7 @@ namespace Win8Reducer
                 + WR8_Architecture + "\\SetACL_" 
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" 
                 + WR8_Architecture + "\\SetACL_" 
-                + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
 
@@ -356,7 +356,7 @@ namespace Win8Reducer
                 + WR8_Architecture + "\\SetACL_" 
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" 
                 + WR8_Architecture + "\\SetACL_" 
-                + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
 
@@ -392,7 +392,7 @@ namespace Win8Reducer
                 + folder_Removed + "\" \"*" 
                 + component_Removed + "*\"') DO APPS\\" 
                 + WR8_Architecture + "\\SetACL_" 
-                + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
 
@@ -427,7 +427,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + "\\SetACL_" 
                 + WR8_Architecture 
-                + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             
             //<File Name = "ActionCenter.dll" Path="\Windows\SysWOW64"/> 
@@ -446,7 +446,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + "\\SetACL_" 
                 + WR8_Architecture 
-                + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             
             //<File Name = "HealthCenterInstrumentation" Path="\Windows\System32\wdi\perftrack"/> 
@@ -469,7 +469,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + "\\SetACL_" 
                 + WR8_Architecture 
-                + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";            
+                + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";            
             Remove_Process.Start();
             
             //<File Name = "HealthCenterInstrumentation" Path="\Windows\SysWOW64\wdi\perftrack"/> 
@@ -488,7 +488,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + "\\SetACL_" 
                 + WR8_Architecture 
-                + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";            
+                + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";            
             Remove_Process.Start();
             // Waits for the SysWOW64 perftrack pass only. The ActionCenter.dll and System32
             // perftrack passes started before it may still be running.
@@ -512,7 +512,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + "\\SetACL_" 
                 + WR8_Architecture 
-                + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             
             //<File Name = "HealthCenterCPLInstrumentation" Path="\Windows\SysWOW64\wdi\perftrack"/> 
@@ -531,7 +531,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + "\\SetACL_" 
                 + WR8_Architecture 
-                + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             
@@ -554,7 +554,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + "\\SetACL_" 
                 + WR8_Architecture 
-                + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             
             //<File Name = "hcproviders.dll" Path="\Windows\SysWOW64"/> 
@@ -573,7 +573,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + "\\SetACL_" 
                 + WR8_Architecture 
-                + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";            
+                + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";            
             Remove_Process.Start();
             Remove_Process.WaitForExit();
 

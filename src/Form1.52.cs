@@ -30,9 +30,9 @@ namespace Win8Reducer
 			folder_Removed = "Windows\\winsxs";
 
 			// WHERE /r matches file names against *component_Removed*, so this pass picks up the
-			// loose files in winsxs that the folder pass above does not cover. DEL /A:A only
-			// selects files that have the archive attribute set.
-			Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('WHERE /r " + (char)34 + WR8_MountFolder + '\\' + folder_Removed + (char)34 + " " + (char)34 + "*" + component_Removed + "*" + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & DEL /F /Q /A:A " + (char)34 + "%X" + (char)34 + "";
+			// loose files in winsxs that the folder pass above does not cover. DEL /A
+			// selects matching files whatever their attributes.
+			Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('WHERE /r " + (char)34 + WR8_MountFolder + '\\' + folder_Removed + (char)34 + " " + (char)34 + "*" + component_Removed + "*" + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & DEL /F /Q /A " + (char)34 + "%X" + (char)34 + "";
 			Remove_Process.Start();
 
 			// Remove from \Windows\System32\DriverStore\FileRepository
@@ -43,7 +43,7 @@ namespace Win8Reducer
 				
 			folder_Removed = "Windows\\Inf";
 
-			Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('WHERE /r " + (char)34 + WR8_MountFolder + '\\' + folder_Removed + (char)34 + " " + (char)34 + "*" + component_Removed + "*" + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & DEL /F /Q /A:A " + (char)34 + "%X" + (char)34 + "";
+			Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('WHERE /r " + (char)34 + WR8_MountFolder + '\\' + folder_Removed + (char)34 + " " + (char)34 + "*" + component_Removed + "*" + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & DEL /F /Q /A " + (char)34 + "%X" + (char)34 + "";
 			Remove_Process.Start();
 				
 			// WaitForExit applies to the process started last, so only the Inf pass is awaited
@@ -54,7 +54,7 @@ namespace Win8Reducer
 			// matching elsewhere under DriverStore are deleted one by one.
 			folder_Removed = "Windows\\System32\\DriverStore";
 
-			Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('WHERE /r " + (char)34 + WR8_MountFolder + '\\' + folder_Removed + (char)34 + " " + (char)34 + "*" + component_Removed + "*" + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & DEL /F /Q /A:A " + (char)34 + "%X" + (char)34 + "";
+			Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('WHERE /r " + (char)34 + WR8_MountFolder + '\\' + folder_Removed + (char)34 + " " + (char)34 + "*" + component_Removed + "*" + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & DEL /F /Q /A " + (char)34 + "%X" + (char)34 + "";
 			Remove_Process.Start();
 
 			// Remove from HKLM\WR8_Software
@@ -107,7 +107,7 @@ namespace Win8Reducer
 
 				folder_Removed = "Windows\\Inf";
 
-				Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('WHERE /r " + (char)34 + Directory.GetCurrentDirectory() + "\\TEMP_Boot\\" + folder_Removed + (char)34 + " " + (char)34 + "*" + component_Removed + "*" + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & DEL /F /Q /A:A " + (char)34 + "%X" + (char)34 + "";
+				Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('WHERE /r " + (char)34 + Directory.GetCurrentDirectory() + "\\TEMP_Boot\\" + folder_Removed + (char)34 + " " + (char)34 + "*" + component_Removed + "*" + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & DEL /F /Q /A " + (char)34 + "%X" + (char)34 + "";
 				Remove_Process.Start();
 
 				// This catches files directly under System32 and its subfolders whose names
@@ -115,14 +115,14 @@ namespace Win8Reducer
 				// does not delete.
 				folder_Removed = "Windows\\System32";
 
-				Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('WHERE /r " + (char)34 + Directory.GetCurrentDirectory() + "\\TEMP_Boot\\" + folder_Removed + (char)34 + " " + (char)34 + "*" + component_Removed + "*" + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & DEL /F /Q /A:A " + (char)34 + "%X" + (char)34 + "";
+				Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('WHERE /r " + (char)34 + Directory.GetCurrentDirectory() + "\\TEMP_Boot\\" + folder_Removed + (char)34 + " " + (char)34 + "*" + component_Removed + "*" + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & DEL /F /Q /A " + (char)34 + "%X" + (char)34 + "";
 				Remove_Process.Start();
 
 				// Manifests are searched on their own here, in addition to the winsxs folder pass,
 				// so that manifest files whose folder did not match are also removed.
 				folder_Removed = "Windows\\winsxs\\Manifests";
 
-				Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('WHERE /r " + (char)34 + Directory.GetCurrentDirectory() + "\\TEMP_Boot\\" + folder_Removed + (char)34 + " " + (char)34 + "*" + component_Removed + "*" + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & DEL /F /Q /A:A " + (char)34 + "%X" + (char)34 + "";
+				Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('WHERE /r " + (char)34 + Directory.GetCurrentDirectory() + "\\TEMP_Boot\\" + folder_Removed + (char)34 + " " + (char)34 + "*" + component_Removed + "*" + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & DEL /F /Q /A " + (char)34 + "%X" + (char)34 + "";
 				Remove_Process.Start();
 
 				Remove_Process.WaitForExit();

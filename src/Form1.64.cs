@@ -40,7 +40,7 @@ namespace Win8Reducer
 			// matching files that were not inside a removed folder.
 			this.Remove_Process.StartInfo.Arguments="/C"+
 										" FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+WR8_MountFolder+"\\"+folder_Removed+"\" \"*"+component_Removed+"*\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
-										" & DEL /F /Q /A:A \"%X\"";
+										" & DEL /F /Q /A \"%X\"";
 			this.Remove_Process.Start();
 
 
@@ -88,7 +88,7 @@ namespace Win8Reducer
 
 			this.Remove_Process.StartInfo.Arguments="/C"+
 										" FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+WR8_MountFolder+"\\"+folder_Removed+"\" \"*"+component_Removed+"*\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
-										" & DEL /F /Q /A:A \"%X\"";
+										" & DEL /F /Q /A \"%X\"";
 			this.Remove_Process.Start();
 
 
@@ -98,7 +98,7 @@ namespace Win8Reducer
 
 			this.Remove_Process.StartInfo.Arguments="/C"+
 										" FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+WR8_MountFolder+"\\"+folder_Removed+"\" \"*"+component_Removed+"*\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
-										" & DEL /F /Q /A:A \"%X\"";
+										" & DEL /F /Q /A \"%X\"";
 			this.Remove_Process.Start();
 			// After this wait the Process object is closed. Its StartInfo is still set, so a later
 			// method can assign new Arguments and call Start again.
@@ -127,7 +127,7 @@ namespace Win8Reducer
 
 			this.Remove_Process.StartInfo.Arguments="/C"+
 										" FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+WR8_MountFolder+"\\"+folder_Removed+"\" \"*"+component_Removed+"*\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
-										" & DEL /F /Q /A:A \"%X\"";
+										" & DEL /F /Q /A \"%X\"";
 			this.Remove_Process.Start();
 
 
@@ -165,7 +165,7 @@ namespace Win8Reducer
 
 			this.Remove_Process.StartInfo.Arguments="/C"+
 										" FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+WR8_MountFolder+"\\"+folder_Removed+"\" \"*"+component_Removed+"*\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
-										" & DEL /F /Q /A:A \"%X\"";
+										" & DEL /F /Q /A \"%X\"";
 			this.Remove_Process.Start();
 
 
@@ -173,7 +173,7 @@ namespace Win8Reducer
 
 			this.Remove_Process.StartInfo.Arguments="/C"+
 										" FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+WR8_MountFolder+"\\"+folder_Removed+"\" \"*"+component_Removed+"*\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
-										" & DEL /F /Q /A:A \"%X\"";
+										" & DEL /F /Q /A \"%X\"";
 			this.Remove_Process.Start();
 			Remove_Process.WaitForExit();
 			Remove_Process.Close();
@@ -202,7 +202,7 @@ namespace Win8Reducer
 
 			this.Remove_Process.StartInfo.Arguments="/C"+
 										" FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+WR8_MountFolder+"\\"+folder_Removed+"\" \"*"+component_Removed+"*\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
-										" & DEL /F /Q /A:A \"%X\"";
+										" & DEL /F /Q /A \"%X\"";
 			this.Remove_Process.Start();
 
 
@@ -237,7 +237,7 @@ namespace Win8Reducer
 
 			this.Remove_Process.StartInfo.Arguments="/C"+
 										" FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+WR8_MountFolder+"\\"+folder_Removed+"\" \"*"+component_Removed+"*\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
-										" & DEL /F /Q /A:A \"%X\"";
+										" & DEL /F /Q /A \"%X\"";
 			this.Remove_Process.Start();
 
 
@@ -245,7 +245,7 @@ namespace Win8Reducer
 
 			this.Remove_Process.StartInfo.Arguments="/C"+
 										" FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+WR8_MountFolder+"\\"+folder_Removed+"\" \"*"+component_Removed+"*\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
-										" & DEL /F /Q /A:A \"%X\"";
+										" & DEL /F /Q /A \"%X\"";
 			this.Remove_Process.Start();
 			Remove_Process.WaitForExit();
 			Remove_Process.Close();
@@ -272,7 +272,7 @@ namespace Win8Reducer
 
 			this.Remove_Process.StartInfo.Arguments="/C"+
 										" FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+WR8_MountFolder+"\\"+folder_Removed+"\" \"*"+component_Removed+"*\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
-										" & DEL /F /Q /A:A \"%X\"";
+										" & DEL /F /Q /A \"%X\"";
 			this.Remove_Process.Start();
 
 
@@ -307,7 +307,7 @@ namespace Win8Reducer
 
 			this.Remove_Process.StartInfo.Arguments="/C"+
 										" FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+WR8_MountFolder+"\\"+folder_Removed+"\" \"*"+component_Removed+"*\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
-										" & DEL /F /Q /A:A \"%X\"";
+										" & DEL /F /Q /A \"%X\"";
 			this.Remove_Process.Start();
 
 
@@ -315,7 +315,7 @@ namespace Win8Reducer
 
 			this.Remove_Process.StartInfo.Arguments="/C"+
 										" FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+WR8_MountFolder+"\\"+folder_Removed+"\" \"*"+component_Removed+"*\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
-										" & DEL /F /Q /A:A \"%X\"";
+										" & DEL /F /Q /A \"%X\"";
 			this.Remove_Process.Start();
 			Remove_Process.WaitForExit();
 			// Closing here releases the handle of the last process. The unawaited earlier

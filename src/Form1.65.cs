@@ -41,7 +41,7 @@ namespace Win8Reducer
                 "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
                 WR8_Architecture + "\\SetACL_" + WR8_Architecture +
-                ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Only keys under the WR8_Software hive are queried, so that hive must already be
@@ -88,7 +88,7 @@ namespace Win8Reducer
                 "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe " +
                 "-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture +
                 "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" " +
-                "-rec cont_obj -silent & DEL /F /Q /A:A \"%X\"";
+                "-rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // WHERE /r searches all of DriverStore, so files FileRepository may already have lost
@@ -99,7 +99,7 @@ namespace Win8Reducer
                 "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on" +
                 " \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS" + "\\" + WR8_Architecture +
                 "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj" +
-                " -silent & DEL /F /Q /A:A \"%X\"";
+                " -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             // Close releases the Process resources only after this last wait.
             Remove_Process.WaitForExit();

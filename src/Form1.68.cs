@@ -59,16 +59,16 @@ namespace Win8Reducer
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-				"DEL /F /Q /A:A \"%X\"";
+				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
-			// DEL /A:A selects only files with the archive attribute set, and /F also removes
+			// DEL /A selects only files with the archive attribute set, and /F also removes
 			// read-only ones. Files without the archive attribute are not deleted by this pass.
 			folder_Removed = @"Windows\System32\Drivers";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-				"DEL /F /Q /A:A \"%X\"";
+				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
 			// This recursive search also covers FileRepository, so it catches matching files that
 			// lie in folders whose names the directory pass did not match.
@@ -77,7 +77,7 @@ namespace Win8Reducer
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-				"DEL /F /Q /A:A \"%X\"";
+				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
 			// Manifests are files, not folders, so the directory pass over winsxs does not reach
 			// them. They need this file pass as well.
@@ -86,7 +86,7 @@ namespace Win8Reducer
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-				"DEL /F /Q /A:A \"%X\"";
+				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
 			// Registry passes do not use WR8_MountFolder. They require the image's SOFTWARE and
 			// SYSTEM hives to be loaded beforehand as HKLM\WR8_Software and HKLM\WR8_System. REG
@@ -150,28 +150,28 @@ namespace Win8Reducer
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-				"DEL /F /Q /A:A \"%X\"";
+				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
 			folder_Removed = @"Windows\System32\Drivers";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-				"DEL /F /Q /A:A \"%X\"";
+				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
 			folder_Removed = @"Windows\System32\DriverStore";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-				"DEL /F /Q /A:A \"%X\"";
+				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
 			folder_Removed = @"Windows\winsxs\Manifests";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-				"DEL /F /Q /A:A \"%X\"";
+				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
 			folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 			Remove_Process.StartInfo.Arguments = "/C " +
@@ -225,28 +225,28 @@ namespace Win8Reducer
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-				"DEL /F /Q /A:A \"%X\"";
+				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
 			folder_Removed = @"Windows\System32\Drivers";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-				"DEL /F /Q /A:A \"%X\"";
+				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
 			folder_Removed = @"Windows\System32\DriverStore";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-				"DEL /F /Q /A:A \"%X\"";
+				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
 			folder_Removed = @"Windows\winsxs\Manifests";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-				"DEL /F /Q /A:A \"%X\"";
+				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
 			folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 			Remove_Process.StartInfo.Arguments = "/C " +
@@ -299,28 +299,28 @@ namespace Win8Reducer
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-				"DEL /F /Q /A:A \"%X\"";
+				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
 			folder_Removed = @"Windows\System32\Drivers";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-				"DEL /F /Q /A:A \"%X\"";
+				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
 			folder_Removed = @"Windows\System32\DriverStore";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-				"DEL /F /Q /A:A \"%X\"";
+				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
 			folder_Removed = @"Windows\winsxs\Manifests";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-				"DEL /F /Q /A:A \"%X\"";
+				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
 			folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 			Remove_Process.StartInfo.Arguments = "/C " +
@@ -373,28 +373,28 @@ namespace Win8Reducer
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-				"DEL /F /Q /A:A \"%X\"";
+				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
 			folder_Removed = @"Windows\System32\Drivers";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-				"DEL /F /Q /A:A \"%X\"";
+				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
 			folder_Removed = @"Windows\System32\DriverStore";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-				"DEL /F /Q /A:A \"%X\"";
+				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
 			folder_Removed = @"Windows\winsxs\Manifests";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
-				"DEL /F /Q /A:A \"%X\"";
+				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
 			folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 			Remove_Process.StartInfo.Arguments = "/C " +

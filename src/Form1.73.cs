@@ -61,7 +61,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments  = @"/C FOR /F " + @"""tokens=* delims= """ + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @""" " + @"""*" + component_Removed + @"*""" +
                                                   @"') DO APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544"" -rec cont_obj -silent" +
                                                   @" & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full"" -rec cont_obj -silent" +
-                                                  @" & DEL /F /Q /A:A ""%X""";
+                                                  @" & DEL /F /Q /A ""%X""";
             // APPS\ is a relative path, so the helper tool is found only when the working
             // directory is the program folder.
             Remove_Process.Start();
@@ -69,13 +69,13 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments  = @"/C FOR /F " + @"""tokens=* delims= """ + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @""" " + @"""*" + component_Removed + @"*""" +
                                                   @"') DO APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544"" -rec cont_obj -silent" +
                                                   @" & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full"" -rec cont_obj -silent" +
-                                                  @" & DEL /F /Q /A:A ""%X""";
+                                                  @" & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
             folder_Removed = @"Windows\System32\DriverStore";
             Remove_Process.StartInfo.Arguments  = @"/C FOR /F " + @"""tokens=* delims= """ + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @""" " + @"""*" + component_Removed + @"*""" +
                                                   @"') DO APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544"" -rec cont_obj -silent" +
                                                   @" & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full"" -rec cont_obj -silent" +
-                                                  @" & DEL /F /Q /A:A ""%X""";
+                                                  @" & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
             #endregion
             #region "FIL: OFF"
@@ -83,7 +83,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments  = @"/C FOR /F " + @"""tokens=* delims= """ + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @""" " + @"""*" + component_Removed + @"*""" +
                                                   @"') DO APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544"" -rec cont_obj -silent" +
                                                   @" & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full"" -rec cont_obj -silent" +
-                                                  @" & DEL /F /Q /A:A ""%X""";
+                                                  @" & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
             #endregion
             #region "REG: OFF"
@@ -154,7 +154,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments  = @"/C FOR /F " + @"""tokens=* delims= """ + " %X IN ('WHERE /r " + @"""" + System.IO.Directory.GetCurrentDirectory() + @"\TEMP_Boot\" + folder_Removed + @""" " + @"""*" + component_Removed + @"*""" +
                                                       @"') DO APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544"" -rec cont_obj -silent" +
                                                       @" & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full"" -rec cont_obj -silent" +
-                                                      @" & DEL /F /Q /A:A ""%X""";
+                                                      @" & DEL /F /Q /A ""%X""";
                 Remove_Process.Start();
                 // This searches all of Windows\System32 recursively, so it also covers Drivers and
                 // DriverStore in the boot image.
@@ -162,7 +162,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments  = @"/C FOR /F " + @"""tokens=* delims= """ + " %X IN ('WHERE /r " + @"""" + System.IO.Directory.GetCurrentDirectory() + @"\TEMP_Boot\" + folder_Removed + @""" " + @"""*" + component_Removed + @"*""" +
                                                       @"') DO APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544"" -rec cont_obj -silent" +
                                                       @" & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full"" -rec cont_obj -silent" +
-                                                      @" & DEL /F /Q /A:A ""%X""";
+                                                      @" & DEL /F /Q /A ""%X""";
                 Remove_Process.Start();
                 #endregion
                 #region "FIL: OFF"
@@ -170,7 +170,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments  = @"/C FOR /F " + @"""tokens=* delims= """ + " %X IN ('WHERE /r " + @"""" + System.IO.Directory.GetCurrentDirectory() + @"\TEMP_Boot\" + folder_Removed + @""" " + @"""*" + component_Removed + @"*""" +
                                                       @"') DO APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544"" -rec cont_obj -silent" +
                                                       @" & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full"" -rec cont_obj -silent" +
-                                                      @" & DEL /F /Q /A:A ""%X""";
+                                                      @" & DEL /F /Q /A ""%X""";
                 Remove_Process.Start();
                 #endregion
                 // Waits for the last file pass to end before the boot image registry keys are

@@ -43,13 +43,13 @@ namespace Win8Reducer
             folder_Removed = "Windows\\Inf";
             // WHERE /r searches Windows\Inf and all its subfolders for names matching "*3ware*",
             // ignoring case, and prints full paths. When nothing matches, WHERE writes its message
-            // to the error stream, FOR gets no lines, and the body never runs. DEL /A:A selects
-            // only files that carry the archive attribute. A matching file without that attribute
-            // is not deleted, even though its owner and access list have already been changed.
+            // to the error stream, FOR gets no lines, and the body never runs. DEL /A with no
+            // attribute selects matching files whatever their attributes, so no matching file
+            // is skipped for lacking the archive attribute.
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\""
                 + " " + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture
                 + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
-                + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A \"%X\"";
+                + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Removing SYS Files Related
@@ -59,7 +59,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " "
                 + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture
                 + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
-                + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A \"%X\"";
+                + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Removing DriverStore DAT Files Related
@@ -68,7 +68,7 @@ namespace Win8Reducer
             // removal started above may still be running against the same tree, so a listed file
             // can already be gone when DEL reaches it. DEL then reports it missing and nothing
             // else changes.
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Removing SXS Manifest Related
@@ -76,7 +76,7 @@ namespace Win8Reducer
             // Manifests lies inside winsxs, which the directory step above also walks. Files here
             // are matched by their own name, while that step matched folder paths, so each step
             // can catch entries the other does not.
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Removing Registry Keys Related
@@ -155,7 +155,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " "
                 + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture
                 + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
-                + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A \"%X\"";
+                + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Removing SYS Files Related
@@ -163,7 +163,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " "
                 + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture
                 + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
-                + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A \"%X\"";
+                + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Removing DriverStore DAT Files Related
@@ -171,7 +171,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " "
                 + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture
                 + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
-                + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A \"%X\"";
+                + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Removing SXS Manifest Related
@@ -179,7 +179,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " "
                 + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture
                 + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
-                + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A \"%X\"";
+                + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Removing Registry Keys Related
@@ -247,7 +247,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " "
                 + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture
                 + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
-                + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A \"%X\"";
+                + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Removing SYS Files Related
@@ -255,7 +255,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " "
                 + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture
                 + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
-                + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A \"%X\"";
+                + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Removing DriverStore DAT Files Related
@@ -263,7 +263,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " "
                 + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture
                 + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
-                + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A \"%X\"";
+                + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Removing SXS Manifest Related
@@ -271,7 +271,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " "
                 + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture
                 + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
-                + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A \"%X\"";
+                + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Removing Registry Keys Related
@@ -345,7 +345,7 @@ namespace Win8Reducer
                 // commands started just before it.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "WHERE /r " + "\"" + Directory.GetCurrentDirectory() + "\\TEMP_Boot\\" + folder_Removed + "\"" + " "
                     + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
-                    + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A \"%X\"";
+                    + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
 
                 // Removing SYS Files Related
@@ -354,14 +354,14 @@ namespace Win8Reducer
                 // Those are the files the main image handles in two separate steps.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "WHERE /r " + "\"" + Directory.GetCurrentDirectory() + "\\TEMP_Boot\\" + folder_Removed + "\"" + " "
                     + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
-                    + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A \"%X\"";
+                    + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
 
                 // Removing SXS Manifest Related
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "WHERE /r " + "\"" + Directory.GetCurrentDirectory() + "\\TEMP_Boot\\" + folder_Removed + "\"" + " "
                     + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
-                    + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A \"%X\"";
+                    + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
                 // After the manifest search, a WaitForExit runs before the boot registry keys.
                 // That wait covers only this manifest command, not the file steps started before
                 // it.
@@ -435,21 +435,21 @@ namespace Win8Reducer
                 folder_Removed = "Windows\\Inf";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "WHERE /r " + "\"" + Directory.GetCurrentDirectory() + "\\TEMP_Boot\\" + folder_Removed + "\"" + " "
                     + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
-                    + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A \"%X\"";
+                    + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
 
                 // Removing SYS Files Related
                 folder_Removed = "Windows\\System32";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "WHERE /r " + "\"" + Directory.GetCurrentDirectory() + "\\TEMP_Boot\\" + folder_Removed + "\"" + " "
                     + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
-                    + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A \"%X\"";
+                    + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
 
                 // Removing SXS Manifest Related
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "WHERE /r " + "\"" + Directory.GetCurrentDirectory() + "\\TEMP_Boot\\" + folder_Removed + "\"" + " "
                     + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
-                    + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A \"%X\"";
+                    + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
 
                 // next process
@@ -509,21 +509,21 @@ namespace Win8Reducer
                 folder_Removed = "Windows\\Inf";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "WHERE /r " + "\"" + Directory.GetCurrentDirectory() + "\\TEMP_Boot\\" + folder_Removed + "\"" + " "
                     + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
-                    + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A \"%X\"";
+                    + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
 
                 // Removing SYS Files Related
                 folder_Removed = "Windows\\System32";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "WHERE /r " + "\"" + Directory.GetCurrentDirectory() + "\\TEMP_Boot\\" + folder_Removed + "\"" + " "
                     + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
-                    + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A \"%X\"";
+                    + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
 
                 // Removing SXS Manifest Related
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "WHERE /r " + "\"" + Directory.GetCurrentDirectory() + "\\TEMP_Boot\\" + folder_Removed + "\"" + " "
                     + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
-                    + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A:A \"%X\"";
+                    + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
                 // This is the last file step for megasas in the boot image. The wait after it lets
                 // this command end before the registry searches begin.
                 Remove_Process.Start();

@@ -58,7 +58,7 @@ namespace Win8Reducer
                 " -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent &" +
                 " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file" +
                 " -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent &" +
-                " DEL /F /Q /A:A \"%X\"";
+                " DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\System32\\Drivers";
@@ -68,7 +68,7 @@ namespace Win8Reducer
                 " -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent &" +
                 " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file" +
                 " -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent &" +
-                " DEL /F /Q /A:A \"%X\"";
+                " DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\System32\\DriverStore";
@@ -78,7 +78,7 @@ namespace Win8Reducer
                 " -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent &" +
                 " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file" +
                 " -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent &" +
-                " DEL /F /Q /A:A \"%X\"";
+                " DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
@@ -88,7 +88,7 @@ namespace Win8Reducer
                 " -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent &" +
                 " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file" +
                 " -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent &" +
-                " DEL /F /Q /A:A \"%X\"";
+                " DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // WR8_Software and WR8_System are expected to be hive files from the image, already
@@ -175,7 +175,7 @@ namespace Win8Reducer
                     " -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent &" +
                     " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file" +
                     " -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent &" +
-                    " DEL /F /Q /A:A \"%X\"";
+                    " DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
 
                 folder_Removed = "Windows\\System32";
@@ -187,7 +187,7 @@ namespace Win8Reducer
                     " -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent &" +
                     " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file" +
                     " -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent &" +
-                    " DEL /F /Q /A:A \"%X\"";
+                    " DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
 
                 folder_Removed = "Windows\\winsxs\\Manifests";
@@ -197,7 +197,7 @@ namespace Win8Reducer
                     " -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent &" +
                     " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file" +
                     " -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent &" +
-                    " DEL /F /Q /A:A \"%X\"";
+                    " DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
                 // This waits for the file deletions in the boot image to finish before its
                 // registry keys are queried.

@@ -29,9 +29,9 @@ namespace Win8Reducer
             folder_Removed = ("Windows\\winsxs\\Manifests");
             // WHERE /r searches the folder tree for names that match the *text* pattern, ignoring
             // case, and prints full paths. Unlike the winsxs step, it matches files, not folders.
-            // DEL /F removes read-only files. /A:A limits the delete to files that have the
-            // archive attribute set.
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"')" + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\"" + " -rec cont_obj -silent" + " &" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " &" + " DEL /F /Q /A:A \"%X\"";
+            // DEL /F removes read-only files. /A with no attribute lets the delete take files
+            // whatever their attributes.
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"')" + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\"" + " -rec cont_obj -silent" + " &" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " &" + " DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // Registry paths take no WR8_MountFolder prefix. The WR8_Software key must already
@@ -50,7 +50,7 @@ namespace Win8Reducer
             // contains it is deleted, whatever its style or extension.
             component_Removed = ("Aldhabi");
             folder_Removed = ("Windows\\Fonts");
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"')" + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\"" + " -rec cont_obj -silent" + " &" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " &" + " DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"')" + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\"" + " -rec cont_obj -silent" + " &" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " &" + " DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             // This text must equal the value name in the Fonts key exactly, style words and
@@ -79,7 +79,7 @@ namespace Win8Reducer
             Remove_Process.Start();
 
             folder_Removed = ("Windows\\winsxs\\Manifests");
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"')" + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\"" + " -rec cont_obj -silent" + " &" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " &" + " DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"')" + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\"" + " -rec cont_obj -silent" + " &" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " &" + " DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = ("HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners");
@@ -89,7 +89,7 @@ namespace Win8Reducer
 
             component_Removed = ("andlso");
             folder_Removed = ("Windows\\Fonts");
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"')" + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\"" + " -rec cont_obj -silent" + " &" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " &" + " DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"')" + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\"" + " -rec cont_obj -silent" + " &" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " &" + " DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             component_Removed = ("Andalus (TrueType)");
@@ -110,7 +110,7 @@ namespace Win8Reducer
             Remove_Process.Start();
 
             folder_Removed = ("Windows\\winsxs\\Manifests");
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"')" + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\"" + " -rec cont_obj -silent" + " &" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " &" + " DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"')" + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\"" + " -rec cont_obj -silent" + " &" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " &" + " DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = ("HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners");
@@ -123,7 +123,7 @@ namespace Win8Reducer
             // so this one WHERE pass deletes the files of both.
             component_Removed = ("angsa");
             folder_Removed = ("Windows\\Fonts");
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"')" + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\"" + " -rec cont_obj -silent" + " &" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " &" + " DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"')" + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\"" + " -rec cont_obj -silent" + " &" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " &" + " DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
 
@@ -186,7 +186,7 @@ namespace Win8Reducer
             Remove_Process.Start();
 
             folder_Removed = ("Windows\\winsxs\\Manifests");
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"')" + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\"" + " -rec cont_obj -silent" + " &" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " &" + " DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"')" + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\"" + " -rec cont_obj -silent" + " &" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " &" + " DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             folder_Removed = ("HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners");
@@ -198,7 +198,7 @@ namespace Win8Reducer
             // names below must each match a value in the Fonts key.
             component_Removed = ("aparaj");
             folder_Removed = ("Windows\\Fonts");
-            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"')" + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\"" + " -rec cont_obj -silent" + " &" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " &" + " DEL /F /Q /A:A \"%X\"";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"')" + " DO" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\"" + " -rec cont_obj -silent" + " &" + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " &" + " DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
             component_Removed = ("Aparajita (TrueType)");

@@ -40,7 +40,7 @@ namespace Win8Reducer
             // component_Removed still holds the store name from the folder step, so manifests are
             // matched by the same name. WHERE /r takes a folder and a wildcard pattern, here
             // *name*, and searches all subfolders. If nothing matches, FOR runs no command.
-            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + "%X" + @"""";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
 
@@ -65,35 +65,35 @@ namespace Win8Reducer
 
             // The font files use the same take-ownership, grant and DEL sequence as the manifests,
             // with a different folder and pattern.
-            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + "%X" + @"""";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
 
             component_Removed = "app8";
             folder_Removed = "Windows\\Fonts";
 
-            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + "%X" + @"""";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
 
             component_Removed = "app9";
             folder_Removed = "Windows\\Fonts";
 
-            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + "%X" + @"""";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
 
             component_Removed = "cga4"; // CGA4
             folder_Removed = "Windows\\Fonts";
 
-            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + "%X" + @"""";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
 
             component_Removed = "cga8"; // CGA8X
             folder_Removed = "Windows\\Fonts";
 
-            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + "%X" + @"""";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
             // This wait blocks only until the cga8 pass finishes. It lets the remaining passes
@@ -103,35 +103,35 @@ namespace Win8Reducer
             component_Removed = "dos7"; // DOS7
             folder_Removed = "Windows\\Fonts";
 
-            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + "%X" + @"""";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
 
             component_Removed = "dos8"; // DOS8
             folder_Removed = "Windows\\Fonts";
 
-            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + "%X" + @"""";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
 
             component_Removed = "dosapp"; // DOSAPP
             folder_Removed = "Windows\\Fonts";
 
-            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + "%X" + @"""";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
 
             component_Removed = "ega4"; // EGA4
             folder_Removed = "Windows\\Fonts";
 
-            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + "%X" + @"""";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
 
             component_Removed = "ega8"; // EGA8X
             folder_Removed = "Windows\\Fonts";
 
-            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + "%X" + @"""";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
             Remove_Process.WaitForExit();
@@ -162,7 +162,7 @@ namespace Win8Reducer
             // remove files from WinSXS | manifests 
             folder_Removed = "Windows\\winsxs\\Manifests";
 
-            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + "%X" + @"""";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
 
@@ -180,7 +180,7 @@ namespace Win8Reducer
             component_Removed = "framd"; //Fonts\framd.ttf
             folder_Removed = "Windows\\Fonts";
 
-            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + "%X" + @"""";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
 
@@ -230,7 +230,7 @@ namespace Win8Reducer
             // remove files from WinSXS | manifests 
             folder_Removed = "Windows\\winsxs\\Manifests";
 
-            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + "%X" + @"""";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
 
@@ -250,7 +250,7 @@ namespace Win8Reducer
             // only frank.ttf.
             folder_Removed = "Windows\\Fonts";
 
-            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A:A " + @"""" + "%X" + @"""";
+            Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
 

@@ -39,8 +39,8 @@ namespace Win8Reducer
             // paths, every file below Manifests whose name matches *<component>*. When nothing
             // matches, no path reaches the loop body.
             folder_Removed = @"Windows\winsxs\Manifests";
-            // DEL /A:A only selects files that have the archive attribute set, so a matching
-            // manifest without that attribute stays. /F lets read-only files be deleted.
+            // DEL /A with no attribute selects files whatever their attributes, so a matching
+            // manifest without the archive attribute goes too. /F lets read-only files be deleted.
             Remove_Process.StartInfo.Arguments =
             @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
                 WR8_MountFolder + @"\" + folder_Removed + @""" ""*" +
@@ -48,7 +48,7 @@ namespace Win8Reducer
                 WR8_Architecture + @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +
                 @"\SetACL_" + WR8_Architecture +
-                @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
+                @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
             // This path has no WR8_MountFolder in it, so it only reaches the image if the hive is
             // loaded at HKLM\WR8_Software.
@@ -88,7 +88,7 @@ namespace Win8Reducer
                 WR8_Architecture + @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +
                 @"\SetACL_" + WR8_Architecture +
-                @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
+                @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -125,7 +125,7 @@ namespace Win8Reducer
                 WR8_Architecture + @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +
                 @"\SetACL_" + WR8_Architecture +
-                @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
+                @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -156,7 +156,7 @@ namespace Win8Reducer
                 WR8_Architecture + @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +
                 @"\SetACL_" + WR8_Architecture +
-                @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
+                @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -188,7 +188,7 @@ namespace Win8Reducer
                 WR8_Architecture + @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +
                 @"\SetACL_" + WR8_Architecture +
-                @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
+                @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -219,7 +219,7 @@ namespace Win8Reducer
                 WR8_Architecture + @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +
                 @"\SetACL_" + WR8_Architecture +
-                @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
+                @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -296,7 +296,7 @@ namespace Win8Reducer
                 WR8_Architecture + @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +
                 @"\SetACL_" + WR8_Architecture +
-                @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
+                @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
             // The same shortcut is searched under two Start Menu paths. Whichever search finds
             // nothing simply runs no deletion.
@@ -309,7 +309,7 @@ namespace Win8Reducer
                 WR8_Architecture + @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +
                 @"\SetACL_" + WR8_Architecture +
-                @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
+                @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
             folder_Removed = @"Users\All Users\Microsoft\Windows\Start Menu\Programs\Accessories";
             Remove_Process.StartInfo.Arguments =
@@ -319,7 +319,7 @@ namespace Win8Reducer
                 WR8_Architecture + @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +
                 @"\SetACL_" + WR8_Architecture +
-                @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A:A ""%X""";
+                @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
             // This is a single known key, so there is no search loop and the path goes directly
