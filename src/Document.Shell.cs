@@ -22,9 +22,10 @@ namespace Win8Reducer
             + " RD /S /Q \"" + "%X" + "\" & RD /S /Q " + "\"" + "%X" + "\"";
             // Start launches a new process from the current StartInfo. Arguments was built into a
             // finished string above, so later changes to component_Removed and folder_Removed
-            // don't affect this command. There is no wait here, so the next Start runs at the same
-            // time as this one.
+            // don't affect this command. WaitForExit follows at once, so this shell ends before the
+            // next Start.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // The folder pass above uses /A:D and so lists only directories. The manifest files
             // for the same component need this separate file pass.
@@ -41,6 +42,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " DEL /F /Q /A \"" + "%X" + "\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             
             // This is a registry path, so the mount folder isn't prefixed. HKLM\WR8_Software must
             // already be loaded when this runs; if it isn't, REG QUERY fails, prints nothing to
@@ -59,6 +61,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " " + "REG DELETE" + " " + "\"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
 
             // LocationNotificationResources!
@@ -75,6 +78,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " RD /S /Q \"" + "%X" + "\" & RD /S /Q " + "\"" + "%X" + "\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = "/C"
@@ -84,6 +88,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " DEL /F /Q /A \"" + "%X" + "\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = "/C"
@@ -94,9 +99,9 @@ namespace Win8Reducer
             + " " + "REG DELETE" + " " + "\"%X\" /F";
             Remove_Process.Start();
 
-            // WaitForExit follows only the process from the latest Start, here the Winners pass
-            // just above. The commands started earlier in this batch run alongside it and can
-            // still be working when this returns. Each wait ends a batch: nothing below starts
+            // WaitForExit follows the process from the latest Start, here the Winners pass just
+            // above. The commands started earlier in this batch were each waited for already, so
+            // none is still working when this returns. Each wait ends a step: nothing below starts
             // until that last process exits.
             Remove_Process.WaitForExit();
 
@@ -113,6 +118,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " RD /S /Q \"" + "%X" + "\" & RD /S /Q " + "\"" + "%X" + "\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = "/C"
@@ -122,6 +128,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " DEL /F /Q /A \"" + "%X" + "\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = "/C"
@@ -131,6 +138,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " " + "REG DELETE" + " " + "\"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
 
             // LocationPackageNet!
@@ -145,6 +153,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " RD /S /Q \"" + "%X" + "\" & RD /S /Q " + "\"" + "%X" + "\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = "/C"
@@ -154,6 +163,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " DEL /F /Q /A \"" + "%X" + "\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = "/C"
@@ -181,6 +191,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " RD /S /Q \"" + "%X" + "\" & RD /S /Q " + "\"" + "%X" + "\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = "/C"
@@ -190,6 +201,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " DEL /F /Q /A \"" + "%X" + "\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = "/C"
@@ -199,6 +211,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " " + "REG DELETE" + " " + "\"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             
             // LocationProvider!
@@ -213,6 +226,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " RD /S /Q \"" + "%X" + "\" & RD /S /Q " + "\"" + "%X" + "\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = "/C"
@@ -222,6 +236,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " DEL /F /Q /A \"" + "%X" + "\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = "/C"
@@ -248,6 +263,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " RD /S /Q \"" + "%X" + "\" & RD /S /Q " + "\"" + "%X" + "\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = "/C"
@@ -257,6 +273,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " DEL /F /Q /A \"" + "%X" + "\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = "/C"
@@ -266,6 +283,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " " + "REG DELETE" + " " + "\"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
 
             // LocationProvidersResources!
@@ -280,6 +298,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " RD /S /Q \"" + "%X" + "\" & RD /S /Q " + "\"" + "%X" + "\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = "/C"
@@ -289,6 +308,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " DEL /F /Q /A \"" + "%X" + "\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = "/C"
@@ -318,6 +338,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             
             // This is the same file pass for SysWOW64. On an image without that folder, WHERE
             // finds nothing and no command runs.
@@ -328,6 +349,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
 
             // LocationAPI!
@@ -341,6 +363,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -388,6 +411,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " " + "REG DELETE" + " " + "\"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
             // This runs the same LocationApi query and delete again.
@@ -398,6 +422,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " " + "REG DELETE" + " " + "\"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // From here component_Removed holds GUID strings instead of component names. The stars
             // make them substring matches, so key names that wrap a GUID in braces still match.
@@ -412,6 +437,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " " + "REG DELETE" + " " + "\"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "AB2ECE69-56D9-4F28-B525-DE1B0EE44237";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -436,6 +462,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " " + "REG DELETE" + " " + "\"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "A65AF77E-969A-4a2e-8ACA-33BB7CBB1235";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -446,6 +473,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " " + "REG DELETE" + " " + "\"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "C8B7F7EE-75D0-4db9-B62D-7A0F369CA456";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -456,6 +484,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " " + "REG DELETE" + " " + "\"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "CAE02BBF-798B-4508-A207-35A7906DC73D";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -479,6 +508,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " " + "REG DELETE" + " " + "\"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "7FED806D-0EF8-4f07-80AC-36A0BEAE3134";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -489,6 +519,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " " + "REG DELETE" + " " + "\"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "9DCC3CC8-8609-4863-BAD4-03601F4C65E8";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -499,6 +530,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " " + "REG DELETE" + " " + "\"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "2A11F42C-3E81-4ad4-9CBE-45579D89671A";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -510,8 +542,8 @@ namespace Win8Reducer
             + " " + "REG DELETE" + " " + "\"%X\" /F";
             Remove_Process.Start();
 
-            // Another batch boundary; earlier commands of this batch may still be running when
-            // this returns.
+            // Another batch boundary; the earlier commands of this batch were each waited for
+            // already.
             Remove_Process.WaitForExit();
 
             component_Removed = "7A7C3277-8F84-4636-95B2-EBB5507FF77E";
@@ -523,6 +555,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " " + "REG DELETE" + " " + "\"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "4C596AEC-8544-4082-BA9F-EB0A7D8E65C6";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -533,6 +566,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " " + "REG DELETE" + " " + "\"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "3F0804CB-B114-447D-83DD-390174EBB082";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -543,6 +577,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " " + "REG DELETE" + " " + "\"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "BF773B93-C64F-4bee-BEB2-67C0B8DF66E0";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -566,6 +601,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " " + "REG DELETE" + " " + "\"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "16FF1A34-9E30-42c3-B44D-E22513B5767A";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -576,6 +612,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " " + "REG DELETE" + " " + "\"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "16EE6CB7-AB3C-424B-849F-269BE551FCBC";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -586,6 +623,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " " + "REG DELETE" + " " + "\"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "C96039FF-72EC-4617-89BD-84D88BEDC722";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -618,6 +656,7 @@ namespace Win8Reducer
             + " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe" + " -on \"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "&"
             + " " + "REG DELETE" + " " + "\"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // This is another GUID substring match under Classes. It is built the same way as the
             // GUID key passes above.
@@ -631,8 +670,8 @@ namespace Win8Reducer
             + " " + "REG DELETE" + " " + "\"%X\" /F";
             Remove_Process.Start();
 
-            // This is the final wait. Close below only releases the component's resources; it
-            // doesn't end any process still running from this batch.
+            // This is the final wait. Close below only releases the component's resources; no
+            // process from this batch is still running by then.
             Remove_Process.WaitForExit();
             
             // End of All Removal!

@@ -21,16 +21,18 @@ namespace Win8Reducer
 			// spaces reach the helper and RD as one argument. The helper runs before RD because a
 			// recursive delete fails on entries the administrators group does not own.
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """+WR8_MountFolder+@"\"+folder_Removed+@""" ^| findstr /C:"""+component_Removed+@"""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
-			// Start returns at once, so this pass can still be running while the next Arguments
+			// Each pass is waited for before the next Arguments
 			// string is set and started. Each Start builds its own command from the Arguments
 			// value current at that moment.
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 
 			// component_Removed is not reassigned, so the manifest search uses the same pattern as
 			// the folder search, wrapped in wildcards for WHERE.
 			folder_Removed = @"Windows\winsxs\Manifests";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 
 			// This key path points into the image's software hive, so the hive has to be loaded
 			// under this name beforehand. Otherwise REG QUERY finds nothing and the loop body
@@ -42,7 +44,7 @@ namespace Win8Reducer
 			// those without stopping the later lines.
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """+folder_Removed+@""" /S /K /F ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 			Remove_Process.Start();
-			// This is the first wait. It makes sure the registry pass has finished before
+			// This wait makes sure the registry pass has finished before
 			// component_Removed is changed to the short font file stem.
 			Remove_Process.WaitForExit();
 
@@ -54,6 +56,7 @@ namespace Win8Reducer
 			// file is deleted even without the archive attribute.
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 
 			// The value name must match the registry entry exactly, including the "(TrueType)"
 			// suffix. A mismatch makes REG DELETE fail quietly, and the font stays listed.
@@ -64,6 +67,7 @@ namespace Win8Reducer
 			// /F skips the confirmation prompt that would otherwise hang a hidden shell.
 			Remove_Process.StartInfo.Arguments = @"/C APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on """+folder_Removed+@""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on """+folder_Removed+@""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """+folder_Removed+@""" /F /V """+component_Removed+@"""";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 
 			// The bold face is registered as a separate value, so it needs its own delete. Fonts
 			// with only one face, such as Sans Serif, skip this step.
@@ -71,8 +75,8 @@ namespace Win8Reducer
 			folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
 			Remove_Process.StartInfo.Arguments = @"/C APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on """+folder_Removed+@""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on """+folder_Removed+@""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """+folder_Removed+@""" /F /V """+component_Removed+@"""";
 			Remove_Process.Start();
-			// Only the last started pass is awaited. Earlier passes that are still running are not
-			// tracked by this wait.
+			// This last pass is waited for too, so no pass started in this method is still running
+			// when Close is called.
 			Remove_Process.WaitForExit();
 			// Close releases the process resources. The same Remove_Process object is started
 			// again by the next font method, which sets new Arguments and calls Start.
@@ -89,10 +93,12 @@ namespace Win8Reducer
 			folder_Removed = @"Windows\winsxs";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """+WR8_MountFolder+@"\"+folder_Removed+@""" ^| findstr /C:"""+component_Removed+@"""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 
 			folder_Removed = @"Windows\winsxs\Manifests";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 
 			folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """+folder_Removed+@""" /S /K /F ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
@@ -104,11 +110,13 @@ namespace Win8Reducer
 			folder_Removed = @"Windows\Fonts";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 
 			component_Removed = @"Microsoft PhagsPa (TrueType)";
 			folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
 			Remove_Process.StartInfo.Arguments = @"/C APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on """+folder_Removed+@""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on """+folder_Removed+@""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """+folder_Removed+@""" /F /V """+component_Removed+@"""";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 
 			component_Removed = @"Microsoft PhagsPa Bold (TrueType)";
 			folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
@@ -128,10 +136,12 @@ namespace Win8Reducer
 			folder_Removed = @"Windows\winsxs";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """+WR8_MountFolder+@"\"+folder_Removed+@""" ^| findstr /C:"""+component_Removed+@"""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 
 			folder_Removed = @"Windows\winsxs\Manifests";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 
 			folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """+folder_Removed+@""" /S /K /F ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
@@ -143,6 +153,7 @@ namespace Win8Reducer
 			folder_Removed = @"Windows\Fonts";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 
 			component_Removed = @"Microsoft Sans Serif (TrueType)";
 			folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
@@ -163,10 +174,12 @@ namespace Win8Reducer
 			// folder names written that way.
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """+WR8_MountFolder+@"\"+folder_Removed+@""" ^| findstr /C:"""+component_Removed+@"""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 
 			folder_Removed = @"Windows\winsxs\Manifests";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 
 			folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """+folder_Removed+@""" /S /K /F ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
@@ -179,11 +192,13 @@ namespace Win8Reducer
 			folder_Removed = @"Windows\Fonts";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 
 			component_Removed = @"Microsoft Tai Le (TrueType)";
 			folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
 			Remove_Process.StartInfo.Arguments = @"/C APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on """+folder_Removed+@""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on """+folder_Removed+@""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """+folder_Removed+@""" /F /V """+component_Removed+@"""";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 
 			component_Removed = @"Microsoft Tai Le Bold (TrueType)";
 			folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
@@ -202,10 +217,12 @@ namespace Win8Reducer
 			folder_Removed = @"Windows\winsxs";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """+WR8_MountFolder+@"\"+folder_Removed+@""" ^| findstr /C:"""+component_Removed+@"""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 
 			folder_Removed = @"Windows\winsxs\Manifests";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 
 			folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """+folder_Removed+@""" /S /K /F ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
@@ -218,11 +235,13 @@ namespace Win8Reducer
 			folder_Removed = @"Windows\Fonts";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 
 			component_Removed = @"Microsoft Uighur (TrueType)";
 			folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
 			Remove_Process.StartInfo.Arguments = @"/C APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on """+folder_Removed+@""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+@".exe -on """+folder_Removed+@""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """+folder_Removed+@""" /F /V """+component_Removed+@"""";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 
 			component_Removed = @"Microsoft Uighur Bold (TrueType)";
 			folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";

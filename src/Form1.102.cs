@@ -182,7 +182,7 @@ namespace Win8Reducer
             component_Removed = "Miriam (TrueType)";
             // The Fonts value name has to match the image's display name exactly, including the
             // "(TrueType)" suffix; a value that is not found only makes REG DELETE report an error
-            // inside the detached cmd.
+            // inside the cmd shell.
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
             Remove_Process.StartInfo.Arguments = @"/C APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
             Remove_Process.Start();

@@ -10,8 +10,8 @@ namespace Win8Reducer
         /// Removes the MS Serif and MS Sans Serif bitmap fonts from the mounted image. Each group
         /// follows the same order: component folders, then manifests, then SideBySide registry
         /// keys, then the font files, then the font registry values. Every Start launches a
-        /// separate cmd.exe through the shared Remove_Process. WaitForExit waits only for the most
-        /// recently started one, so the commands between two waits may run at the same time.
+        /// separate cmd.exe through the shared Remove_Process. Each Start is followed by
+        /// WaitForExit, so every command ends before the next one is started.
         /// </summary>
         private void CR_Fonts_MSSerifandSansSerif()
         {
@@ -31,9 +31,10 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X" +
             " IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO APPS\\" + WR8_Architecture +
             "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-            // This is not awaited here. The manifest and registry passes below start while the
-            // folder deletion may still be running.
+            // This is awaited at once. The manifest and registry passes below start only after the
+            // folder deletion has ended.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // WHERE /r searches the Manifests folder recursively for any file whose name contains
             // the component name. DEL /A takes matching files whatever their attributes.
@@ -44,6 +45,7 @@ namespace Win8Reducer
             WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
             "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // The HKLM\WR8_Software key has to be the image's SOFTWARE hive, already loaded before
             // this runs. REG QUERY /S /K /F lists every key under Winners whose name contains the
@@ -56,8 +58,8 @@ namespace Win8Reducer
             " REG DELETE \"%X\" /F";
             Remove_Process.Start();
 
-            // This waits only for the registry pass started just above. The earlier folder and
-            // manifest processes are not tracked once Start is called again.
+            // This waits for the registry pass started just above. The earlier folder and
+            // manifest processes were each waited for right after their Start.
             Remove_Process.WaitForExit();
 
             //MS Sans Serif 8,10,12,14,18,24 + MS Sans Serif 8,10,12,14,18,24 (120) + MS SANS SERIF
@@ -68,6 +70,7 @@ namespace Win8Reducer
             " IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO APPS\\" + WR8_Architecture +
             "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X" +
@@ -76,6 +79,7 @@ namespace Win8Reducer
             WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + 
             "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X" +
@@ -98,6 +102,7 @@ namespace Win8Reducer
             WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
             "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "ssee";
             folder_Removed = "Windows\\Fonts";
@@ -107,6 +112,7 @@ namespace Win8Reducer
             WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
             "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "ssef";
             folder_Removed = "Windows\\Fonts";
@@ -117,8 +123,8 @@ namespace Win8Reducer
             "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
-            // This batch ends after the "ssef" pass. Only that last process is awaited before the
-            // serif file patterns start.
+            // This batch ends after the "ssef" pass. That process, like each one before it, is
+            // awaited before the serif file patterns start.
             Remove_Process.WaitForExit();
 
             //serife + sere + seriff + serf
@@ -131,6 +137,7 @@ namespace Win8Reducer
             WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
             "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "sere";
             folder_Removed = "Windows\\Fonts";
@@ -140,6 +147,7 @@ namespace Win8Reducer
             WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
             "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "seriff";
             folder_Removed = "Windows\\Fonts";
@@ -149,6 +157,7 @@ namespace Win8Reducer
             WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
             "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "serf";
             folder_Removed = "Windows\\Fonts";
@@ -173,6 +182,7 @@ namespace Win8Reducer
             " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
             "REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // This second value name covers the "(120)" variant of the same font, which is stored
             // as its own entry.
             component_Removed = "MS Sans Serif 8,10,12,14,18,24 (120)";
@@ -182,6 +192,7 @@ namespace Win8Reducer
             " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
             "REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Only this name under FontSubstitutes is deleted; the rest of the substitute mappings
             // are kept.
@@ -192,6 +203,7 @@ namespace Win8Reducer
             " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
             "REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // FontMapper is a separate key, so its permissions are taken over independently of the
             // Fonts key.
@@ -214,6 +226,7 @@ namespace Win8Reducer
             " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
             "REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "MS Serif 8,10,12,14,18,24 (120)";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
             Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture +
@@ -221,6 +234,7 @@ namespace Win8Reducer
             " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
             "REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Only this name under FontSubstitutes is deleted; other substitute entries are
             // untouched.
@@ -231,6 +245,7 @@ namespace Win8Reducer
             " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
             "REG DELETE \"" + folder_Removed + "\" /F /V \"" + component_Removed + "\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "MS SERIF";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\FontMapper";
@@ -241,7 +256,7 @@ namespace Win8Reducer
             Remove_Process.Start();
 
             // Waits for the last registry command before Close frees the process handle. Processes
-            // started earlier in the batch are not waited for here.
+            // started earlier in the batch were each waited for already.
             Remove_Process.WaitForExit();
             // Close releases the resources held by Remove_Process. Any later use has to start it
             // again with new arguments.
@@ -264,6 +279,7 @@ namespace Win8Reducer
             " IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO APPS\\" + WR8_Architecture +
             "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X" +
@@ -272,6 +288,7 @@ namespace Win8Reducer
             WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
             "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // SideBySide keys whose name contains the component are removed along with its
             // folders.
@@ -282,7 +299,7 @@ namespace Win8Reducer
             WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();
 
-            // Only the registry pass just above is awaited before the font file step begins.
+            // The registry pass just above is awaited before the font file step begins.
             Remove_Process.WaitForExit();
 
             // The shorter "mvboli" pattern targets the font file in Windows\Fonts, not the winsxs
@@ -295,6 +312,7 @@ namespace Win8Reducer
             WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
             "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // The value name includes the "(TrueType)" suffix. REG DELETE /V needs this exact name
             // or no value is removed.
@@ -307,8 +325,8 @@ namespace Win8Reducer
             Remove_Process.Start();
 
 
-            // Waits only for the registry value deletion. The file deletion started just before
-            // may still be running.
+            // Waits for the registry value deletion. The file deletion started just before was
+            // already waited for.
             Remove_Process.WaitForExit();
             Remove_Process.Close();
         }

@@ -12,14 +12,16 @@ namespace Win8Reducer
             // subcommand rather than to the outer cmd line. A single %X is correct because the
             // text runs through cmd /C, not from a batch file.
             this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" ^| findstr /C:\"" + this.component_Removed + "\"') DO APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-            // Only the Start calls that are followed by WaitForExit block this thread. Each of the
-            // other Start calls returns while its cmd instance may still be running.
+            // Every Start call is followed by WaitForExit, so this thread blocks until each cmd
+            // instance has ended before the next one is set up.
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = "Windows\\winsxs\\Manifests";
             // WHERE /r searches recursively, and the name is wrapped in wildcards on both sides.
             // Every manifest whose file name contains the component text is matched.
             this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             // The WR8_Software key must already be the image's software hive, loaded under HKLM
             // before this runs. Otherwise REG QUERY finds nothing and the loop body never
             // executes.
@@ -36,6 +38,7 @@ namespace Win8Reducer
             this.folder_Removed = "Windows\\Fonts";
             this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             // Registry value names must match exactly, including the "(TrueType)" suffix. A value
             // whose name differs only slightly is left in place.
             this.component_Removed = "Myanmar Text (TrueType)";
@@ -57,9 +60,11 @@ namespace Win8Reducer
             this.folder_Removed = "Windows\\winsxs";
             this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" ^| findstr /C:\"" + this.component_Removed + "\"') DO APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = "Windows\\winsxs\\Manifests";
             this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + this.folder_Removed + "\" /S /K /F \"*" + this.component_Removed + "*\"') DO APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             this.Remove_Process.Start();
@@ -70,6 +75,7 @@ namespace Win8Reducer
             this.folder_Removed = "Windows\\Fonts";
             this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.component_Removed = "Narkisim (TrueType)";
             this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
             this.Remove_Process.StartInfo.Arguments = "/C APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"" + this.folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"" + this.folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + this.folder_Removed + "\" /F /V \"" + this.component_Removed + "\"";
@@ -86,9 +92,11 @@ namespace Win8Reducer
             this.folder_Removed = "Windows\\winsxs";
             this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" ^| findstr /C:\"" + this.component_Removed + "\"') DO APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = "Windows\\winsxs\\Manifests";
             this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + this.folder_Removed + "\" /S /K /F \"*" + this.component_Removed + "*\"') DO APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             this.Remove_Process.Start();
@@ -99,10 +107,12 @@ namespace Win8Reducer
             this.folder_Removed = "Windows\\Fonts";
             this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.component_Removed = "Nirmala UI (TrueType)";
             this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
             this.Remove_Process.StartInfo.Arguments = "/C APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"" + this.folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"" + this.folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + this.folder_Removed + "\" /F /V \"" + this.component_Removed + "\"";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             // One REG DELETE removes only one value name, so each style of the family needs its
             // own entry.
             this.component_Removed = "Nirmala UI Bold (TrueType)";
@@ -119,9 +129,11 @@ namespace Win8Reducer
             this.folder_Removed = "Windows\\winsxs";
             this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" ^| findstr /C:\"" + this.component_Removed + "\"') DO APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = "Windows\\winsxs\\Manifests";
             this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + this.folder_Removed + "\" /S /K /F \"*" + this.component_Removed + "*\"') DO APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             this.Remove_Process.Start();
@@ -130,6 +142,7 @@ namespace Win8Reducer
             this.folder_Removed = "Windows\\Fonts";
             this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.component_Removed = "Nyala (TrueType)";
             this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
             this.Remove_Process.StartInfo.Arguments = "/C APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"" + this.folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"" + this.folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + this.folder_Removed + "\" /F /V \"" + this.component_Removed + "\"";
@@ -146,9 +159,11 @@ namespace Win8Reducer
             this.folder_Removed = "Windows\\winsxs";
             this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" ^| findstr /C:\"" + this.component_Removed + "\"') DO APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = "Windows\\winsxs\\Manifests";
             this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + this.folder_Removed + "\" /S /K /F \"*" + this.component_Removed + "*\"') DO APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             this.Remove_Process.Start();
@@ -159,10 +174,12 @@ namespace Win8Reducer
             this.folder_Removed = "Windows\\Fonts";
             this.Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + this.WR8_MountFolder + "\\" + this.folder_Removed + "\" \"*" + this.component_Removed + "*\"') DO APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.component_Removed = "Palatino Linotype (TrueType)";
             this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
             this.Remove_Process.StartInfo.Arguments = "/C APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"" + this.folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"" + this.folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + this.folder_Removed + "\" /F /V \"" + this.component_Removed + "\"";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             // Every style of this family registered in the hive needs its own value deletion. A
             // style left out of this list keeps a value that points to a file already deleted
             // above.
@@ -170,10 +187,12 @@ namespace Win8Reducer
             this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
             this.Remove_Process.StartInfo.Arguments = "/C APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"" + this.folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"" + this.folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + this.folder_Removed + "\" /F /V \"" + this.component_Removed + "\"";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.component_Removed = "Palatino Linotype Bold Italic (TrueType)";
             this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
             this.Remove_Process.StartInfo.Arguments = "/C APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"" + this.folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"" + this.folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + this.folder_Removed + "\" /F /V \"" + this.component_Removed + "\"";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.component_Removed = "Palatino Linotype Italic (TrueType)";
             this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
             this.Remove_Process.StartInfo.Arguments = "/C APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"" + this.folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + this.WR8_Architecture + "\\SetACL_" + this.WR8_Architecture + ".exe -on \"" + this.folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" + this.folder_Removed + "\" /F /V \"" + this.component_Removed + "\"";

@@ -36,10 +36,11 @@ namespace Win8Reducer
 			WR8_Architecture, 
 			".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 		});
-			// Nothing waits here, so the manifest step below can start while this one is still
-			// deleting. Remove_Process is reused: assigning Arguments and calling Start again
-			// launches a new cmd.
+			// This step is waited for, so the manifest step below starts only after it has
+			// finished deleting. Remove_Process is reused: assigning Arguments and calling Start
+			// again launches a new cmd.
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 			// Manifests sit as files under winsxs, so they are matched with WHERE and removed with
 			// DEL rather than RD.
 			folder_Removed = "Windows\\winsxs\\Manifests";
@@ -64,6 +65,7 @@ namespace Win8Reducer
 			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 		});
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 			// The path is under HKLM\WR8_Software, so it acts on whatever hive is loaded at that
 			// name, not on the running system's own SOFTWARE hive.
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -86,7 +88,7 @@ namespace Win8Reducer
 			".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 		});
 			this.Remove_Process.Start();
-			// This wait covers only the last process started. It ensures the registry deletion has
+			// This wait covers the last process started. It ensures the registry deletion has
 			// finished before the font file step reuses Remove_Process.
 			this.Remove_Process.WaitForExit();
 			// The match switches from the component name to the short font name. Any file in
@@ -112,6 +114,7 @@ namespace Win8Reducer
 			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 		});
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 			// This is the exact value name under the Fonts key. REG DELETE /V removes only that
 			// value, not the key, so other fonts stay registered.
 			component_Removed = "Webdings (TrueType)";
@@ -170,6 +173,7 @@ namespace Win8Reducer
 			".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 		});
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\winsxs\\Manifests";
 			this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 		{
@@ -190,6 +194,7 @@ namespace Win8Reducer
 			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 		});
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 			this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 		{
@@ -232,6 +237,7 @@ namespace Win8Reducer
 			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 		});
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 			component_Removed = "Wingdings (TrueType)";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
 			this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
@@ -255,6 +261,7 @@ namespace Win8Reducer
 			"\""
 		});
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 			// This is a value name under FontMapper, spelled in upper case as given. Only this
 			// value is deleted.
 			component_Removed = "WINGDINGS";
@@ -338,6 +345,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 			});
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				folder_Removed = "Windows\\winsxs\\Manifests";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 			{
@@ -379,6 +387,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 				this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 			{
@@ -421,6 +430,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 				this.Remove_Process.Start();
+				this.Remove_Process.WaitForExit();
 				// SysWOW64 is searched the same way. The search just finds nothing when the image
 				// has no such folder.
 				folder_Removed = "Windows\\SysWOW64";
@@ -605,6 +615,7 @@ namespace Win8Reducer
 					".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 				});
 					this.Remove_Process.Start();
+					this.Remove_Process.WaitForExit();
 					this.Remove_Process.StartInfo.Arguments = string.Concat(new string[]
 				{
 					"/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", 

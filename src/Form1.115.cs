@@ -33,11 +33,12 @@ namespace Win8Reducer
                 @"-on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                 @"& RD /S /Q ""%X"" " +
                 @"& RD /S /Q ""%X""";
-            // Start returns without waiting. Setting new Arguments and calling Start again
-            // launches another process, and the previous one may still be running. So the four
-            // folder passes up to the WaitForExit below can run at the same time. They search
+            // Start returns without waiting, so each Start is followed by WaitForExit. Setting new
+            // Arguments and calling Start again launches another process only after the previous
+            // one has exited. So the four folder passes run one after another. They search
             // separate folder trees.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\Boot";
             Remove_Process.StartInfo.Arguments = "/C " +
@@ -50,6 +51,7 @@ namespace Win8Reducer
                 @"& RD /S /Q ""%X"" " +
                 @"& RD /S /Q ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\System32";
             Remove_Process.StartInfo.Arguments = "/C " +
@@ -62,6 +64,7 @@ namespace Win8Reducer
                 @"& RD /S /Q ""%X"" " +
                 @"& RD /S /Q ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = "/C " +
@@ -74,8 +77,8 @@ namespace Win8Reducer
                 @"& RD /S /Q ""%X"" " +
                 @"& RD /S /Q ""%X""";
             Remove_Process.Start();
-            // WaitForExit waits only for the process started last, the SysWOW64 pass. It does not
-            // wait for the three started before it. It keeps the bg-bg passes below from starting
+            // WaitForExit waits for the process started last, the SysWOW64 pass. The three started
+            // before it were each waited for already. It keeps the bg-bg passes below from starting
             // while that pass is still deleting.
             Remove_Process.WaitForExit();
 
@@ -113,6 +116,7 @@ namespace Win8Reducer
                 @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                 @"& DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Backup, FileMaps and Manifests are searched for loose files. The winsxs pass above
             // lists only folders (DIR /A:D), so it never deletes files whose own name contains the
@@ -129,6 +133,7 @@ namespace Win8Reducer
                 @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                 @"& DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\FileMaps";
             Remove_Process.StartInfo.Arguments = "/C " +
@@ -141,6 +146,7 @@ namespace Win8Reducer
                 @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                 @"& DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = "/C " +
@@ -153,6 +159,7 @@ namespace Win8Reducer
                 @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                 @"& DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // REG QUERY /S /K /F searches key names only (/K) through the whole subtree (/S). Each
             // output line with a matching key's full path becomes %X. For a registry key, SetACL
@@ -170,6 +177,7 @@ namespace Win8Reducer
                 @"-on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                 @"& REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Winners is searched the same way as PackageDetect, with key names only and the full
             // subtree.
@@ -185,7 +193,7 @@ namespace Win8Reducer
                 @"& REG DELETE ""%X"" /F";
             Remove_Process.Start();
             // Waits for the Winners pass, the last process started. The PackageDetect pass started
-            // just before it is not waited on.
+            // just before it was already waited on.
             Remove_Process.WaitForExit();
 
             // The value name is fixed, so SetACL targets the Rfc1766 key itself, with -rec
@@ -219,6 +227,7 @@ namespace Win8Reducer
                     @"& RD /S /Q ""%X"" " +
                     @"& RD /S /Q ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // This is the same case split as in the mounted image. This folder pass finds only
                 // lower case. The WHERE and REG QUERY passes below reuse "bg-bg" and ignore case.
@@ -233,6 +242,7 @@ namespace Win8Reducer
                     @"& RD /S /Q ""%X"" " +
                     @"& RD /S /Q ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 Remove_Process.StartInfo.Arguments = "/C " +
                     @"FOR /F ""tokens=* delims= "" %X IN " +
@@ -244,6 +254,7 @@ namespace Win8Reducer
                     @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                     @"& DEL /F /Q /A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // The boot image's Winners key is searched under WR8_Boot_Software with the
                 // "bg-bg" value that is still set.
@@ -281,6 +292,7 @@ namespace Win8Reducer
                     @"& RD /S /Q ""%X"" " +
                     @"& RD /S /Q ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C " +
@@ -293,6 +305,7 @@ namespace Win8Reducer
                     @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                     @"& DEL /F /Q /A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\Component Based Servicing\PackageDetect";
                 Remove_Process.StartInfo.Arguments = "/C " +
@@ -305,6 +318,7 @@ namespace Win8Reducer
                     @"-on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                     @"& REG DELETE ""%X"" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = "/C " +
@@ -335,6 +349,7 @@ namespace Win8Reducer
                     @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                     @"& DEL /F /Q /A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\SysWOW64";
                 Remove_Process.StartInfo.Arguments = "/C " +
@@ -361,6 +376,7 @@ namespace Win8Reducer
                     @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                     @"& DEL /F /Q /A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\SysWOW64";
                 Remove_Process.StartInfo.Arguments = "/C " +
@@ -387,6 +403,7 @@ namespace Win8Reducer
                     @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                     @"& DEL /F /Q /A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\SysWOW64";
                 Remove_Process.StartInfo.Arguments = "/C " +
@@ -413,6 +430,7 @@ namespace Win8Reducer
                     @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                     @"& DEL /F /Q /A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\SysWOW64";
                 Remove_Process.StartInfo.Arguments = "/C " +
@@ -439,6 +457,7 @@ namespace Win8Reducer
                 @"-on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                 @"& REG DELETE """ + folder_Removed + @""" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layouts\00000402";
                 Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
@@ -461,6 +480,7 @@ namespace Win8Reducer
                 @"-on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                 @"& REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                 Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
@@ -480,6 +500,7 @@ namespace Win8Reducer
                 @"-on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                 @"& REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
                 Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
@@ -499,6 +520,7 @@ namespace Win8Reducer
                 @"-on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                 @"& REG DELETE """ + folder_Removed + @""" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layouts\00010402";
                 Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
@@ -520,6 +542,7 @@ namespace Win8Reducer
                 @"-on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                 @"& REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                 Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
@@ -537,6 +560,7 @@ namespace Win8Reducer
                 @"-on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                 @"& REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
                 Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
@@ -554,6 +578,7 @@ namespace Win8Reducer
                 @"-on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                 @"& REG DELETE """ + folder_Removed + @""" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layouts\00020402";
                 Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
@@ -572,6 +597,7 @@ namespace Win8Reducer
                 @"-on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                 @"& REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                 Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
@@ -589,6 +615,7 @@ namespace Win8Reducer
                 @"-on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                 @"& REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
                 Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
@@ -606,6 +633,7 @@ namespace Win8Reducer
                 @"-on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                 @"& REG DELETE """ + folder_Removed + @""" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layouts\00030402";
                 Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
@@ -624,6 +652,7 @@ namespace Win8Reducer
                 @"-on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                 @"& REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                 Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
@@ -641,6 +670,7 @@ namespace Win8Reducer
                 @"-on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                 @"& REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
                 Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
@@ -658,6 +688,7 @@ namespace Win8Reducer
                 @"-on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                 @"& REG DELETE """ + folder_Removed + @""" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layouts\00040402";
                 Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
@@ -676,6 +707,7 @@ namespace Win8Reducer
                 @"-on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                 @"& REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                 Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
@@ -693,6 +725,7 @@ namespace Win8Reducer
                 @"-on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                 @"& REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
                 Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe " +
@@ -721,6 +754,7 @@ namespace Win8Reducer
                         @"& RD /S /Q ""%X"" " +
                         @"& RD /S /Q ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     Remove_Process.StartInfo.Arguments = "/C " +
                         @"FOR /F ""tokens=* delims= "" %X IN " +
@@ -732,6 +766,7 @@ namespace Win8Reducer
                         @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                         @"& DEL /F /Q /A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                     Remove_Process.StartInfo.Arguments = "/C " +
@@ -760,6 +795,7 @@ namespace Win8Reducer
                         @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                         @"& DEL /F /Q /A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = "KBDBGPH.DLL";
                     Remove_Process.StartInfo.Arguments = "/C " +
@@ -772,6 +808,7 @@ namespace Win8Reducer
                         @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                         @"& DEL /F /Q /A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = "KBDBULG.DLL";
                     Remove_Process.StartInfo.Arguments = "/C " +
@@ -784,6 +821,7 @@ namespace Win8Reducer
                         @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                         @"& DEL /F /Q /A ""%X""";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     component_Removed = "KBDBGPH1.DLL";
                     Remove_Process.StartInfo.Arguments = "/C " +
@@ -796,13 +834,13 @@ namespace Win8Reducer
                         @"-on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                         @"& DEL /F /Q /A ""%X""";
                     Remove_Process.Start();
-                    // Waits only for the last of the four keyboard file passes.
+                    // Waits for the last of the four keyboard file passes; the others were waited for.
                     Remove_Process.WaitForExit();
                 }
             }
 
             // Every path reaches this point right after a WaitForExit. Close releases the
-            // resources held by Remove_Process. It does not stop a process that is still running.
+            // resources held by Remove_Process. No process started here is still running by then.
             Remove_Process.Close();
         }
         #endregion

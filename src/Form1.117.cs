@@ -34,9 +34,10 @@ namespace Win8Reducer
             // second RD only has an effect if the first left the folder in place.
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " ^| findstr /C:" + '"' + component_Removed + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + " & RD /S /Q " + '"' + "%X" + '"';
-            // Start without WaitForExit lets this cmd keep running while the next one is launched.
-            // Passes between two waits therefore run side by side.
+            // WaitForExit right after Start lets this cmd end before the next one is launched.
+            // So no two passes run side by side.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // FOR /F reads the whole DIR output before the DO part runs. Subfolders of a parent
             // already removed are still listed, and their commands fail quietly.
@@ -44,17 +45,19 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " ^| findstr /C:" + '"' + component_Removed + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + " & RD /S /Q " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "zh-CN"; folder_Removed = @"Windows\System32";
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " ^| findstr /C:" + '"' + component_Removed + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + " & RD /S /Q " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "zh-CN"; folder_Removed = @"Windows\SysWOW64";
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " ^| findstr /C:" + '"' + component_Removed + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + " & RD /S /Q " + '"' + "%X" + '"';
-            // WaitForExit waits only for the process this object started most recently, not for
-            // every pass launched since the last wait.
+            // WaitForExit waits for the process this object started most recently, which is the
+            // only pass launched since the last wait.
             Remove_Process.Start(); Remove_Process.WaitForExit();
 
             // Lowercase "zh-cn" because findstr matches case exactly. winsxs needs its own pass
@@ -63,6 +66,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " ^| findstr /C:" + '"' + component_Removed + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + " & RD /S /Q " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // File pass. WHERE /r lists the full path of every file under the root whose name fits
             // the pattern, and it ignores case. When nothing matches, WHERE prints only to stderr,
@@ -73,6 +77,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " " + '"' + "*" + component_Removed + "*" + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // "WinSxS" and "winsxs" name the same folder because path lookups on the file system
             // ignore case. The difference in spelling only matters inside findstr patterns.
@@ -80,16 +85,19 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " " + '"' + "*" + component_Removed + "*" + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "zh-cn"; folder_Removed = @"Windows\winsxs\FileMaps";
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " " + '"' + "*" + component_Removed + "*" + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "zh-cn"; folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " " + '"' + "*" + component_Removed + "*" + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Registry pass. REG QUERY /S /K /F searches key names only, recursively, for the
             // wildcard pattern, ignoring case unless /C is given. -ot reg points SetACL at
@@ -100,6 +108,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('REG QUERY " + '"' + folder_Removed + '"' + " /S /K /F " + '"' + "*" + component_Removed + "*" + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & REG DELETE " + '"' + "%X" + '"' + " /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "zh-cn"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -114,6 +123,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " " + '"' + "*" + component_Removed + "*" + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "Simplified-Chinese"; folder_Removed = @"Windows\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -125,11 +135,13 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " " + '"' + "*" + component_Removed + "*" + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "imscmig"; folder_Removed = @"Windows\SysWOW64";
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " " + '"' + "*" + component_Removed + "*" + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // findstr is case-sensitive, so only the lowercase "chinese" matches, but it matches
             // anywhere in the full path. Under winsxs that covers every folder with "chinese" in
@@ -138,11 +150,13 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " ^| findstr /C:" + '"' + component_Removed + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + " & RD /S /Q " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "chinese"; folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " " + '"' + "*" + component_Removed + "*" + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "chinese"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -156,11 +170,13 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " ^| findstr /C:" + '"' + component_Removed + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + " & RD /S /Q " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "windows-i..ese-virtuallexicons"; folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " " + '"' + "*" + component_Removed + "*" + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "windows-i..ese-virtuallexicons"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -172,11 +188,13 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " ^| findstr /C:" + '"' + component_Removed + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + " & RD /S /Q " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "windows-w..r-chinesesimplified"; folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " " + '"' + "*" + component_Removed + "*" + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "windows-w..r-chinesesimplified"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -188,16 +206,19 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " " + '"' + "*" + component_Removed + "*" + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "chsbrkr"; folder_Removed = @"Windows\SysWOW64";
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " " + '"' + "*" + component_Removed + "*" + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "NOISE.CHS"; folder_Removed = @"Windows\System32";
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " " + '"' + "*" + component_Removed + "*" + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "NOISE.CHS"; folder_Removed = @"Windows\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -212,6 +233,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments =
             "/C APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + folder_Removed + '"' + " -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + folder_Removed + '"' + " -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & REG DELETE " + '"' + folder_Removed + '"' + " /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // /F without /E matches the GUID as a substring of a key name anywhere in the Classes
             // tree, at any depth. That covers the bare GUID and names that include braces or
@@ -220,9 +242,10 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('REG QUERY " + '"' + folder_Removed + '"' + " /S /K /F " + '"' + "*" + component_Removed + "*" + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & REG DELETE " + '"' + "%X" + '"' + " /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
-            // Same search over Classes with a second GUID. The wait after this pass also covers
-            // the key deleted above only if that cmd has already finished.
+            // Same search over Classes with a second GUID. The pass above was already waited for,
+            // so its cmd has finished before this one starts.
             component_Removed = "12CE94A0-DEFB-11D2-B31D-00600893A857"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('REG QUERY " + '"' + folder_Removed + '"' + " /S /K /F " + '"' + "*" + component_Removed + "*" + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & REG DELETE " + '"' + "%X" + '"' + " /F";
@@ -233,26 +256,31 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " ^| findstr /C:" + '"' + component_Removed + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + " & RD /S /Q " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "windows-i..nese-domainlexicons"; folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " " + '"' + "*" + component_Removed + "*" + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "windows-i..nese-domainlexicons"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('REG QUERY " + '"' + folder_Removed + '"' + " /S /K /F " + '"' + "*" + component_Removed + "*" + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & REG DELETE " + '"' + "%X" + '"' + " /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "windows-i..-chinese-tipprofile"; folder_Removed = @"Windows\winsxs";
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " ^| findstr /C:" + '"' + component_Removed + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + " & RD /S /Q " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "windows-i..-chinese-tipprofile"; folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments =
             "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " " + '"' + "*" + component_Removed + "*" + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "windows-i..-chinese-tipprofile"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -288,6 +316,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments =
                 "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + Directory.GetCurrentDirectory() + '\\' + "TEMP_Boot" + '"' + " ^| findstr /C:" + '"' + component_Removed + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + " & RD /S /Q " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "zh-cn";
                 // A second DIR pass in lowercase, because the "zh-CN" pass above cannot match
@@ -295,12 +324,14 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments =
                 "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + Directory.GetCurrentDirectory() + '\\' + "TEMP_Boot" + '"' + " ^| findstr /C:" + '"' + component_Removed + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + " & RD /S /Q " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Reuses "zh-cn". WHERE ignores case, so this file pass also catches "zh-CN"
                 // names.
                 Remove_Process.StartInfo.Arguments =
                 "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + Directory.GetCurrentDirectory() + '\\' + "TEMP_Boot" + '"' + " " + '"' + "*" + component_Removed + "*" + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Same Winners search as for the main image, against the boot hive under
                 // HKLM\WR8_Boot_Software.
@@ -324,16 +355,19 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments =
                 "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " ^| findstr /C:" + '"' + component_Removed + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + " & RD /S /Q " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "0804_"; folder_Removed = @"Windows\winsxs\FileMaps";
                 Remove_Process.StartInfo.Arguments =
                 "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " " + '"' + "*" + component_Removed + "*" + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 component_Removed = "0804_"; folder_Removed = @"Windows\winsxs\Manifests";
                 Remove_Process.StartInfo.Arguments =
                 "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + WR8_MountFolder + '\\' + folder_Removed + '"' + " " + '"' + "*" + component_Removed + "*" + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // "0804_" is matched in key names under PackageDetect, ignoring case, at any
                 // depth.
@@ -341,6 +375,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments =
                 "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('REG QUERY " + '"' + folder_Removed + '"' + " /S /K /F " + '"' + "*" + component_Removed + "*" + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & REG DELETE " + '"' + "%X" + '"' + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // component_Removed is still "0804_" from the pass above.
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -355,6 +390,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments =
                 "/C APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + folder_Removed + '"' + " -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + folder_Removed + '"' + " -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & REG DELETE " + '"' + folder_Removed + '"' + " /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Same layout key in the second control set. A missing control set makes only this
                 // command fail.
@@ -370,6 +406,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments =
                 "/C APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + folder_Removed + '"' + " -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + folder_Removed + '"' + " -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & REG DELETE " + '"' + folder_Removed + '"' + " /F /V " + '"' + component_Removed + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                 Remove_Process.StartInfo.Arguments =
@@ -383,6 +420,7 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments =
                 "/C APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + folder_Removed + '"' + " -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + folder_Removed + '"' + " -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & REG DELETE " + '"' + folder_Removed + '"' + " /F /V " + '"' + component_Removed + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
                 Remove_Process.StartInfo.Arguments =
@@ -399,11 +437,13 @@ namespace Win8Reducer
                     Remove_Process.StartInfo.Arguments =
                     "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('DIR /A:D /B /S " + '"' + Directory.GetCurrentDirectory() + '\\' + "TEMP_Boot" + '"' + " ^| findstr /C:" + '"' + component_Removed + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + " & RD /S /Q " + '"' + "%X" + '"';
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     // Reuses "0804_" for the file pass. WHERE matches it in either case.
                     Remove_Process.StartInfo.Arguments =
                     "/C FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN ('WHERE /r " + '"' + Directory.GetCurrentDirectory() + '\\' + "TEMP_Boot" + '"' + " " + '"' + "*" + component_Removed + "*" + '"' + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + '"' + "%X" + '"' + " -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + " -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
 
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                     Remove_Process.StartInfo.Arguments =
@@ -413,8 +453,8 @@ namespace Win8Reducer
                 }
             }
 
-            // Close releases the handle of the last launch. It does not stop any cmd instance
-            // started without a wait that is still running.
+            // Close releases the handle of the last launch. Every cmd instance was waited for, so
+            // none is still running.
             Remove_Process.Close();
         }
         #endregion

@@ -30,15 +30,17 @@ namespace Win8Reducer
             // relative path APPS\<architecture>\, so the working directory of the process must
             // contain the APPS folder.
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & DEL /F /Q /A " + "\"%X\"";
-            // Start launches a new cmd.exe and does not wait for it. Commands started one after
-            // another here can run at the same time, so a later step in the same batch must not
-            // rely on an earlier one having finished.
+            // Start launches a new cmd.exe and does not wait for it, so each Start is followed
+            // by WaitForExit. No two commands here run at the same time, and a later step in the
+            // same batch starts only after the earlier one has finished.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // The same search is repeated in SysWOW64. On an image that has no SysWOW64 folder,
             // this step finds nothing and does nothing.
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // Component store names are stored in this shortened form with a literal "..", so the
             // text must match the folder names exactly as they appear in winsxs rather than the
             // full component name.
@@ -53,12 +55,14 @@ namespace Win8Reducer
             // second one only reports that the path is missing.
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"%X\"" + " & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // Manifests are single files in one folder, so they are matched by file name with
             // WHERE and removed with DEL instead of RD. DEL /A takes the matching files
             // whatever their attributes.
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // This is a registry path, not a folder. The image's hive must already be loaded under
             // HKLM\WR8_Software. If it is not, REG QUERY returns no keys and the step removes
             // nothing.
@@ -68,8 +72,8 @@ namespace Win8Reducer
             // removes each key and its subkeys without a prompt.
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & REG DELETE " + "\"%X\"" + " /F";
             Remove_Process.Start();
-            // WaitForExit blocks only on the process started last. It paces each group of
-            // commands, but earlier processes from the same group may still be running when the
+            // WaitForExit blocks on the process started last. Each command is waited for this
+            // way, so no earlier process from the same group is still running when the
             // next group starts.
             Remove_Process.WaitForExit();
             // From here the same three steps repeat for each IME package: the component store
@@ -79,21 +83,26 @@ namespace Win8Reducer
             folder_Removed = "Windows\\winsxs";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"%X\"" + " & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & REG DELETE " + "\"%X\"" + " /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // The wildcard pattern passed to WHERE and REG QUERY puts * on both sides of the
             // component text, so any name that contains it matches, not only exact names.
             component_Removed = "windows-i..se-bigramdictionary";
             folder_Removed = "Windows\\winsxs";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"%X\"" + " & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & REG DELETE " + "\"%X\"" + " /F";
             Remove_Process.Start();
@@ -102,19 +111,24 @@ namespace Win8Reducer
             folder_Removed = "Windows\\winsxs";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"%X\"" + " & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & REG DELETE " + "\"%X\"" + " /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "windows-d..-standarddictionary";
             folder_Removed = "Windows\\winsxs";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"%X\"" + " & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & REG DELETE " + "\"%X\"" + " /F";
             Remove_Process.Start();
@@ -125,19 +139,24 @@ namespace Win8Reducer
             folder_Removed = "Windows\\winsxs";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"%X\"" + " & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & REG DELETE " + "\"%X\"" + " /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "windows-i..lified-chinese-core";
             folder_Removed = "Windows\\winsxs";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"%X\"" + " & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & REG DELETE " + "\"%X\"" + " /F";
             Remove_Process.Start();
@@ -146,19 +165,24 @@ namespace Win8Reducer
             folder_Removed = "Windows\\winsxs";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"%X\"" + " & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & REG DELETE " + "\"%X\"" + " /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "windows-i..tional-chinese-core";
             folder_Removed = "Windows\\winsxs";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"%X\"" + " & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & REG DELETE " + "\"%X\"" + " /F";
             Remove_Process.Start();
@@ -167,12 +191,15 @@ namespace Win8Reducer
             folder_Removed = "Windows\\winsxs";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" ^| findstr /C:" + "\"" + component_Removed + "\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"%X\"" + " & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & REG DELETE " + "\"%X\"" + " /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // Whole folders are removed here by their fixed path, with no search. If a folder is
             // missing, SetACL and RD fail for that path only and the method carries on.
             folder_Removed = "Windows\\IME";
@@ -180,9 +207,11 @@ namespace Win8Reducer
             // removal covers files that administrators could not delete before.
             Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"%X\"" + " & RD /S /Q " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + "  & RD /S /Q " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\System32\\IME";
             Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"%X\"" + " & RD /S /Q " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + "  & RD /S /Q " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\SysWOW64\\IME";
             Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent" + " & RD /S /Q " + "\"%X\"" + " & RD /S /Q " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"" + "  & RD /S /Q " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\"";
             Remove_Process.Start();
@@ -194,15 +223,18 @@ namespace Win8Reducer
             folder_Removed = "Windows\\System32\\perftrack";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\SysWOW64\\perftrack";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // Each profile name is searched on its own. A file that matches more than one of these
             // fragments is found again by the later search, but it no longer exists by then.
             component_Removed = "IME-Japanese-CoreTIPJPNProfile";
             folder_Removed = "Windows\\System32\\perftrack";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\SysWOW64\\perftrack";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
@@ -211,22 +243,27 @@ namespace Win8Reducer
             folder_Removed = "Windows\\System32\\perftrack";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\SysWOW64\\perftrack";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "IME-Traditional-Chinese-TIP_Profile";
             folder_Removed = "Windows\\System32\\perftrack";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\SysWOW64\\perftrack";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // The fragment is short, so it matches every perftrack file whose name contains it
             // anywhere.
             component_Removed = "imkrtip";
             folder_Removed = "Windows\\System32\\perftrack";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\SysWOW64\\perftrack";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \"" + " %X IN ('WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\"" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"%X\"" + " -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\"" + " -rec cont_obj -silent & DEL /F /Q /A " + "\"%X\"";
             Remove_Process.Start();

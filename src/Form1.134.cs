@@ -10,8 +10,8 @@ namespace Win8Reducer
 		/// <summary>
 		/// Removes the pl-PL display language from the image mounted at WR8_MountFolder, and from
 		/// TEMP_Boot when boot_Wim is "1". Every step runs through Remove_Process. Each Start()
-		/// without WaitForExit() lets that command run alongside the next. WaitForExit() waits only
-		/// for the process started last, so the earlier ones in a group may still be running when
+		/// is followed by WaitForExit(), so each command ends before the next one starts, and
+		/// every command in a group has finished by the time
 		/// the next group begins. APPS\ and TEMP_Boot are resolved from the current directory, so
 		/// the working directory must hold APPS\&lt;arch&gt;\SetACL_&lt;arch&gt;.exe.
 		/// </summary>
@@ -32,8 +32,9 @@ namespace Win8Reducer
 																	   "\" ^| findstr /C:\"" + component_Removed +
 																	   "\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																	   ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-			// No wait here, so this DIR scan overlaps the scans of the next folders.
+			// This DIR scan is waited for before the scans of the next folders start.
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 
 			// Each DIR /S match is listed with its full path, so a matching parent and its
 			// matching subfolders can both appear. Once the parent is removed, RD on the children
@@ -44,19 +45,21 @@ namespace Win8Reducer
 																	   "\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																	   ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\System32";
 			Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed +
 																	   "\" ^| findstr /C:\"" + component_Removed +
 																	   "\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																	   ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\SysWOW64";
 			Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + "\\" + folder_Removed +
 																	   "\" ^| findstr /C:\"" + component_Removed +
 																	   "\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																	   ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-			// This wait covers only the SysWOW64 command. The ink, Boot and System32 commands
-			// started above may still be running.
+			// This wait covers the SysWOW64 command. The ink, Boot and System32 commands
+			// started above were each waited for already.
 			Remove_Process.Start(); Remove_Process.WaitForExit();
 
 			// Lowercase spelling for names stored in lowercase under winsxs. This value is also
@@ -71,6 +74,7 @@ namespace Win8Reducer
 																	   "\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																	   ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 
 			folder_Removed = "Windows\\BitLockerDiscoveryVolumeContents";
 			// WHERE /r lists files, not folders, under the given root. The pattern "*pl-pl*"
@@ -85,6 +89,7 @@ namespace Win8Reducer
 			// DEL /A with no attribute removes files whatever their attributes. A match without
 			// the archive attribute is removed too.
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\WinSxS\\Backup";
 			Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed +
 																		"\" \"*" +
@@ -93,6 +98,7 @@ namespace Win8Reducer
 																		".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																		".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\winsxs\\FileMaps";
 			Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed +
 																		"\" \"*" +
@@ -101,6 +107,7 @@ namespace Win8Reducer
 																		".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																		".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\winsxs\\Manifests";
 			Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed +
 																		"\" \"*" +
@@ -109,6 +116,7 @@ namespace Win8Reducer
 																		".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																		".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 
 			// The key is read through HKLM\WR8_Software, so that hive must already be loaded when
 			// this runs; otherwise REG QUERY finds nothing and no key is deleted. /K /F "*pl-pl*"
@@ -125,14 +133,15 @@ namespace Win8Reducer
 			// -ot reg makes SetACL treat %X as a registry path. REG DELETE /F then removes the
 			// whole matching key without asking.
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 			Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed +
 																		"\" /S /K /F \"*" + component_Removed +
 																		"*\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																		".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																		".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
-			// Waits only for the Winners query. The PackageDetect and earlier file commands are
-			// not waited on here.
+			// Waits for the Winners query. The PackageDetect and earlier file commands were each
+			// waited on already.
 			Remove_Process.Start(); Remove_Process.WaitForExit();
 
 			// "polish" is lowercase and findstr is case-sensitive, so the DIR pass matches only
@@ -145,6 +154,7 @@ namespace Win8Reducer
 																	   "\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																	   ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\winsxs\\Manifests";
 			Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed +
 																		"\" \"*" +
@@ -153,6 +163,7 @@ namespace Win8Reducer
 																		".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																		".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 			Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed +
 																		"\" /S /K /F \"*" + component_Removed +
@@ -198,6 +209,7 @@ namespace Win8Reducer
 																		"\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																		".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				// The "pl-pl" value set here stays in effect for the WHERE and REG QUERY commands
 				// below, and both of those match regardless of case.
 				component_Removed = "pl-pl";
@@ -207,10 +219,11 @@ namespace Win8Reducer
 																		"\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																		".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 
-				// Without a wait before it, this WHERE may run while the two RD passes above are
-				// still removing folders. A file already deleted by them only makes its own DEL
-				// fail.
+				// The two RD passes above have been waited for, so this WHERE runs only after they
+				// have finished removing folders. A file already deleted by them is simply not
+				// listed.
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + Directory.GetCurrentDirectory() + "\\TEMP_Boot" +
 																			"\" \"*" +
 																			component_Removed +
@@ -218,6 +231,7 @@ namespace Win8Reducer
 																			".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 
 				// Only the Winners key is cleaned in the boot hive; PackageDetect is not touched
 				// there.
@@ -244,6 +258,7 @@ namespace Win8Reducer
 																		"\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																		".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "Windows\\winsxs\\Manifests";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed +
 																			"\" \"*" +
@@ -252,6 +267,7 @@ namespace Win8Reducer
 																			".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				// Same PackageDetect and Winners keys as the "pl-pl" pass, now filtered on
 				// "*0415_*".
 				folder_Removed =
@@ -262,6 +278,7 @@ namespace Win8Reducer
 																			".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																			".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed +
 																			"\" /S /K /F \"*" + component_Removed +
@@ -281,6 +298,7 @@ namespace Win8Reducer
 																			".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "Windows\\SysWOW64";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed +
 																			"\" \"" +
@@ -299,6 +317,7 @@ namespace Win8Reducer
 																			".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																			".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "Windows\\SysWOW64";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed +
 																			"\" \"" +
@@ -318,6 +337,7 @@ namespace Win8Reducer
 																	   "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" +
 																	   folder_Removed + "\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Keyboard Layouts\\00000415";
 				Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																	   ".exe -on \"" + folder_Removed +
@@ -337,6 +357,7 @@ namespace Win8Reducer
 																	   "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" +
 																	   folder_Removed + "\" /F /V \"" + component_Removed + "\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Keyboard Layout\\DosKeybCodes";
 				Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																	   ".exe -on \"" + folder_Removed +
@@ -355,6 +376,7 @@ namespace Win8Reducer
 																	   "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" +
 																	   folder_Removed + "\" /F /V \"" + component_Removed + "\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Nls\\Locale";
 				Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																	   ".exe -on \"" + folder_Removed +
@@ -373,6 +395,7 @@ namespace Win8Reducer
 																	   "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" +
 																	   folder_Removed + "\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Keyboard Layouts\\00010415";
 				Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																	   ".exe -on \"" + folder_Removed +
@@ -392,6 +415,7 @@ namespace Win8Reducer
 																	   "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" +
 																	   folder_Removed + "\" /F /V \"" + component_Removed + "\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Keyboard Layout\\DosKeybIDs";
 				Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																	   ".exe -on \"" + folder_Removed +
@@ -408,6 +432,7 @@ namespace Win8Reducer
 																	   "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" +
 																	   folder_Removed + "\" /F /V \"" + component_Removed + "\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Keyboard Layout\\DosKeybCodes";
 				Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																	   ".exe -on \"" + folder_Removed +
@@ -424,6 +449,7 @@ namespace Win8Reducer
 																	   "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" +
 																	   folder_Removed + "\" /F /V \"" + component_Removed + "\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet002\\Control\\Nls\\Locale";
 				Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																	   ".exe -on \"" + folder_Removed +
@@ -446,6 +472,7 @@ namespace Win8Reducer
 																			"\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																			".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 					Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + Directory.GetCurrentDirectory() + "\\TEMP_Boot" +
 																				"\" \"*" +
 																				component_Removed +
@@ -453,6 +480,7 @@ namespace Win8Reducer
 																				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 					Remove_Process.Start();
+					Remove_Process.WaitForExit();
 					folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Boot_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 					Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed +
 																				"\" /S /K /F \"*" + component_Removed +
@@ -470,6 +498,7 @@ namespace Win8Reducer
 																				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 																				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 					Remove_Process.Start(); 
+					Remove_Process.WaitForExit();
 					component_Removed = "KBDPL1.DLL";
 					Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + Directory.GetCurrentDirectory() + "\\TEMP_Boot" +
 																				"\" \"*" +
@@ -480,8 +509,8 @@ namespace Win8Reducer
 					Remove_Process.Start(); Remove_Process.WaitForExit();
 				}
 			}
-			// Close() releases the Process object's resources without stopping anything. A command
-			// started earlier and never waited on keeps running after this method returns.
+			// Close() releases the Process object's resources without stopping anything. Every
+			// command started earlier was waited on, so none is still running when this returns.
 			Remove_Process.Close();
 		}
 	}

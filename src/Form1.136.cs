@@ -23,12 +23,15 @@ namespace Win8Reducer
             // before RD removes it.
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "DIR /A:D /B /S " + '"' + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:" + '"' + component_Removed + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + " & RD /S /Q " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\Boot";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "DIR /A:D /B /S " + '"' + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:" + '"' + component_Removed + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + " & RD /S /Q " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\System32";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "DIR /A:D /B /S " + '"' + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:" + '"' + component_Removed + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + " & RD /S /Q " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\SysWOW64";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "DIR /A:D /B /S " + '"' + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:" + '"' + component_Removed + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + " & RD /S /Q " + '"' + "%X" + '"';
             Remove_Process.Start();
@@ -42,31 +45,37 @@ namespace Win8Reducer
             folder_Removed = @"Windows\winsxs";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "DIR /A:D /B /S " + '"' + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:" + '"' + component_Removed + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + " & RD /S /Q " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\BitLockerDiscoveryVolumeContents";
             // Files are handled here rather than folders. WHERE /r searches recursively with a
             // wildcard pattern, for example *pt-pt*. Ownership and the ACE are set in two separate
             // SetACL calls, then DEL /F /A removes each match.
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "WHERE /r " + '"' + WR8_MountFolder + @"\" + folder_Removed + "\" " + '"' + "*" + component_Removed + @"*""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\WinSxS\Backup";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "WHERE /r " + '"' + WR8_MountFolder + @"\" + folder_Removed + "\" " + '"' + "*" + component_Removed + @"*""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\winsxs\FileMaps";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "WHERE /r " + '"' + WR8_MountFolder + @"\" + folder_Removed + "\" " + '"' + "*" + component_Removed + @"*""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "WHERE /r " + '"' + WR8_MountFolder + @"\" + folder_Removed + "\" " + '"' + "*" + component_Removed + @"*""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\Component Based Servicing\PackageDetect";
             // REG QUERY /S /K /F matches key names only, recursively, against the wildcard
             // pattern. Each matching key path is passed to SetACL with -ot reg and then to REG
             // DELETE /F, which skips the prompt.
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "REG QUERY " + '"' + folder_Removed + @""" /S /K /F " + '"' + "*" + component_Removed + @"*""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE " + "\"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "REG QUERY " + '"' + folder_Removed + @""" /S /K /F " + '"' + "*" + component_Removed + @"*""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE " + "\"%X\" /F";
             Remove_Process.Start();
-            // Waits for the Winners pass before the next substring is set. All queued passes read
+            // Waits for the Winners pass before the next substring is set. All passes read
             // component_Removed and folder_Removed when their argument strings are built, so
             // changing them afterwards does not affect passes already started.
             Remove_Process.WaitForExit();
@@ -77,9 +86,11 @@ namespace Win8Reducer
             folder_Removed = @"Windows\winsxs";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "DIR /A:D /B /S " + '"' + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:" + '"' + component_Removed + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + " & RD /S /Q " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "WHERE /r " + '"' + WR8_MountFolder + @"\" + folder_Removed + "\" " + '"' + "*" + component_Removed + @"*""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "REG QUERY " + '"' + folder_Removed + @""" /S /K /F " + '"' + "*" + component_Removed + @"*""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE " + "\"%X\" /F";
             Remove_Process.Start();
@@ -97,13 +108,15 @@ namespace Win8Reducer
             // control and then deleted directly.
             Remove_Process.StartInfo.Arguments = @"/C APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + folder_Removed + @""" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + folder_Removed + @""" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE " + "\"" + folder_Removed + "\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // These identifiers are matched as substrings of key names anywhere under Classes.
-            // Both passes start before a single wait.
+            // Each pass is waited for before the next one starts.
             component_Removed = @"7AE7416D-AD97-4A4B-B5AC-B3CA7865AFBE";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "REG QUERY " + '"' + folder_Removed + @""" /S /K /F " + '"' + "*" + component_Removed + @"*""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE " + "\"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = @"C4BF21DA-F1E5-4C7F-A611-2698645B19EF";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "REG QUERY " + '"' + folder_Removed + @""" /S /K /F " + '"' + "*" + component_Removed + @"*""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE " + "\"%X\" /F";
@@ -126,13 +139,16 @@ namespace Win8Reducer
                 // reason as the main image.
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "DIR /A:D /B /S " + '"' + Environment.CurrentDirectory + @"\TEMP_Boot" + @""" ^| findstr /C:" + '"' + component_Removed + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + " & RD /S /Q " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = @"pt-pt";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "DIR /A:D /B /S " + '"' + Environment.CurrentDirectory + @"\TEMP_Boot" + @""" ^| findstr /C:" + '"' + component_Removed + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + " & RD /S /Q " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // This file pass reuses the lowercase pt-pt value set just above. WHERE matching
                 // is not case-sensitive, so it also finds pt-PT file names.
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "WHERE /r " + '"' + Environment.CurrentDirectory + @"\TEMP_Boot" + "\" " + '"' + "*" + component_Removed + @"*""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // The boot image has its own software keys, under WR8_Boot_Software, so its
                 // Winners entries are removed separately from the main image's.
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -150,12 +166,15 @@ namespace Win8Reducer
                 folder_Removed = @"Windows\winsxs";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "DIR /A:D /B /S " + '"' + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:" + '"' + component_Removed + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + " & RD /S /Q " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\winsxs\Manifests";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "WHERE /r " + '"' + WR8_MountFolder + @"\" + folder_Removed + "\" " + '"' + "*" + component_Removed + @"*""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\Component Based Servicing\PackageDetect";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "REG QUERY " + '"' + folder_Removed + @""" /S /K /F " + '"' + "*" + component_Removed + @"*""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE " + "\"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "REG QUERY " + '"' + folder_Removed + @""" /S /K /F " + '"' + "*" + component_Removed + @"*""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE " + "\"%X\" /F";
                 Remove_Process.Start();
@@ -167,6 +186,7 @@ namespace Win8Reducer
                 // KBDPO.DLL in any letter case are deleted under System32 and then SysWOW64.
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "WHERE /r " + '"' + WR8_MountFolder + @"\" + folder_Removed + "\" " + '"' + component_Removed + '"' + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\SysWOW64";
                 Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "WHERE /r " + '"' + WR8_MountFolder + @"\" + folder_Removed + "\" " + '"' + component_Removed + '"' + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
                 Remove_Process.Start();
@@ -177,6 +197,7 @@ namespace Win8Reducer
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Keyboard Layouts\00000816";
                 Remove_Process.StartInfo.Arguments = @"/C APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + folder_Removed + @""" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + folder_Removed + @""" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE " + "\"" + folder_Removed + "\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layouts\00000816";
                 Remove_Process.StartInfo.Arguments = @"/C APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + folder_Removed + @""" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + folder_Removed + @""" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE " + "\"" + folder_Removed + "\" /F";
                 Remove_Process.Start();
@@ -189,6 +210,7 @@ namespace Win8Reducer
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Keyboard Layout\DosKeybCodes";
                 Remove_Process.StartInfo.Arguments = @"/C APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + folder_Removed + @""" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + folder_Removed + @""" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE " + "\"" + folder_Removed + "\" /F /V " + '"' + component_Removed + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                 Remove_Process.StartInfo.Arguments = @"/C APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + folder_Removed + @""" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + folder_Removed + @""" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE " + "\"" + folder_Removed + "\" /F /V " + '"' + component_Removed + '"';
                 Remove_Process.Start();
@@ -197,6 +219,7 @@ namespace Win8Reducer
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
                 Remove_Process.StartInfo.Arguments = @"/C APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + folder_Removed + @""" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + folder_Removed + @""" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE " + "\"" + folder_Removed + "\" /F /V " + '"' + component_Removed + '"';
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
                 Remove_Process.StartInfo.Arguments = @"/C APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + folder_Removed + @""" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + folder_Removed + @""" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE " + "\"" + folder_Removed + "\" /F /V " + '"' + component_Removed + '"';
                 Remove_Process.Start();
@@ -209,8 +232,10 @@ namespace Win8Reducer
                     component_Removed = @"0816_";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "DIR /A:D /B /S " + '"' + Environment.CurrentDirectory + @"\TEMP_Boot" + @""" ^| findstr /C:" + '"' + component_Removed + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + " & RD /S /Q " + '"' + "%X" + '"';
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "WHERE /r " + '"' + Environment.CurrentDirectory + @"\TEMP_Boot" + "\" " + '"' + "*" + component_Removed + @"*""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot file -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F " + "\"tokens=* delims= \" %X IN ('" + "REG QUERY " + '"' + folder_Removed + @""" /S /K /F " + '"' + "*" + component_Removed + @"*""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot reg -actn setowner -ownr " + "\"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + "\"%X\" -ot reg -actn ace -ace " + "\"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE " + "\"%X\" /F";
                     Remove_Process.Start();

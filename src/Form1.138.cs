@@ -30,22 +30,25 @@ namespace Win8Reducer
             // command runs from a command line, not a batch file.
             this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ + this.WR8_MountFolder + @"\" + this.folder_Removed + @""" ^| findstr /C:""" + this.component_Removed + @"""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
             // Start on the same Process object launches a new cmd.exe each time, using whatever
-            // Arguments holds at that moment. Steps without a WaitForExit between them therefore
-            // run side by side. Each Arguments string must be complete before its Start, because
-            // the fields are overwritten right after.
+            // Arguments holds at that moment. Each step is waited for before the next is set up,
+            // so no steps run side by side. Each Arguments string must be complete before its
+            // Start, because the fields are overwritten right after.
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = @"Windows\Boot";
             this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ + this.WR8_MountFolder + @"\" + this.folder_Removed + @""" ^| findstr /C:""" + this.component_Removed + @"""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = @"Windows\System32";
             this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ + this.WR8_MountFolder + @"\" + this.folder_Removed + @""" ^| findstr /C:""" + this.component_Removed + @"""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = @"Windows\SysWOW64";
             this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ + this.WR8_MountFolder + @"\" + this.folder_Removed + @""" ^| findstr /C:""" + this.component_Removed + @"""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
             this.Remove_Process.Start();
-            // WaitForExit waits only for the most recently started command, here SysWOW64. Earlier
-            // commands in the same group are not awaited and may still be running when the next
-            // group begins.
+            // WaitForExit waits for the most recently started command, here SysWOW64. Earlier
+            // commands in the same group were each waited for already, so none is still running
+            // when the next group begins.
             this.Remove_Process.WaitForExit();
             // Lowercase "ru-ru" is a separate token from the "ru-RU" above. winsxs component names
             // carry the culture in lowercase, and findstr would miss them under the mixed-case
@@ -54,6 +57,7 @@ namespace Win8Reducer
             this.folder_Removed = @"Windows\winsxs";
             this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ + this.WR8_MountFolder + @"\" + this.folder_Removed + @""" ^| findstr /C:""" + this.component_Removed + @"""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = @"Windows\BitLockerDiscoveryVolumeContents";
             // File targets use WHERE /r with "*token*", a recursive wildcard search over file
             // names only. Here owner and ACE are set in two SetACL calls, not one. DEL /F /Q /A
@@ -61,15 +65,19 @@ namespace Win8Reducer
             // archive attribute is deleted too.
             this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + this.WR8_MountFolder + @"\" + this.folder_Removed + @""" ""*" + this.component_Removed + @"*""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = @"Windows\WinSxS\Backup";
             this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + this.WR8_MountFolder + @"\" + this.folder_Removed + @""" ""*" + this.component_Removed + @"*""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = @"Windows\winsxs\FileMaps";
             this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + this.WR8_MountFolder + @"\" + this.folder_Removed + @""" ""*" + this.component_Removed + @"*""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = @"Windows\winsxs\Manifests";
             this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + this.WR8_MountFolder + @"\" + this.folder_Removed + @""" ""*" + this.component_Removed + @"*""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             // folder_Removed holds a registry path from this point, not a folder. The name is kept
             // because the same field is used for every kind of target.
             this.folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\Component Based Servicing\PackageDetect";
@@ -78,11 +86,12 @@ namespace Win8Reducer
             // -ot reg, and then REG DELETE /F removes the whole key with its subtree.
             this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + this.folder_Removed + @""" /S /K /F ""*" + this.component_Removed + @"*""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + this.folder_Removed + @""" /S /K /F ""*" + this.component_Removed + @"*""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             this.Remove_Process.Start();
-            // This wait covers only the last Start, the SideBySide\Winners query. Every "ru-ru"
-            // step before it may still be running.
+            // This wait covers the last Start, the SideBySide\Winners query. Every "ru-ru"
+            // step before it was already waited for.
             this.Remove_Process.WaitForExit();
             // "russian" catches winsxs directories and manifests that spell out the language name,
             // not the culture code. There is no PackageDetect pass for this token. Only Winners is
@@ -91,9 +100,11 @@ namespace Win8Reducer
             this.folder_Removed = @"Windows\winsxs";
             this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ + this.WR8_MountFolder + @"\" + this.folder_Removed + @""" ^| findstr /C:""" + this.component_Removed + @"""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = @"Windows\winsxs\Manifests";
             this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + this.WR8_MountFolder + @"\" + this.folder_Removed + @""" ""*" + this.component_Removed + @"*""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + this.folder_Removed + @""" /S /K /F ""*" + this.component_Removed + @"*""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             this.Remove_Process.Start();
@@ -117,12 +128,14 @@ namespace Win8Reducer
             // Deletes the whole Russian_Default key, only from ControlSet001.
             this.Remove_Process.StartInfo.Arguments = @"/C APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on """ + this.folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on """ + this.folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + this.folder_Removed + @""" /F";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             // These two GUIDs are searched anywhere under WR8_Software\Classes by key name. Every
             // key whose name contains either string is deleted, at any depth.
             this.component_Removed = "E06A0DDD-E81A-4E93-8A8D-F386C3A1B670";
             this.folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
             this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + this.folder_Removed + @""" /S /K /F ""*" + this.component_Removed + @"*""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.component_Removed = "2CB6CDA4-1C14-4392-A8EC-81EEF1F2E079";
             this.folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
             this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + this.folder_Removed + @""" /S /K /F ""*" + this.component_Removed + @"*""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
@@ -139,13 +152,16 @@ namespace Win8Reducer
                 // TEMP_Boot tree instead of selected system folders.
                 this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ + Directory.GetCurrentDirectory() + @"\TEMP_Boot"" ^| findstr /C:""" + this.component_Removed + @"""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.component_Removed = "ru-ru";
                 this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ + Directory.GetCurrentDirectory() + @"\TEMP_Boot"" ^| findstr /C:""" + this.component_Removed + @"""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // component_Removed is still "ru-ru" from the step above. This file pass therefore
                 // removes loose files with that token, after the directory pass.
                 this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + Directory.GetCurrentDirectory() + @"\TEMP_Boot"" ""*" + this.component_Removed + @"*""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // Boot image registry changes go to the WR8_Boot_Software hive. Only Winners is
                 // cleaned there, with no PackageDetect pass.
                 this.folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -165,12 +181,15 @@ namespace Win8Reducer
                 this.folder_Removed = @"Windows\winsxs";
                 this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ + this.WR8_MountFolder + @"\" + this.folder_Removed + @""" ^| findstr /C:""" + this.component_Removed + @"""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = @"Windows\winsxs\Manifests";
                 this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + this.WR8_MountFolder + @"\" + this.folder_Removed + @""" ""*" + this.component_Removed + @"*""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\Component Based Servicing\PackageDetect";
                 this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + this.folder_Removed + @""" /S /K /F ""*" + this.component_Removed + @"*""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + this.folder_Removed + @""" /S /K /F ""*" + this.component_Removed + @"*""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                 this.Remove_Process.Start();
@@ -181,6 +200,7 @@ namespace Win8Reducer
                 this.folder_Removed = @"Windows\System32";
                 this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + this.WR8_MountFolder + @"\" + this.folder_Removed + @""" """ + this.component_Removed + @"""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 // SysWOW64 is searched as well. On an image without that folder, WHERE prints an
                 // error, FOR gets no lines, and nothing is deleted.
                 this.folder_Removed = @"Windows\SysWOW64";
@@ -191,6 +211,7 @@ namespace Win8Reducer
                 this.folder_Removed = @"Windows\System32";
                 this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + this.WR8_MountFolder + @"\" + this.folder_Removed + @""" """ + this.component_Removed + @"""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = @"Windows\SysWOW64";
                 this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + this.WR8_MountFolder + @"\" + this.folder_Removed + @""" """ + this.component_Removed + @"""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
                 this.Remove_Process.Start();
@@ -201,6 +222,7 @@ namespace Win8Reducer
                 this.folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Keyboard Layouts\00000419";
                 this.Remove_Process.StartInfo.Arguments = @"/C APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on """ + this.folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on """ + this.folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + this.folder_Removed + @""" /F";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layouts\00000419";
                 this.Remove_Process.StartInfo.Arguments = @"/C APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on """ + this.folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on """ + this.folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + this.folder_Removed + @""" /F";
                 this.Remove_Process.Start();
@@ -211,6 +233,7 @@ namespace Win8Reducer
                 this.folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Keyboard Layout\DosKeybCodes";
                 this.Remove_Process.StartInfo.Arguments = @"/C APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on """ + this.folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on """ + this.folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + this.folder_Removed + @""" /F /V """ + this.component_Removed + @"""";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                 this.Remove_Process.StartInfo.Arguments = @"/C APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on """ + this.folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on """ + this.folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + this.folder_Removed + @""" /F /V """ + this.component_Removed + @"""";
                 this.Remove_Process.Start();
@@ -218,6 +241,7 @@ namespace Win8Reducer
                 this.folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
                 this.Remove_Process.StartInfo.Arguments = @"/C APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on """ + this.folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on """ + this.folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + this.folder_Removed + @""" /F /V """ + this.component_Removed + @"""";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
                 this.Remove_Process.StartInfo.Arguments = @"/C APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on """ + this.folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on """ + this.folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + this.folder_Removed + @""" /F /V """ + this.component_Removed + @"""";
                 this.Remove_Process.Start();
@@ -227,6 +251,7 @@ namespace Win8Reducer
                 this.folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Keyboard Layouts\00010419";
                 this.Remove_Process.StartInfo.Arguments = @"/C APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on """ + this.folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on """ + this.folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + this.folder_Removed + @""" /F";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layouts\00010419";
                 this.Remove_Process.StartInfo.Arguments = @"/C APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on """ + this.folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on """ + this.folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + this.folder_Removed + @""" /F";
                 this.Remove_Process.Start();
@@ -235,6 +260,7 @@ namespace Win8Reducer
                 this.folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Keyboard Layout\DosKeybCodes";
                 this.Remove_Process.StartInfo.Arguments = @"/C APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on """ + this.folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on """ + this.folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + this.folder_Removed + @""" /F /V """ + this.component_Removed + @"""";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Keyboard Layout\DosKeybCodes";
                 this.Remove_Process.StartInfo.Arguments = @"/C APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on """ + this.folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on """ + this.folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + this.folder_Removed + @""" /F /V """ + this.component_Removed + @"""";
                 this.Remove_Process.Start();
@@ -242,6 +268,7 @@ namespace Win8Reducer
                 this.folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Control\Nls\Locale";
                 this.Remove_Process.StartInfo.Arguments = @"/C APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on """ + this.folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on """ + this.folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + this.folder_Removed + @""" /F /V """ + this.component_Removed + @"""";
                 this.Remove_Process.Start();
+                this.Remove_Process.WaitForExit();
                 this.folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet002\Control\Nls\Locale";
                 this.Remove_Process.StartInfo.Arguments = @"/C APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on """ + this.folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on """ + this.folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + this.folder_Removed + @""" /F /V """ + this.component_Removed + @"""";
                 this.Remove_Process.Start();
@@ -254,8 +281,10 @@ namespace Win8Reducer
                     this.component_Removed = "0419_";
                     this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ + Directory.GetCurrentDirectory() + @"\TEMP_Boot"" ^| findstr /C:""" + this.component_Removed + @"""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + Directory.GetCurrentDirectory() + @"\TEMP_Boot"" ""*" + this.component_Removed + @"*""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                     this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + this.folder_Removed + @""" /S /K /F ""*" + this.component_Removed + @"*""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     this.Remove_Process.Start();
@@ -266,15 +295,16 @@ namespace Win8Reducer
                     // gets the pass below.
                     this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + Directory.GetCurrentDirectory() + @"\TEMP_Boot"" ""*" + this.component_Removed + @"*""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
                     this.Remove_Process.Start();
+                    this.Remove_Process.WaitForExit();
                     this.component_Removed = "KBDRU1.DLL";
                     this.Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + Directory.GetCurrentDirectory() + @"\TEMP_Boot"" ""*" + this.component_Removed + @"*""') DO APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + this.WR8_Architecture + @"\SetACL_" + this.WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
                     this.Remove_Process.Start();
-                    // The final wait covers only the KBDRU1.DLL search. Close runs right after it.
+                    // The final wait covers the KBDRU1.DLL search, the last step. Close runs next.
                     this.Remove_Process.WaitForExit();
                 }
             }
-            // Releases the Process handle once every step has been queued. Close does not stop
-            // commands that are still running; it only drops this object's link to them.
+            // Releases the Process handle once every step has run and been waited for, so no
+            // command is still running; Close only drops this object's link to the last one.
             this.Remove_Process.Close();
         }
     }

@@ -33,9 +33,10 @@ namespace Win8Reducer
                                                  @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                                                  @"& RD /S /Q ""%X"" & RD /S /Q ""%X""";
             // Start is called again on the same Process object once the arguments change.
-            // WaitForExit waits only for the process started most recently, so any earlier run may
-            // still be going when the next one begins.
+            // WaitForExit waits for the process started most recently and follows every Start,
+            // so no earlier run is still going when the next one begins.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"Windows\winsxs\Manifests";
 
@@ -51,6 +52,7 @@ namespace Win8Reducer
                                                  @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                                                  @"& DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Registry paths are not prefixed with the mount folder. They name keys under
             // HKLM\WR8_Software, so that hive must already be loaded there, or REG QUERY finds
@@ -84,6 +86,7 @@ namespace Win8Reducer
                                                  @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                                                  @"& DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Searching the whole Windows folder deletes every file there whose name contains
             // "notepad", in every subfolder.
@@ -182,6 +185,7 @@ namespace Win8Reducer
                                                  @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                                                  @"& RD /S /Q ""%X"" & RD /S /Q ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"Windows\winsxs\Manifests";
 
@@ -194,6 +198,7 @@ namespace Win8Reducer
                                                  @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                                                  @"& DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
@@ -221,6 +226,7 @@ namespace Win8Reducer
                                                  @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                                                  @"& DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // The same file is searched for again under the 32-bit system folder. On an image
             // without SysWOW64, WHERE finds no folder and the loop body never runs.
@@ -251,6 +257,7 @@ namespace Win8Reducer
                                                  @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                                                  @"& DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"Windows\SysWOW64";
 
@@ -279,6 +286,7 @@ namespace Win8Reducer
                                                  @"-ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
                                                  @"& DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // The default user profile's Accessibility menu is searched as well, so new profiles
             // created from the image do not get the shortcut.

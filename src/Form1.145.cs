@@ -31,6 +31,7 @@ namespace Win8Reducer
             // the ones used. The process object is reused, and after this call it tracks only this
             // newest command.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             // WHERE /r lists every file under the folder whose name contains the text, at any
             // depth. SetACL and the APPS path are relative, so the working directory must hold
@@ -43,6 +44,7 @@ namespace Win8Reducer
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                 "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // HKLM\WR8_Software must already exist (the image's software hive), or REG QUERY finds
             // nothing and no key is touched.
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -53,8 +55,8 @@ namespace Win8Reducer
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                 "REG DELETE \"%X\" /F";
             Remove_Process.Start();
-            // WaitForExit waits only for the command started last, so the commands started before
-            // it in this group may still be running. The next component's commands start only
+            // WaitForExit waits for the command started last. The commands before it in this
+            // group were each waited for already. The next component's commands start only
             // after this point.
             Remove_Process.WaitForExit();
             component_Removed = "windows-d..vdsupport.resources";
@@ -64,12 +66,14 @@ namespace Win8Reducer
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                 "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = "/C " +
                 "FOR /F \"tokens=* delims= \" %X IN (\'WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"\') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                 "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = "/C " +
                 "FOR /F \"tokens=* delims= \" %X IN (\'REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"\') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
@@ -84,12 +88,14 @@ namespace Win8Reducer
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                 "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = "/C " +
                 "FOR /F \"tokens=* delims= \" %X IN (\'WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"\') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                 "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = "/C " +
                 "FOR /F \"tokens=* delims= \" %X IN (\'REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"\') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
@@ -104,12 +110,14 @@ namespace Win8Reducer
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                 "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = "/C " +
                 "FOR /F \"tokens=* delims= \" %X IN (\'WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"\') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                 "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = "/C " +
                 "FOR /F \"tokens=* delims= \" %X IN (\'REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"\') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
@@ -128,6 +136,7 @@ namespace Win8Reducer
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                 "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // This uses the same component_Removed as the System32 pass just above, so only
             // folder_Removed changes here.
             folder_Removed = "Windows\\SysWOW64";
@@ -136,6 +145,7 @@ namespace Win8Reducer
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                 "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "dvdupgrd";
             folder_Removed = "Windows\\System32";
             Remove_Process.StartInfo.Arguments = "/C " +
@@ -143,12 +153,14 @@ namespace Win8Reducer
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                 "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = "/C " +
                 "FOR /F \"tokens=* delims= \" %X IN (\'WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"\') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                 "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "dvdplay";
             folder_Removed = "Windows\\System32";
             Remove_Process.StartInfo.Arguments = "/C " +
@@ -156,6 +168,7 @@ namespace Win8Reducer
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                 "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = "/C " +
                 "FOR /F \"tokens=* delims= \" %X IN (\'WHERE /r \"" + WR8_MountFolder + "\\" + folder_Removed + "\" \"*" + component_Removed + "*\"\') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
@@ -173,6 +186,7 @@ namespace Win8Reducer
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                 "REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "FCC152B7-F372-11D0-8E00-00C04FD7C08B";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
             Remove_Process.StartInfo.Arguments = "/C " +
@@ -180,6 +194,7 @@ namespace Win8Reducer
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                 "REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "565DCEF2-AFC5-11D2-8853-0000F80883E3";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
             Remove_Process.StartInfo.Arguments = "/C " +
@@ -187,6 +202,7 @@ namespace Win8Reducer
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                 "REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "A73BEEB2-B0B7-11D2-8853-0000F80883E3";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
             Remove_Process.StartInfo.Arguments = "/C " +
@@ -194,6 +210,7 @@ namespace Win8Reducer
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                 "REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "0E681C52-CD03-11D2-8853-0000F80883E3";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
             Remove_Process.StartInfo.Arguments = "/C " +
@@ -209,6 +226,7 @@ namespace Win8Reducer
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                 "REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "F963C5CF-A659-4A93-9638-CAF3CD277D13";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
             Remove_Process.StartInfo.Arguments = "/C " +
@@ -216,6 +234,7 @@ namespace Win8Reducer
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                 "REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "6E8D4A20-310C-11D0-B79A-00AA003767A7";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
             Remove_Process.StartInfo.Arguments = "/C " +
@@ -223,8 +242,9 @@ namespace Win8Reducer
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
                 "REG DELETE \"%X\" /F";
             Remove_Process.Start();
-            // This GUID is the same one as the first class-key pass. It only finds keys if that
-            // earlier pass, which may still be running, has not removed them yet.
+            Remove_Process.WaitForExit();
+            // This GUID is the same one as the first class-key pass. It only finds keys that
+            // earlier pass, which has already finished, did not remove.
             component_Removed = "9B8C4620-2C1A-11D0-8493-00A02438AD48";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
             Remove_Process.StartInfo.Arguments = "/C " +
@@ -233,8 +253,8 @@ namespace Win8Reducer
                 "REG DELETE \"%X\" /F";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
-            // Close releases the process object's handle once the last group has finished. The cmd
-            // processes started without a later WaitForExit are not tracked anymore.
+            // Close releases the process object's handle once the last group has finished. Every cmd
+            // process started here has been waited for by then.
             Remove_Process.Close();
         }
     }

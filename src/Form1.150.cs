@@ -31,6 +31,7 @@ namespace Win8Reducer
             // working directory must contain the APPS folder.
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + @"\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \""+@"%X"+"\"" + " -ot file -actn setowner -ownr \""+"n:S-1-5-32-544" + "\""+@" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & RD /S /Q \"%X\" & RD /S /Q \"%X\"" ;
             Remove_Process.Start();            
+            Remove_Process.WaitForExit();
             
             // DIR /A:D in the step above lists directories only, so the loose manifest files in
             // this folder are matched separately by name with WHERE /r.
@@ -40,6 +41,7 @@ namespace Win8Reducer
             // the matching files whatever their attributes.
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // folder_Removed holds a registry path here, not a folder, so no mount prefix is
             // added. The image's SOFTWARE hive has to be loaded as HKLM\WR8_Software before this
@@ -50,6 +52,7 @@ namespace Win8Reducer
             // DELETE /F removes each key and its subkeys without prompting.
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \""+"%X"+"\"" + " -ot reg -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & REG DELETE \"%X\" /F";
             Remove_Process.Start();         
+            Remove_Process.WaitForExit();
             
             // The second component repeats the same three steps used for windows-wmv: winsxs
             // folders, manifests and SideBySide Winners keys.
@@ -57,10 +60,12 @@ namespace Win8Reducer
             folder_Removed = @"Windows\winsxs";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \""+WR8_MountFolder+@"\"+folder_Removed+"\" ^| findstr /C:\""+ component_Removed+"\"') DO APPS\\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+".exe -on \""+"%X"+"\"" + " -ot file -actn setowner -ownr \""+"n:S-1-5-32-544"+"\""+@" -rec cont_obj -silent" + " & APPS\\"+WR8_Architecture+@"\SetACL_"+WR8_Architecture+".exe -on "+"\""+"%X"+"\""+" -ot file -actn ace -ace \""+"n:S-1-5-32-544;p:full"+"\""+ @" -rec cont_obj -silent" + " & RD /S /Q \"%X\" & RD /S /Q \"%X\""; 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
          
             folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();            
+            Remove_Process.WaitForExit();
             
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \""+"%X"+"\"" + " -ot reg -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & REG DELETE \"%X\" /F";
@@ -77,6 +82,7 @@ namespace Win8Reducer
             folder_Removed = @"Windows\System32";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();              
+            Remove_Process.WaitForExit();
 
             // The loop body runs only for paths WHERE writes to standard output. A mounted image
             // with no SysWOW64 folder therefore deletes nothing in this step.
@@ -92,15 +98,18 @@ namespace Win8Reducer
             folder_Removed = @"Windows\System32";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
            
             folder_Removed = @"Windows\SysWOW64";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
          
             component_Removed = "WMVSDECD";
             folder_Removed = @"Windows\System32";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"Windows\SysWOW64";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
@@ -114,15 +123,18 @@ namespace Win8Reducer
             folder_Removed = @"Windows\System32";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();              
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"Windows\SysWOW64";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
          
             component_Removed = "VIDRESZR";
             folder_Removed = @"Windows\System32";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
            
             folder_Removed = @"Windows\SysWOW64";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
@@ -134,10 +146,12 @@ namespace Win8Reducer
             folder_Removed = @"Windows\System32";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
          
             folder_Removed = @"Windows\SysWOW64";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();                  
+            Remove_Process.WaitForExit();
 
             // The lowercase name makes no difference to WHERE, which matches file names regardless
             // of case.
@@ -145,6 +159,7 @@ namespace Win8Reducer
             folder_Removed = @"Windows\System32";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
          
             folder_Removed = @"Windows\SysWOW64";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
@@ -156,10 +171,12 @@ namespace Win8Reducer
             folder_Removed = @"Windows\System32";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
          
             folder_Removed = @"Windows\SysWOW64";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // This is the System32 and SysWOW64 counterpart of the windows-wmcodecdspps
             // side-by-side entries removed earlier. The shorter text also matches any file whose
@@ -168,6 +185,7 @@ namespace Win8Reducer
             folder_Removed = @"Windows\System32";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
          
             folder_Removed = @"Windows\SysWOW64";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + "%X" + "\"" + " -ot file -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot file -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & DEL /F /Q /A \"%X\"";
@@ -189,18 +207,21 @@ namespace Win8Reducer
             // also finds keys whose names contain the identifier in braces.
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \""+"%X"+"\"" + " -ot reg -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & REG DELETE \"%X\" /F";
             Remove_Process.Start(); 
+            Remove_Process.WaitForExit();
 
             component_Removed = "f7ffe0a0-a4f5-44b5-949e-15ed2bc66f9d";
             folder_Removed =@"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
          
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \""+"%X"+"\"" + " -ot reg -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "7bafb3b1-d8f4-4279-9253-27da423108de";
             folder_Removed =@"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
          
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \""+"%X"+"\"" + " -ot reg -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
          
             component_Removed = "98230571-0087-4204-b020-3282538e57d3";
             folder_Removed =@"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -217,12 +238,14 @@ namespace Win8Reducer
          
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \""+"%X"+"\"" + " -ot reg -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "d23b90d0-144f-46bd-841d-59e4eb19dc59";
             folder_Removed =@"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
          
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \""+"%X"+"\"" + " -ot reg -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & REG DELETE \"%X\" /F";
             Remove_Process.Start();   
+            Remove_Process.WaitForExit();
                     
             // REG QUERY /F is not case-sensitive by default, so mixed-case identifiers like this
             // one still match keys stored in another case.
@@ -231,6 +254,7 @@ namespace Win8Reducer
          
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \""+"%X"+"\"" + " -ot reg -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "559C6BAD-1EA8-4963-A087-8A6810F9218B";
             folder_Removed =@"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -245,18 +269,21 @@ namespace Win8Reducer
          
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \""+"%X"+"\"" + " -ot reg -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & REG DELETE \"%X\" /F";
             Remove_Process.Start();   
+            Remove_Process.WaitForExit();
            
             component_Removed = "9B77C0F2-8735-46c5-B90F-5F0B303EF6AB";
             folder_Removed =@"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
          
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \""+"%X"+"\"" + " -ot reg -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "3ADCE5CC-13C8-4573-B328-ED438EB694F9";
             folder_Removed =@"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
          
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \""+"%X"+"\"" + " -ot reg -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
          
             component_Removed = "499EAEEA-2737-4849-8BB6-47F107EAF358";
             folder_Removed =@"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -275,18 +302,21 @@ namespace Win8Reducer
          
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \""+"%X"+"\"" + " -ot reg -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & REG DELETE \"%X\" /F";
             Remove_Process.Start();   
+            Remove_Process.WaitForExit();
 
             component_Removed = "4FE24495-28CE-4920-A4C4-E556E1F0DF2A";
             folder_Removed =@"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
          
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \""+"%X"+"\"" + " -ot reg -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "3A8CCCBC-0EFD-43a3-B838-F38A552BA237";
             folder_Removed =@"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
          
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \""+"%X"+"\"" + " -ot reg -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
          
             component_Removed = "F22F5E05-585C-4def-8523-6555CFBC0CB3";
             folder_Removed =@"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -301,24 +331,28 @@ namespace Win8Reducer
          
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \""+"%X"+"\"" + " -ot reg -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & REG DELETE \"%X\" /F";
             Remove_Process.Start(); 
+            Remove_Process.WaitForExit();
 
             component_Removed = "82d353df-90bd-4382-8bc2-3f6192b76e34";
             folder_Removed =@"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
          
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \""+"%X"+"\"" + " -ot reg -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
          
             component_Removed = "04A578B2-E778-422A-A805-B3EE54D90BD9";
             folder_Removed =@"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
          
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \""+"%X"+"\"" + " -ot reg -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & REG DELETE \"%X\" /F";
             Remove_Process.Start();   
+            Remove_Process.WaitForExit();
                     
             component_Removed = "CEE3DEF2-3808-414D-BE66-FAFD472210BC";
             folder_Removed =@"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
          
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \""+"%X"+"\"" + " -ot reg -actn setowner -ownr \"" + "n:S-1-5-32-544" + "\"" + @" -rec cont_obj -silent" + " & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + "%X" + "\"" + " -ot reg -actn ace -ace \"" + "n:S-1-5-32-544;p:full" + "\"" + @" -rec cont_obj -silent" + " & REG DELETE \"%X\" /F";
             Remove_Process.Start();            
+            Remove_Process.WaitForExit();
             #endregion
             
             // Waits for the final registry command, so that no command launched from here is still

@@ -74,6 +74,7 @@ namespace Win8Reducer
             // whose display language names the group differently. -silent keeps SetACL from
             // printing a line for every item.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // This is the second pass for the same component. component_Removed is kept and only
             // the search root changes. Manifests holds files rather than folders, so this pass
@@ -104,9 +105,10 @@ namespace Win8Reducer
                 + " -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\""
                 + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
-            // This shell runs alongside the winsxs pass above, which has not been waited for. The
+            // This shell starts only after the winsxs pass above has been waited for. The
             // two touch different paths.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // This is the third pass: component keys under SideBySide\Winners. Registry paths are
             // not prefixed with WR8_MountFolder because the image's software hive is reached
@@ -136,9 +138,10 @@ namespace Win8Reducer
                 + " -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\""
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
-            // This is the third shell started for this component. None of the three has been
-            // waited for.
+            // This is the third shell started for this component. Each of the three is waited
+            // for before the next one starts.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // This component goes through the same three passes. The text is used exactly as
             // written, both for the findstr folder match and for the wildcard patterns of WHERE
@@ -164,6 +167,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"Windows\winsxs\Manifests";
 
@@ -185,6 +189,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
@@ -203,19 +208,19 @@ namespace Win8Reducer
                 + " -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\""
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
-            // Six shells have now been started since the method began, and none has been waited
-            // for yet.
+            // Six shells have now been started since the method began, each one waited for
+            // before the next.
             Remove_Process.Start();
 
             // Blocks until the shell started last, the Winners pass, exits. Each Start on this
             // object makes it track the newly started process instead of the earlier one, so the
-            // other shells in this group are not waited for and may still be running. This pause
-            // only limits how many shells run at once. It does not put the steps of different
+            // other shells in this group were each waited for right after their own Start. These
+            // waits keep one shell running at a time, and they also put the steps of different
             // components in order.
             Remove_Process.WaitForExit();
 
             // This is the next component. Its three passes and those of the following component
-            // run together until the next WaitForExit.
+            // run one after another, each waited for before the next starts.
             component_Removed = "windows-s..xperience.resources";
             folder_Removed = @"Windows\winsxs";
 
@@ -237,6 +242,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"Windows\winsxs\Manifests";
 
@@ -258,6 +264,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
@@ -277,9 +284,10 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
-            // With the component before it, this makes a second group of six shells ended by a
-            // single wait.
+            // With the component before it, this makes a second group of six shells, each ended by
+            // its own wait.
             component_Removed = "windows-s..dlanguage";
             folder_Removed = @"Windows\winsxs";
 
@@ -301,6 +309,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"Windows\winsxs\Manifests";
 
@@ -322,6 +331,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
@@ -342,7 +352,7 @@ namespace Win8Reducer
 
             Remove_Process.Start();
 
-            // Again, only the last shell started is awaited here.
+            // Again, the last shell started is awaited here, as each one before it was.
             Remove_Process.WaitForExit();
 
             // The same winsxs, Manifests and Winners passes apply to this component.
@@ -367,6 +377,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"Windows\winsxs\Manifests";
 
@@ -388,6 +399,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
@@ -407,6 +419,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // This is the last component of this group. Its Winners pass is the shell the next
             // wait blocks on.
@@ -431,6 +444,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"Windows\winsxs\Manifests";
 
@@ -452,6 +466,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
@@ -472,7 +487,7 @@ namespace Win8Reducer
 
             Remove_Process.Start();
 
-            // Waits before the text-to-speech items, again only for the shell started last.
+            // Waits before the text-to-speech items, here for the shell started last.
             Remove_Process.WaitForExit();
 
             // Remove the text-to-speech package.
@@ -499,6 +514,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"Windows\winsxs\Manifests";
 
@@ -520,6 +536,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
@@ -538,9 +555,10 @@ namespace Win8Reducer
                 + " -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\""
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
-            // This shell and the three passes of the next component share one group before the
-            // wait below.
+            // This shell is waited for before the three passes of the next component start,
+            // and each of those is waited for in turn.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Remove the speech recognition package.
             component_Removed = "windows-s..chrecognizer";
@@ -566,6 +584,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"Windows\winsxs\Manifests";
 
@@ -587,6 +606,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
@@ -607,7 +627,7 @@ namespace Win8Reducer
 
             Remove_Process.Start();
 
-            // Only the Winners pass of the component above is awaited here.
+            // The Winners pass of the component above is awaited here, as its other passes were.
             Remove_Process.WaitForExit();
 
             // This component, written in lower case, is matched case-sensitively in the folder
@@ -633,6 +653,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"Windows\winsxs\Manifests";
 
@@ -654,6 +675,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 
@@ -674,8 +696,8 @@ namespace Win8Reducer
 
             Remove_Process.Start();
 
-            // After this wait, the per-component winsxs work is done except for shells still
-            // running from this group. What follows removes fixed folders, single files and other
+            // After this wait, the per-component winsxs work is done and no shell from this group
+            // is still running. What follows removes fixed folders, single files and other
             // registry entries.
             Remove_Process.WaitForExit();
 
@@ -722,6 +744,7 @@ namespace Win8Reducer
                 + "\"";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // The same fixed-path removal is applied to System32\Speech.
             folder_Removed = @"Windows\System32";
@@ -759,6 +782,7 @@ namespace Win8Reducer
                 + "\"";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // If the image has no SysWOW64 folder, the three steps just fail and nothing is
             // removed.
@@ -798,8 +822,8 @@ namespace Win8Reducer
 
             Remove_Process.Start();
 
-            // Waits only for the SysWOW64 removal. The Windows and System32 shells started before
-            // it are not awaited.
+            // Waits for the SysWOW64 removal. The Windows and System32 shells started before
+            // it were already awaited.
             Remove_Process.WaitForExit();
 
             // This is a recursive file search under System32, so copies in subfolders are found
@@ -827,6 +851,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // The same file search runs under SysWOW64. It has no matches when that folder is
             // absent.
@@ -850,6 +875,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Any file under Windows\Media, at any depth, whose name contains Speech_ is deleted.
             // Folders are not removed by this pass.
@@ -900,6 +926,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = @"Windows\SysWOW64";
 
@@ -921,6 +948,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Handles the Start menu shortcut. Its name contains a space, so the pattern and the
             // root are both quoted. tokens=* keeps the returned path whole for SetACL and DEL.
@@ -945,6 +973,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Searches a second root for the same shortcut. If a path comes up in both searches,
             // the later DEL simply finds nothing.
@@ -969,7 +998,7 @@ namespace Win8Reducer
 
             Remove_Process.Start();
 
-            // Waits only for the second shortcut search.
+            // Waits for the second shortcut search; the first was awaited already.
             Remove_Process.WaitForExit();
 
             // Remove the system registry for the speech recognition package.
@@ -997,8 +1026,9 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             // Every Classes search is a full scan of that tree. From here on they are started in
-            // groups of four, with one wait after each group.
+            // groups of four, and each search is waited for before the next one starts.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "C866CA3A-32F7-11D2-9602-00C04F8EE628";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1019,6 +1049,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "3918D75F-0ACB-41F2-B733-92AA15BCECF6";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1039,6 +1070,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "455F24E9-7396-4A16-9715-7C0FDBE3EFE3";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1060,8 +1092,8 @@ namespace Win8Reducer
 
             Remove_Process.Start();
 
-            // This wait ends the first group of four Classes searches. Only the fourth is awaited,
-            // so earlier ones may still be scanning while the next group starts.
+            // This wait ends the first group of four Classes searches. The first three were
+            // awaited already, so none is still scanning when the next group starts.
             Remove_Process.WaitForExit();
 
             component_Removed = "4C6F940C-3CFE-11D2-9EE7-00C04F797396";
@@ -1083,6 +1115,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "5FB7EF7D-DFF4-468a-B6B7-2FCBD188F994";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1103,6 +1136,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "7013943A-E2EC-11D2-A086-00C04F8EF9B5";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1123,6 +1157,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "715D9C59-4442-11D2-9605-00C04F8EE628";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1165,6 +1200,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "90903716-2F42-11D3-9C26-00C04F8EF87C";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1185,6 +1221,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "9185F743-1143-4C28-86B5-BFF14F20E5C8";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1205,6 +1242,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "947812B3-2AE1-4644-BA86-9E90DED7EC91";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1247,6 +1285,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "9EF96870-E160-4792-820D-48CF0649E4EC";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1267,6 +1306,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "A8C680EB-3D32-11D2-9EE7-00C04F797396";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1287,6 +1327,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "A910187F-0C7A-45AC-92CC-59EDAFB77B53";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1329,6 +1370,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "C79A574C-63BE-44b9-801F-283F87F898BE";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1349,6 +1391,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "C9E37C15-DF92-4727-85D6-72E5EEB6995A";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1369,6 +1412,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "D9F6EE60-58C9-458B-88E1-2F908FD7F87C";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1411,6 +1455,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "EF411752-3736-4CB4-9C8C-8EF4CCB58EFE";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1431,6 +1476,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "4F414126-DFE3-4629-99EE-797978317EAD";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1451,6 +1497,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "96749373-3391-11D2-9EE3-00C04F797396";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1495,6 +1542,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "SAPI.SP";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1515,6 +1563,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // SAPIEngine is matched the same way, by any key name that contains it.
             component_Removed = "SAPIEngine";
@@ -1536,6 +1585,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // The search root widens to the whole Microsoft subtree of the software hive. Every
             // key at any depth there whose name contains Speech is taken over, opened to
@@ -1582,6 +1632,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "DAC9F469-0C67-4643-9258-87EC128C5941";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1602,6 +1653,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "0D6417E3-866C-4959-9816-4BF5B85CDAD7";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1622,6 +1674,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "4F4DB904-CA35-4A3A-90AF-C9D8BE7532AC";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1664,6 +1717,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // MSASR.Text is a text pattern like the SAPI ones, so any key name containing it
             // matches.
@@ -1686,6 +1740,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "3140F5B6-093F-4F94-9141-5DF9EE10BC27";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1706,6 +1761,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "90BE9587-37b7-477C-81A7-BA7C5C40FF81";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1748,6 +1804,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "CC48A47F-EFD6-4925-A515-28C40C5A78B6";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1768,6 +1825,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "B5965ACC-842D-4ABE-A618-9292BB3EE666";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1788,6 +1846,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "BB89EB37-081E-4F5D-BA35-8D636BB47440";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1830,6 +1889,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "2B20FE1A-1B2C-4DC5-8595-616B0E182FD1";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1850,6 +1910,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "12D73610-A1C9-11D3-BC90-00C04F72DF9F";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1870,6 +1931,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "1B2AFB92-0B5E-4A30-B5CC-353DB4F9E150";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1912,6 +1974,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "3BEE4890-4FE9-4A37-8C1E-5E7E12791C1F";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1932,6 +1995,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "41B89B6B-9399-11D2-9623-00C04F8EE628";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1952,6 +2016,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "47206204-5ECA-11D2-960F-00C04F8EE628";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -1994,6 +2059,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "777B6BBD-2FF2-11D3-88FE-00C04F8EF9B5";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2014,6 +2080,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "9CDAEA40-A7D3-4cc5-AED0-B5E35AD0F169";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2034,6 +2101,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "D36D2090-4DF3-4bd4-A22F-0D91975F7964";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2076,6 +2144,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "D2C13906-51EF-454e-BC67-A52475FF074C";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2096,6 +2165,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "D6AD10F3-70AB-41E1-96B3-4C36E35D333C";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2116,6 +2186,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "DA93E903-C843-11D2-A084-00C04F8EF9B5";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2158,6 +2229,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "F3D3F924-11FC-11D3-BB97-00C04F8EE6C0";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2178,6 +2250,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "0D722F1A-9FCF-4E62-96D8-6DF8F01A26AA";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2198,6 +2271,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "C23FC28D-C55F-4720-8B32-91F73C2BD5D1";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2240,6 +2314,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "CF3D2E50-53F2-11D2-960C-00C04F8EE628";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2260,6 +2335,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "1B57B2A1-E763-4676-9064-297F1B413632";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2280,6 +2356,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "CA0AC604-8EF2-448A-AE97-62A2C2CC3C46";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2322,6 +2399,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // SpeechUX is matched as text against key names under Classes.
             component_Removed = "SpeechUX";
@@ -2343,6 +2421,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // This .exe name is compared with registry key names under Classes, not with files. No
             // file is deleted by this step.
@@ -2365,6 +2444,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "1BA21EC2-FC80-4515-AAAB-F5766A4B88BC";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2407,6 +2487,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "139D8403-E74F-41d2-B103-8790C5C7A517";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2427,6 +2508,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "STSInproc.Speech";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2447,6 +2529,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // A lower-case GUID works here because REG QUERY /F ignores case unless /C is given.
             component_Removed = "dcbd6fa8-032f-11d3-b5b1-00c04fc324a1";
@@ -2490,6 +2573,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "d3339fcf-96b5-45fc-b257-97618f632f00";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2510,6 +2594,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "4bd5c26a-b267-4c76-9800-b5d31ac24d80";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2530,6 +2615,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "20ABAFEE-2077-4BEF-AB6F-52593B8E6CA3";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2572,6 +2658,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "CF864B68-9E8A-46A5-BFD7-9CB50F993311";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2592,6 +2679,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "EDF6970E-4557-4BC5-86C2-C7E52A06B27F";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2612,6 +2700,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "FDE2DC4F-2D9E-4632-A989-68712CDB4B45";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2654,6 +2743,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "22FE8E9E-1B49-45E4-AC1C-5D7EE2ADA429";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2674,6 +2764,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "A55DC428-CB05-4E31-BBE1-4AC9257101FC";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2694,6 +2785,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "CF864B68-9E8A-46A5-BFD7-9CB50F993311";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2736,6 +2828,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "20ABAFEE-2077-4BEF-AB6F-52593B8E6CA3";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2756,6 +2849,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "C64501F6-E6E6-451f-A150-25D0839BC510";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2776,6 +2870,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "EB2114C0-CB02-467A-AE4D-2ED171F05E6A";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -2821,6 +2916,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Here the search root is ControlPanel\NameSpace. Any key under it whose name contains
             // this GUID is removed.
@@ -2843,6 +2939,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // AppEvents\Schemes\Apps lives in a per-user hive. This step changes only the hive
             // loaded as WR8_Default.
@@ -2865,6 +2962,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // An offline system hive has no CurrentControlSet link, because that link exists only
             // on a running system. So the control set is named directly as ControlSet001.
@@ -2887,6 +2985,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // This is a value name, not a key, and the command below deletes that single value.
             // The text is used exactly as written, whatever WR8_Architecture is.
@@ -2916,6 +3015,7 @@ namespace Win8Reducer
                 + "\"";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Keys under ActiveX Compatibility whose names contain this GUID are removed. The same
             // GUID is also searched under Classes.
@@ -2938,6 +3038,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "3BEE4890-4FE9-4A37-8C1E-5E7E12791C1F";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Internet Explorer\ActiveX Compatibility";
@@ -2958,6 +3059,7 @@ namespace Win8Reducer
                 + " -rec cont_obj -silent & REG DELETE \"%X\" /F";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // This step treats the GUID as a value name under ControlPanel\NameSpace and deletes
             // only that value with /V. The access steps still apply to the whole NameSpace key.
@@ -2986,6 +3088,7 @@ namespace Win8Reducer
                 + "\"";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // component_Removed still holds the GUID set above. Only the search root changes, to
             // Classes.
@@ -3008,8 +3111,8 @@ namespace Win8Reducer
 
             Remove_Process.Start();
 
-            // This last wait blocks only for the final Classes search. Shells started after the
-            // previous wait may still be running when the method returns.
+            // This last wait blocks for the final Classes search. Every shell started before it
+            // was already waited for, so none is still running when the method returns.
             Remove_Process.WaitForExit();
             // Frees the resources held for the process started last. Remove_Process is not started
             // again in this method.

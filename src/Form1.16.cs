@@ -14,6 +14,7 @@ namespace Win8Reducer
             // inside the FOR command rather than splitting the outer cmd line.
             Remove_Process.StartInfo.Arguments = ("/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + @"\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + "APPS" + @"\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "APPS" + @"\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"RD /S /Q ""%X"" & RD /S /Q ""%X""");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows" + @"\" + "winsxs" + @"\" + "Manifests";
             // WHERE /r searches this folder recursively for files whose names contain the
@@ -21,6 +22,7 @@ namespace Win8Reducer
             // nothing.
             Remove_Process.StartInfo.Arguments = ("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + "APPS" + @"\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "APPS" + @"\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A ""%X""");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKLM" + @"\" + "WR8_Software" + @"\" + "Microsoft" + @"\" + "Windows" + @"\" + "CurrentVersion" + @"\" + "SideBySide" + @"\" + "Winners";
             // REG QUERY /S /K /F searches only key names, not values, for the pattern anywhere
@@ -28,6 +30,7 @@ namespace Win8Reducer
             // subkeys.
             Remove_Process.StartInfo.Arguments = ("/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " + "APPS" + @"\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "APPS" + @"\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"REG DELETE ""%X"" /F");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // From here on, the shorter name is used so that file names such as mspaint.exe and
             // its related files also match in the system folders.
@@ -35,6 +38,7 @@ namespace Win8Reducer
             folder_Removed = "Windows" + @"\" + "System32";
             Remove_Process.StartInfo.Arguments = ("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + "APPS" + @"\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "APPS" + @"\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A ""%X""");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
 
             folder_Removed = "Windows" + @"\" + "SysWOW64";
@@ -51,6 +55,7 @@ namespace Win8Reducer
             folder_Removed = "ProgramData" + @"\" + "Microsoft" + @"\" + "Windows" + @"\" + "Start Menu" + @"\" + "Programs" + @"\" + "Accessories";
             Remove_Process.StartInfo.Arguments = ("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + "APPS" + @"\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "APPS" + @"\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A ""%X""");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // This is a second location for the same Start Menu shortcut, searched in the same
             // way.
@@ -149,12 +154,14 @@ namespace Win8Reducer
             // control have been applied recursively.
             Remove_Process.StartInfo.Arguments = ("/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + @"\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " + "APPS" + @"\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "APPS" + @"\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"RD /S /Q ""%X"" & RD /S /Q ""%X""");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows" + @"\" + "winsxs" + @"\" + "Manifests";
             // Manifest files are matched by the longer component name, the same one used for the
             // directories.
             Remove_Process.StartInfo.Arguments = ("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + "APPS" + @"\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "APPS" + @"\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A ""%X""");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKLM" + @"\" + "WR8_Software" + @"\" + "Microsoft" + @"\" + "Windows" + @"\" + "CurrentVersion" + @"\" + "SideBySide" + @"\" + "Winners";
             // This waits for the registry step before switching to the shorter file-name pattern.
@@ -167,10 +174,12 @@ namespace Win8Reducer
             folder_Removed = "Windows" + @"\" + "System32";
             Remove_Process.StartInfo.Arguments = ("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + "APPS" + @"\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "APPS" + @"\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A ""%X""");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows" + @"\" + "SysWOW64";
             Remove_Process.StartInfo.Arguments = ("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " + "APPS" + @"\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " + "APPS" + @"\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " + @"DEL /F /Q /A ""%X""");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // A second recursive pass over winsxs with the short name removes matching files that
             // sit outside the directories deleted earlier.

@@ -64,6 +64,7 @@ namespace Win8Reducer
             // SID does not. The & separators run each command whether or not the previous one
             // succeeded, so a failed ownership change still leads on to the delete attempt.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // The DIR search above lists directories only, so files under Manifests need this
             // separate file-name search.
             folder_Removed = "Windows\\winsxs\\Manifests";
@@ -83,6 +84,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // The key belongs to the software hive of the image loaded under HKLM\WR8_Software,
             // not to the running system. If that hive is not loaded, REG QUERY writes only an
             // error and the loop body never runs.
@@ -102,6 +104,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // The .resources form is a different component store name, so it is searched on its
             // own, again in the exact shortened spelling.
             component_Removed = "windows-a..structure.resources";
@@ -115,6 +118,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -125,6 +129,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -134,10 +139,10 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F");
             Remove_Process.Start();
-            // Start does not block, so every command started since the previous WaitForExit runs
-            // alongside the others. After each Start this object refers only to the newest
-            // command, so WaitForExit waits just for the Winners deletion started last. Its effect
-            // is to cap how many commands run at once, at about two component names' worth.
+            // Start does not block, but each Start here is followed by a WaitForExit, so no
+            // command runs alongside another. After each Start this object refers only to the
+            // newest command, so this WaitForExit waits for the Winners deletion started last.
+            // Every command has ended before the next component name is used.
             Remove_Process.WaitForExit();
             // This name is longer than the others but is still searched as a substring, so it also
             // matches a folder whose path contains it inside a longer name.
@@ -152,6 +157,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -162,6 +168,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -171,6 +178,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "windows-a..tigations.resources";
             folder_Removed = "Windows\\winsxs";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -182,6 +190,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -192,6 +201,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -213,6 +223,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -223,6 +234,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -232,6 +244,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "windows-a..rience-program-data";
             folder_Removed = "Windows\\winsxs";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -243,6 +256,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -253,6 +267,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -274,6 +289,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -284,6 +300,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -293,6 +310,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "windows-a..ience-common-logger";
             folder_Removed = "Windows\\winsxs";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -304,6 +322,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -314,6 +333,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -335,6 +355,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -345,6 +366,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -354,6 +376,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "windows-a..ion-telemetry-agent";
             folder_Removed = "Windows\\winsxs";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -365,6 +388,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -375,6 +399,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -396,6 +421,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -406,6 +432,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -415,6 +442,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "windows-a..perience-ait-static";
             folder_Removed = "Windows\\winsxs";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -426,6 +454,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -436,6 +465,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -457,6 +487,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -467,6 +498,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -476,6 +508,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // "AIT" is compared case-sensitively against the full path that DIR prints, mount
             // folder included. If the mount folder path itself contains upper-case AIT, every
             // directory below LogFiles matches. Any directory whose own name contains AIT is
@@ -493,8 +526,9 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
             Remove_Process.Start();
-            // Same name, different root. The LogFiles command may still be running, because only
-            // the WaitForExit below waits, and only for this command.
+            Remove_Process.WaitForExit();
+            // Same name, different root. The LogFiles command has already ended, because it was
+            // waited for before this command is set up.
             folder_Removed = "ProgramData\\Microsoft\\Windows";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -521,6 +555,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // On an image that has no SysWOW64 folder, WHERE prints only an error and the body
             // never runs, so this step changes nothing there.
             folder_Removed = "Windows\\SysWOW64";
@@ -533,6 +568,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // Same System32-then-SysWOW64 pair as above, for the next file name.
             component_Removed = "shimeng.dll";
             folder_Removed = "Windows\\System32";
@@ -545,6 +581,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -569,6 +606,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -579,6 +617,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "aeinv.dll";
             folder_Removed = "Windows\\System32";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -590,6 +629,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -600,6 +640,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "devinv.dll";
             folder_Removed = "Windows\\System32";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -611,6 +652,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -633,6 +675,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -643,6 +686,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "aeevts.dll";
             folder_Removed = "Windows\\System32";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -654,6 +698,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -678,6 +723,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = ("/C " +
                                                    "FOR /F \"tokens=* delims= \" %X IN ('" +
@@ -688,6 +734,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // WHERE /r also descends into the subfolders of apppatch, so any copy of the database
             // below it is deleted as well.
             component_Removed = "sysmain.sdb";
@@ -713,6 +760,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "pcamain.sdb";
             folder_Removed = "Windows\\apppatch";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -738,6 +786,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "AcWinRT.dll";
             folder_Removed = "Windows\\apppatch";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -761,6 +810,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "AcXtrnal.dll";
             folder_Removed = "Windows\\apppatch";
             Remove_Process.StartInfo.Arguments = ("/C " +
@@ -784,6 +834,7 @@ namespace Win8Reducer
                                                    WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                                                    ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // This key's path is fixed, so no search is needed: SetACL acts on it directly.
             // Ownership and full control are applied to the whole tree (-rec cont_obj) so that REG
             // DELETE can then remove every subkey. If the key is absent, all three commands fail
@@ -813,6 +864,7 @@ namespace Win8Reducer
                                                    "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" +
                                                    folder_Removed + "\" /F");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // The event log source for the same service sits under the EventLog key rather than
             // under the service key, so it is removed separately.
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\EventLog\\System\\AeLookupSvc";
@@ -825,6 +877,7 @@ namespace Win8Reducer
                                                    "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" +
                                                    folder_Removed + "\" /F");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // Deleting this key removes the AITEventLog logger session definition from the system
             // hive of the image.
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\WMI\\Autologger\\AITEventLog";
@@ -837,8 +890,9 @@ namespace Win8Reducer
                                                    "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"" +
                                                    folder_Removed + "\" /F");
             Remove_Process.Start();
-            // Close releases this object's handle on the command started last without waiting for
-            // it. The three registry deletions started above may therefore still be running when
+            Remove_Process.WaitForExit();
+            // Close releases this object's handle on the command started last, after it has been
+            // waited for. The three registry deletions started above have therefore all ended when
             // the method returns.
             Remove_Process.Close();
         }

@@ -31,6 +31,7 @@ namespace Win8Reducer
             // ACL to be changed.
             Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", this.WR8_MountFolder, @"\", this.folder_Removed, "\" ^| findstr /C:\"", this.component_Removed, @"""') DO APPS\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // Manifests are single files, not folders. That is why this pass uses WHERE /r with a
             // wildcard, followed by DEL.
             this.folder_Removed = @"Windows\winsxs\Manifests";
@@ -38,6 +39,7 @@ namespace Win8Reducer
             // component text. DEL /A deletes the files whatever their attributes.
             Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, @"\", this.folder_Removed, "\" \"*", this.component_Removed, @"*""') DO APPS\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // This key lives in the offline hive loaded under HKLM\WR8_Software, not in the
             // running system's registry.
             this.folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -45,6 +47,7 @@ namespace Win8Reducer
             // full key path, which becomes %X for SetACL with -ot reg and then for REG DELETE /F.
             Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", this.folder_Removed, "\" /S /K /F \"*", this.component_Removed, @"*""') DO APPS\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Built with Concat from three parts. The resulting text is
             // "windows-r..verydrive.resources", which covers the resource-only component folders,
@@ -53,14 +56,16 @@ namespace Win8Reducer
             this.folder_Removed = @"Windows\winsxs";
             Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", this.WR8_MountFolder, @"\", this.folder_Removed, "\" ^| findstr /C:\"", this.component_Removed, @"""') DO APPS\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             this.folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, @"\", this.folder_Removed, "\" \"*", this.component_Removed, @"*""') DO APPS\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             this.folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", this.folder_Removed, "\" /S /K /F \"*", this.component_Removed, @"*""') DO APPS\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F");
             Remove_Process.Start();
-            // WaitForExit waits only for the command started most recently. The earlier Start
-            // calls in this group are not awaited here.
+            // WaitForExit waits for the command started most recently. The earlier Start
+            // calls in this group were each awaited right after they were made.
             Remove_Process.WaitForExit();
 
             // Shorter pattern, used for the binaries themselves under System32 and SysWOW64.
@@ -69,6 +74,7 @@ namespace Win8Reducer
             this.folder_Removed = @"Windows\System32";
             Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, @"\", this.folder_Removed, "\" \"*", this.component_Removed, @"*""') DO APPS\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // SysWOW64 exists only in 64-bit images. If it is absent, WHERE finds nothing and the
             // FOR loop runs no command.
             this.folder_Removed = @"Windows\SysWOW64";
@@ -96,9 +102,11 @@ namespace Win8Reducer
             this.folder_Removed = @"Windows\winsxs";
             Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", this.WR8_MountFolder, @"\", this.folder_Removed, "\" ^| findstr /C:\"", this.component_Removed, @"""') DO APPS\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             this.folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, @"\", this.folder_Removed, "\" \"*", this.component_Removed, @"*""') DO APPS\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             this.folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", this.folder_Removed, "\" /S /K /F \"*", this.component_Removed, @"*""') DO APPS\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F");
             Remove_Process.Start();
@@ -110,9 +118,11 @@ namespace Win8Reducer
             this.folder_Removed = @"Windows\winsxs";
             Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", this.WR8_MountFolder, @"\", this.folder_Removed, "\" ^| findstr /C:\"", this.component_Removed, @"""') DO APPS\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             this.folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, @"\", this.folder_Removed, "\" \"*", this.component_Removed, @"*""') DO APPS\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             this.folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", this.folder_Removed, "\" /S /K /F \"*", this.component_Removed, @"*""') DO APPS\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F");
             Remove_Process.Start();
@@ -124,6 +134,7 @@ namespace Win8Reducer
             this.folder_Removed = @"Windows\System32";
             Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, @"\", this.folder_Removed, "\" \"*", this.component_Removed, @"*""') DO APPS\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             this.folder_Removed = @"Windows\SysWOW64";
             Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, @"\", this.folder_Removed, "\" \"*", this.component_Removed, @"*""') DO APPS\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
@@ -162,9 +173,11 @@ namespace Win8Reducer
             this.folder_Removed = @"Windows\winsxs";
             Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", this.WR8_MountFolder, @"\", this.folder_Removed, "\" ^| findstr /C:\"", this.component_Removed, @"""') DO APPS\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             this.folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, @"\", this.folder_Removed, "\" \"*", this.component_Removed, @"*""') DO APPS\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             this.folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", this.folder_Removed, "\" /S /K /F \"*", this.component_Removed, @"*""') DO APPS\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F");
             Remove_Process.Start();
@@ -175,6 +188,7 @@ namespace Win8Reducer
             this.folder_Removed = @"Windows\System32";
             Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, @"\", this.folder_Removed, "\" \"*", this.component_Removed, @"*""') DO APPS\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             this.folder_Removed = @"Windows\SysWOW64";
             Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, @"\", this.folder_Removed, "\" \"*", this.component_Removed, @"*""') DO APPS\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
@@ -187,6 +201,7 @@ namespace Win8Reducer
             this.folder_Removed = @"Windows\ServiceProfiles";
             Remove_Process.StartInfo.Arguments = String.Concat("/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, @"\", this.folder_Removed, "\" \"*", this.component_Removed, @"*""') DO APPS\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, @"\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // The path contains spaces. It stays intact because the WHERE root is wrapped in
             // quotes.
             this.folder_Removed = @"Users\Default\AppData\Roaming\Microsoft\Windows\Start Menu\Programs\Accessibility";

@@ -51,13 +51,14 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "RD /S /Q \"%X\" & RD /S /Q " + "\"%X\"";
             // Arguments is read when Start is called, so reassigning folder_Removed or Arguments
-            // afterwards does not touch the command already running. Start on a component that
+            // afterwards does not touch the command already started. Start on a component that
             // already refers to a process releases that association first; it does not stop the
             // earlier process. Inside the loop, & runs the next command whatever the previous exit
             // code, so a failed SetACL still leads to RD. RD runs twice on the same path; when the
             // first call removed the folder, the second one fails with path not found and has no
             // effect. Worked count: two matching folders give 2 × (2 SetACL + 2 RD) = 8 commands.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             
             // The manifest pass matches file names, not paths. WHERE /r prints the full path of
             // every file below Manifests whose name fits *component*, at any depth, ignoring case.
@@ -81,6 +82,7 @@ namespace Win8Reducer
             // DEL /F also removes read-only files. /A with no attribute lets it take matching
             // manifests whatever their attributes.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // This pass needs the image's hive loaded as HKLM\WR8_Software; without it REG QUERY
             // fails and the loop receives no key lines. /S walks all subkeys, and /K limits /F to
@@ -101,12 +103,13 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // The ".." is part of the search text exactly as written. The DIR pass matches it
             // case-sensitively, while the WHERE and REG QUERY passes ignore case.
             component_Removed = "windows-s..up-unlock.resources";
-            // Same winsxs root as the first component. Its folders may be listed while line 27's
-            // command is still deleting folders in the same tree, because that command has not
+            // Same winsxs root as the first component. Its folders are listed only after line 27's
+            // command has finished deleting folders in the same tree, because that command has
             // been awaited.
             folder_Removed = "Windows\\winsxs";
             Remove_Process.StartInfo.Arguments =
@@ -117,9 +120,10 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "RD /S /Q \"%X\" & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
-            // Manifest pass for this component. It runs at the same time as the folder pass
-            // started at line 58, which touches only directories, so the two do not delete the
+            // Manifest pass for this component. It runs after the folder pass started at line 58
+            // has ended. That pass touches only directories, so the two do not delete the
             // same items.
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments =
@@ -130,9 +134,10 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
-            // Winners pass for this component. It may run at the same time as line 47's search of
-            // the same tree; each deletes only keys whose names contain its own text.
+            // Winners pass for this component. It runs after line 47's search of
+            // the same tree has ended; each deletes only keys whose names contain its own text.
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments =
                 "/C FOR /F \"tokens=* delims= \" %X " +
@@ -143,9 +148,9 @@ namespace Win8Reducer
                     "REG DELETE " + "\"%X\"" + " /F";
             Remove_Process.Start();
 
-            // Waits only for the process the component refers to now, the one started at line 78.
-            // The five command lines started before it since line 27 may still be running, so this
-            // is a pause, not a barrier. WaitForExit has no timeout, so a command that never ends
+            // Waits for the process the component refers to now, the one started at line 78.
+            // The five command lines started before it since line 27 were each awaited already, so
+            // none is still running. WaitForExit has no timeout, so a command that never ends
             // blocks the calling thread here indefinitely.
             Remove_Process.WaitForExit();
             // Starts the second group of six command lines, which ends at line 143.
@@ -164,6 +169,7 @@ namespace Win8Reducer
             // Same three-pass pattern as above. Changing the search text only changes which
             // folders, manifests and keys are hit.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments =
@@ -174,6 +180,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -184,9 +191,10 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
-            // Started in the same group as line 81's component, so its three passes can overlap
-            // with those of the component above.
+            // Started in the same group as line 81's component, but its passes run only after
+            // those of the component above have ended.
             component_Removed = "windows-s..up-notify.resources";
             folder_Removed = "Windows\\winsxs";
             Remove_Process.StartInfo.Arguments =
@@ -197,6 +205,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "RD /S /Q \"%X\" & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments =
@@ -207,6 +216,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -218,11 +228,11 @@ namespace Win8Reducer
                     "REG DELETE " + "\"%X\"" + " /F";;
             Remove_Process.Start();
 
-            // Waits only for the Winners pass started at line 141. The five command lines started
-            // since line 90 are not awaited.
+            // Waits for the Winners pass started at line 141. The five command lines started
+            // since line 90 were awaited already.
             Remove_Process.WaitForExit();
-            // Third group. Its folder pass may still overlap with unfinished commands from the
-            // second group.
+            // Third group. Its folder pass starts only after every command from the
+            // second group has finished.
             component_Removed = "windows-s..terdriver.resources";
             folder_Removed = "Windows\\winsxs";
             Remove_Process.StartInfo.Arguments =
@@ -233,6 +243,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "RD /S /Q \"%X\" & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments =
@@ -243,6 +254,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -253,6 +265,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F";;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Substring match on full paths. Any winsxs folder whose name contains this text is
             // removed, whatever comes before or after it.
@@ -266,6 +279,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "RD /S /Q \"%X\" & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments =
@@ -276,6 +290,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -287,8 +302,8 @@ namespace Win8Reducer
                     "REG DELETE " + "\"%X\"" + " /F";;
             Remove_Process.Start();
 
-            // Waits only for the Winners pass from line 204. Lines 153 to 194 started five command
-            // lines that may still be running.
+            // Waits for the Winners pass from line 204. The five command lines started by
+            // lines 153 to 194 were awaited already.
             Remove_Process.WaitForExit();
             // Its folders, manifests and keys are matched independently of line 144's component; a
             // name containing both texts is deleted by whichever pass reaches it first.
@@ -302,6 +317,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "RD /S /Q \"%X\" & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments =
@@ -312,6 +328,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -322,6 +339,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F";;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // The DIR pass respects the case written here. The manifest and registry passes would
             // also match other capitalisations.
@@ -335,6 +353,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "RD /S /Q \"%X\" & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments =
@@ -345,6 +364,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -356,8 +376,8 @@ namespace Win8Reducer
                     "REG DELETE " + "\"%X\"" + " /F";;
             Remove_Process.Start();
 
-            // Waits only for the Winners pass started at line 267. Five earlier command lines from
-            // this group are not awaited.
+            // Waits for the Winners pass started at line 267. The five earlier command lines from
+            // this group were awaited already.
             Remove_Process.WaitForExit();
             // Fourth group, only three command lines long; it ends at the wait on line 301.
             component_Removed = "windows-s..restartup-repairbde";
@@ -370,6 +390,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "RD /S /Q \"%X\" & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments =
@@ -380,6 +401,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -391,11 +413,11 @@ namespace Win8Reducer
                     "REG DELETE " + "\"%X\"" + " /F";;
             Remove_Process.Start();
 
-            // Waits only for line 299. Lines 279 and 289 started the folder and manifest passes
-            // for the same component, and these may still be running.
+            // Waits for line 299. Lines 279 and 289 started the folder and manifest passes
+            // for the same component, and these were awaited already.
             Remove_Process.WaitForExit();
-            // A group of three again, ending at line 333, so at most three command lines from this
-            // group run alongside any unfinished earlier ones.
+            // A group of three again, ending at line 333. Its command lines run one at a time,
+            // after every earlier one has finished.
             component_Removed = "windows-s..repairbde.resources";
             folder_Removed = "Windows\\winsxs";
             Remove_Process.StartInfo.Arguments =
@@ -406,6 +428,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "RD /S /Q \"%X\" & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments =
@@ -416,6 +439,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -427,7 +451,7 @@ namespace Win8Reducer
                     "REG DELETE " + "\"%X\"" + " /F";;
             Remove_Process.Start();
 
-            // Waits only for the Winners pass started at line 331.
+            // Waits for the Winners pass started at line 331.
             Remove_Process.WaitForExit();
             // Group of six, ending at line 396.
             component_Removed = "windows-s..restartup-baaupdate";
@@ -440,6 +464,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "RD /S /Q \"%X\" & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments =
@@ -450,6 +475,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -460,8 +486,9 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F";;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
-            // Shares the group of line 334, so its passes may overlap with that component's.
+            // Shares the group of line 334, but starts only after that component's passes end.
             component_Removed = "windows-s..p-ui-libs.resources";
             folder_Removed = "Windows\\winsxs";
             Remove_Process.StartInfo.Arguments =
@@ -472,6 +499,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "RD /S /Q \"%X\" & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments =
@@ -482,6 +510,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -493,8 +522,8 @@ namespace Win8Reducer
                     "REG DELETE " + "\"%X\"" + " /F";;
             Remove_Process.Start();
 
-            // Waits only for line 394. The five command lines started since line 343 are not
-            // awaited.
+            // Waits for line 394. The five command lines started since line 343 were
+            // awaited already.
             Remove_Process.WaitForExit();
             // Group of six, ending at line 459.
             component_Removed = "windows-s..p-service.resources";
@@ -507,6 +536,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "RD /S /Q \"%X\" & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments =
@@ -517,6 +547,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -527,9 +558,10 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F";;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
-            // Folders, manifests and keys for this text are searched while line 397's passes may
-            // still be running.
+            // Folders, manifests and keys for this text are searched after line 397's passes have
+            // finished.
             component_Removed = "windows-s..owershell.resources";
             folder_Removed = "Windows\\winsxs";
             Remove_Process.StartInfo.Arguments =
@@ -540,6 +572,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "RD /S /Q \"%X\" & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments =
@@ -550,6 +583,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -561,7 +595,7 @@ namespace Win8Reducer
                     "REG DELETE " + "\"%X\"" + " /F";;
             Remove_Process.Start();
 
-            // Waits only for the Winners pass from line 457.
+            // Waits for the Winners pass from line 457.
             Remove_Process.WaitForExit();
             // Group of six, ending at line 522.
             component_Removed = "windows-s..hange-pin.resources";
@@ -574,6 +608,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "RD /S /Q \"%X\" & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments =
@@ -584,6 +619,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -594,6 +630,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F";;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // The text begins after the "..", so the DIR pass requires exactly this sequence
             // somewhere in the folder path.
@@ -607,6 +644,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "RD /S /Q \"%X\" & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments =
@@ -617,6 +655,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -628,8 +667,8 @@ namespace Win8Reducer
                     "REG DELETE " + "\"%X\"" + " /F";;
             Remove_Process.Start();
 
-            // Waits only for line 520. The five command lines started since line 469 are not
-            // awaited.
+            // Waits for line 520. The five command lines started since line 469 were
+            // awaited already.
             Remove_Process.WaitForExit();
             // Group of six, ending at line 585.
             component_Removed = "windows-s..estartup-change-pin";
@@ -642,6 +681,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "RD /S /Q \"%X\" & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments =
@@ -652,6 +692,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -662,6 +703,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F";;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Same three passes. Results of the DIR pass depend on case; the other two do not.
             component_Removed = "windows-s..ertificates-utility";
@@ -674,6 +716,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "RD /S /Q \"%X\" & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments =
@@ -684,6 +727,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -695,7 +739,7 @@ namespace Win8Reducer
                     "REG DELETE " + "\"%X\"" + " /F";;
             Remove_Process.Start();
 
-            // Waits only for the Winners pass from line 583.
+            // Waits for the Winners pass from line 583.
             Remove_Process.WaitForExit();
             // Group of six, ending at line 648.
             component_Removed = "windows-s..eparation.resources";
@@ -708,6 +752,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "RD /S /Q \"%X\" & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments =
@@ -718,6 +763,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -728,8 +774,9 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F";;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
-            // Runs in the same group as line 586, so its passes may overlap with that component's.
+            // Runs in the same group as line 586, but starts only after that component's passes end.
             component_Removed = "windows-s..baaupdate.resources";
             folder_Removed = "Windows\\winsxs";
             Remove_Process.StartInfo.Arguments =
@@ -740,6 +787,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "RD /S /Q \"%X\" & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments =
@@ -750,6 +798,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -761,8 +810,8 @@ namespace Win8Reducer
                     "REG DELETE " + "\"%X\"" + " /F";;
             Remove_Process.Start();
 
-            // Waits only for line 646. The five command lines started since line 595 are not
-            // awaited.
+            // Waits for line 646. The five command lines started since line 595 were
+            // awaited already.
             Remove_Process.WaitForExit();
             // Group of six, ending at line 711.
             component_Removed = "windows-s..artup-cpl.resources";
@@ -775,6 +824,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "RD /S /Q \"%X\" & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments =
@@ -785,6 +835,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -795,6 +846,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F";;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Any folder, manifest or Winners key whose name contains this text is removed; a
             // longer name that contains it is removed too.
@@ -808,6 +860,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "RD /S /Q \"%X\" & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments =
@@ -818,6 +871,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -829,7 +883,7 @@ namespace Win8Reducer
                     "REG DELETE " + "\"%X\"" + " /F";;
             Remove_Process.Start();
 
-            // Waits only for the Winners pass from line 709.
+            // Waits for the Winners pass from line 709.
             Remove_Process.WaitForExit();
             // Group of six, ending at line 774.
             component_Removed = "windows-s..-tool-exe.resources";
@@ -842,6 +896,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "RD /S /Q \"%X\" & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments =
@@ -852,6 +907,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -862,6 +918,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F";;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Same three passes for this text.
             component_Removed = "windows-s..-toast-registration";
@@ -874,6 +931,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "RD /S /Q \"%X\" & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments =
@@ -884,6 +942,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -895,8 +954,8 @@ namespace Win8Reducer
                     "REG DELETE " + "\"%X\"" + " /F";;
             Remove_Process.Start();
 
-            // Waits only for line 772. The five command lines started since line 721 are not
-            // awaited.
+            // Waits for line 772. The five command lines started since line 721 were
+            // awaited already.
             Remove_Process.WaitForExit();
             // Last winsxs component. Group of three, ending at line 806.
             component_Removed = "help-chm.bitlocker";
@@ -909,6 +968,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "RD /S /Q \"%X\" & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments =
@@ -919,6 +979,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             Remove_Process.StartInfo.Arguments =
@@ -930,8 +991,8 @@ namespace Win8Reducer
                     "REG DELETE " + "\"%X\"" + " /F";;
             Remove_Process.Start();
 
-            // Waits only for line 804. The winsxs folder and manifest passes from lines 784 and
-            // 794 may still be running when the System32 passes begin.
+            // Waits for line 804. The winsxs folder and manifest passes from lines 784 and
+            // 794 have ended before the System32 passes begin.
             Remove_Process.WaitForExit();
             // From here on the targets are outside winsxs. The directory pass matches "BitLocker"
             // case-sensitively against the full path of every directory under System32. A folder
@@ -948,6 +1009,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "RD /S /Q \"%X\" & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // SysWOW64 is present only in 64-bit images. Elsewhere DIR writes its error to stderr,
             // findstr receives nothing, and the loop never runs.
@@ -960,6 +1022,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "RD /S /Q \"%X\" & RD /S /Q " + "\"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // WHERE pattern with a wildcard only at the end: a file name must start with this
             // text, and any extension is accepted. /r also searches subfolders of Help.
@@ -973,6 +1036,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Prefix search below PolicyDefinitions and all of its subfolders. Every file whose
             // name starts with bdesvc is deleted, whatever its extension or depth.
@@ -986,6 +1050,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Same prefix over all of System32, recursively. The walk covers the whole folder tree
             // each time, so every System32 and SysWOW64 step here is a full scan.
@@ -998,6 +1063,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // In an image without SysWOW64, WHERE finds nothing and no delete runs.
             folder_Removed = "Windows\\SysWOW64";
@@ -1009,6 +1075,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Example of the composed search: WHERE /r "C:\Mount\Windows\System32"
             // "SecureStartupFeature*".
@@ -1022,6 +1089,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -1033,11 +1101,11 @@ namespace Win8Reducer
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
-            // Waits only for line 889. The System32 and SysWOW64 passes started since line 816,
-            // seven command lines in all, are not awaited.
+            // Waits for line 889. The System32 and SysWOW64 passes started since line 816,
+            // seven command lines in all, were awaited already.
             Remove_Process.WaitForExit();
             // From here each group holds two names with two folders each, four command lines per
-            // wait.
+            // group.
             component_Removed = "BdeUISrv";
             folder_Removed = "Windows\\System32";
             Remove_Process.StartInfo.Arguments =
@@ -1048,6 +1116,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -1058,6 +1127,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Prefix match. Every file under System32 or SysWOW64 whose name begins with fveui is
             // deleted.
@@ -1071,6 +1141,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -1082,7 +1153,7 @@ namespace Win8Reducer
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
-            // Waits only for the SysWOW64 pass from line 932.
+            // Waits for the SysWOW64 pass from line 932.
             Remove_Process.WaitForExit();
             // Prefix match on bdeui. Names that start with BdeUISrv were handled at line 892 and
             // do not start with this text.
@@ -1096,6 +1167,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -1106,6 +1178,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Prefix match, so every file whose name starts with manage-bde matches, whatever its
             // extension.
@@ -1119,6 +1192,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -1130,8 +1204,8 @@ namespace Win8Reducer
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
-            // Waits only for line 975. The three command lines started since line 944 are not
-            // awaited.
+            // Waits for line 975. The three command lines started since line 944 were
+            // awaited already.
             Remove_Process.WaitForExit();
             // Prefix match on file names, case ignored, in both system folders.
             component_Removed = "bdeunlock";
@@ -1144,6 +1218,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -1154,6 +1229,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Files whose names begin with fveapi, at any depth below either system folder.
             component_Removed = "fveapi";
@@ -1166,6 +1242,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -1177,7 +1254,7 @@ namespace Win8Reducer
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
-            // Waits only for the SysWOW64 pass from line 1018.
+            // Waits for the SysWOW64 pass from line 1018.
             Remove_Process.WaitForExit();
             // Prefix match in System32 and then SysWOW64.
             component_Removed = "fvenotify";
@@ -1190,6 +1267,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -1200,6 +1278,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Same prefix search. The WHERE pattern adds only a trailing wildcard.
             component_Removed = "fvecpl";
@@ -1212,6 +1291,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -1223,8 +1303,8 @@ namespace Win8Reducer
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
-            // Waits only for line 1061. The three command lines started since line 1030 are not
-            // awaited.
+            // Waits for line 1061. The three command lines started since line 1030 were
+            // awaited already.
             Remove_Process.WaitForExit();
             // The WHERE pattern is a prefix, so any file whose name begins with BitLockerWizard
             // matches. Line 1257's "BitLocker*" also matches those names, so whatever this step
@@ -1239,6 +1319,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -1249,6 +1330,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Prefix match on fvewiz in both system folders.
             component_Removed = "fvewiz";
@@ -1261,6 +1343,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -1272,7 +1355,7 @@ namespace Win8Reducer
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
-            // Waits only for the SysWOW64 pass from line 1104.
+            // Waits for the SysWOW64 pass from line 1104.
             Remove_Process.WaitForExit();
             // The underscore is an ordinary character in the WHERE pattern, so names must start
             // with exactly this text.
@@ -1286,6 +1369,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -1296,6 +1380,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Prefix match on fveprompt.
             component_Removed = "fveprompt";
@@ -1308,6 +1393,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -1319,7 +1405,7 @@ namespace Win8Reducer
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
-            // Waits only for line 1147.
+            // Waits for line 1147.
             Remove_Process.WaitForExit();
             // Prefix match on BdeHdCfg in both system folders.
             component_Removed = "BdeHdCfg";
@@ -1332,6 +1418,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -1342,6 +1429,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // The same text as the winsxs entry at line 175's component, but here it is a
             // file-name prefix searched under System32 and SysWOW64.
@@ -1355,6 +1443,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -1366,7 +1455,7 @@ namespace Win8Reducer
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
-            // Waits only for the SysWOW64 pass from line 1190.
+            // Waits for the SysWOW64 pass from line 1190.
             Remove_Process.WaitForExit();
             // Prefix match on repair-bde.
             component_Removed = "repair-bde";
@@ -1379,6 +1468,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -1389,6 +1479,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Prefix match on bderepair. It is a different prefix from repair-bde at line 1193, so
             // each step finds its own files.
@@ -1402,6 +1493,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -1413,7 +1505,7 @@ namespace Win8Reducer
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
-            // Waits only for line 1233.
+            // Waits for line 1233.
             Remove_Process.WaitForExit();
             // Prefix match on baaupdate in both system folders.
             component_Removed = "baaupdate";
@@ -1426,6 +1518,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -1436,6 +1529,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Prefix match on file names, ignoring case, at any depth under System32. It covers
             // every name starting with BitLocker, including the BitLockerWizard files from line
@@ -1451,6 +1545,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -1462,7 +1557,7 @@ namespace Win8Reducer
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
-            // Waits only for the SysWOW64 pass from line 1276.
+            // Waits for the SysWOW64 pass from line 1276.
             Remove_Process.WaitForExit();
             // Prefix match on bdechangepin.
             component_Removed = "bdechangepin";
@@ -1475,6 +1570,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -1485,6 +1581,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Prefix match on fvecerts.
             component_Removed = "fvecerts";
@@ -1497,6 +1594,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -1508,7 +1606,7 @@ namespace Win8Reducer
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
-            // Waits only for line 1319.
+            // Waits for line 1319.
             Remove_Process.WaitForExit();
             component_Removed = "BdeHdCfg";
             folder_Removed = "Windows\\System32";
@@ -1520,6 +1618,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments =
@@ -1530,6 +1629,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Prefix search below Windows\ToastData. The dots are ordinary characters in the WHERE
             // pattern, so any file whose name starts with this text is deleted.
@@ -1544,7 +1644,7 @@ namespace Win8Reducer
                     "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
 
-            // Waits only for the ToastData step from line 1352. Registry steps follow.
+            // Waits for the ToastData step from line 1352. Registry steps follow.
             Remove_Process.WaitForExit();
             // ControlSet001 is addressed directly because an offline SYSTEM hive has no
             // CurrentControlSet link; that link exists only in a running system. There is no FOR
@@ -1556,6 +1656,7 @@ namespace Win8Reducer
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                 "REG DELETE " + "\"" + folder_Removed + "\"" + " /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // A second fixed key in the same offline control set. It runs once, and nothing
             // happens beyond an error if the key is absent.
@@ -1565,6 +1666,7 @@ namespace Win8Reducer
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + "\"" + folder_Removed + "\"" + " -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                 "REG DELETE " + "\"" + folder_Removed + "\"" + " /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Here component_Removed is a value name, not a search pattern. It goes to REG DELETE
             // /V, which removes only that one value. The two SetACL calls still target the whole
@@ -1578,7 +1680,7 @@ namespace Win8Reducer
                 "REG DELETE " + "\"" + folder_Removed + "\"" + " /F /V " + "\"" + component_Removed + "\"";
             Remove_Process.Start();
 
-            // Waits only for the value delete started at line 1375.
+            // Waits for the value delete started at line 1375.
             Remove_Process.WaitForExit();
             // The text is matched as a substring of key names, so a key that wraps it in braces
             // matches as well.
@@ -1594,6 +1696,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Wow6432Node is present only in 64-bit images. Elsewhere REG QUERY fails and only its
             // messages, not key paths, are produced.
@@ -1606,12 +1709,12 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // "*Windows.BitLocker*" also matches Windows.BitLocker.Manage and
-            // Windows.BitLocker.ResetPasswordPin, which lines 1433 and 1467 search for again. If
-            // this pass has finished by then, those later searches return only the summary line.
-            // If it is still running, both may try the same key, and whichever deletes second
-            // fails without effect.
+            // Windows.BitLocker.ResetPasswordPin, which lines 1433 and 1467 search for again. This
+            // pass has finished by then, because each command is waited for, so those later
+            // searches return only the summary line and never work on the same key at once.
             component_Removed = "Windows.BitLocker";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\CommandStore";
             Remove_Process.StartInfo.Arguments =
@@ -1622,6 +1725,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Matches keys whose names contain Windows.encrypt-bde-elev.
             component_Removed = "Windows.encrypt-bde-elev";
@@ -1635,11 +1739,11 @@ namespace Win8Reducer
                     "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
 
-            // Waits only for line 1419. The CommandStore search from line 1408 may still be
-            // running.
+            // Waits for line 1419. The CommandStore search from line 1408 has already
+            // finished.
             Remove_Process.WaitForExit();
             // "*Windows.encrypt-bde*" also matches Windows.encrypt-bde-elev from line 1410, so
-            // keys that step has not yet removed are removed here.
+            // keys that step did not remove are removed here.
             component_Removed = "Windows.encrypt-bde";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\CommandStore";
             Remove_Process.StartInfo.Arguments =
@@ -1650,8 +1754,9 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
-            // Already covered by line 1399's pattern. If that pass has finished, this search finds
+            // Already covered by line 1399's pattern. That pass has finished, so this search finds
             // only the summary line.
             component_Removed = "Windows.BitLocker.Manage";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\CommandStore";
@@ -1663,6 +1768,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Matches names containing Windows.manage-bde-elev.
             component_Removed = "Windows.manage-bde-elev";
@@ -1675,6 +1781,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // "*Windows.manage-bde*" also matches the -elev keys from line 1444.
             component_Removed = "Windows.manage-bde";
@@ -1688,7 +1795,7 @@ namespace Win8Reducer
                     "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
 
-            // Waits only for line 1464.
+            // Waits for line 1464.
             Remove_Process.WaitForExit();
             // Also covered by line 1399's pattern.
             component_Removed = "Windows.BitLocker.ResetPasswordPin";
@@ -1701,6 +1808,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Substring match under CommandStore; a key is deleted with its whole subtree.
             component_Removed = "Windows.change-passphrase";
@@ -1713,6 +1821,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Matches Windows.change-pin and any longer key name containing it.
             component_Removed = "Windows.change-pin";
@@ -1725,6 +1834,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Same name as the ToastData file at line 1343, but matched here as a key under
             // PushNotifications\Applications.
@@ -1739,7 +1849,7 @@ namespace Win8Reducer
                     "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
 
-            // Waits only for the PushNotifications search from line 1509.
+            // Waits for the PushNotifications search from line 1509.
             Remove_Process.WaitForExit();
             // /S over all of Classes walks every subkey, so each Classes step is a full-tree scan.
             // Any key whose name contains this text is deleted with its subtree.
@@ -1753,6 +1863,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "C4AB7CB7-E735-48FF-AADD-39D09668F444";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -1764,6 +1875,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Substring match: every key under Classes whose name contains BdeUISrv is removed,
             // including longer names.
@@ -1777,6 +1889,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Any Classes key containing unlock-bde matches, wherever it sits in the tree.
             component_Removed = "unlock-bde";
@@ -1790,8 +1903,8 @@ namespace Win8Reducer
                     "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
 
-            // Waits only for line 1554. The three Classes scans started since line 1521 are not
-            // awaited.
+            // Waits for line 1554. The three Classes scans started since line 1521 were
+            // awaited already.
             Remove_Process.WaitForExit();
             // A key named by this text, with or without surrounding braces, matches.
             component_Removed = "AB93B6F1-BE76-4185-A488-A9001B105B94";
@@ -1804,6 +1917,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "353D638F-C81B-4476-8323-63A7EE274205";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -1815,6 +1929,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "8961F0A0-FF62-403B-91B4-7B9280241CEB";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -1826,6 +1941,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "A7A63E5C-3877-4840-8727-C1EA9D7A4D50";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -1838,7 +1954,7 @@ namespace Win8Reducer
                     "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
 
-            // Waits only for line 1599.
+            // Waits for line 1599.
             Remove_Process.WaitForExit();
             component_Removed = "0245858B-948D-4f36-A574-1A71EF5111CB";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -1850,6 +1966,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Substring match under Classes.
             component_Removed = "encrypt-bde-elev";
@@ -1862,6 +1979,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Substring match under Classes for resume-bde.
             component_Removed = "resume-bde";
@@ -1874,6 +1992,7 @@ namespace Win8Reducer
                    "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                    "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // "*manage-bde*" also matches manage-bde-elev, so keys of both names under Classes are
             // removed.
@@ -1888,8 +2007,8 @@ namespace Win8Reducer
                    "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
 
-            // Waits only for line 1644. The three Classes scans started since line 1611 are not
-            // awaited.
+            // Waits for line 1644. The three Classes scans started since line 1611 were
+            // awaited already.
             Remove_Process.WaitForExit();
             // Every key under Classes whose name contains change-pin is removed. The text is
             // shorter than Windows.change-pin at line 1489, so it reaches more key names.
@@ -1903,6 +2022,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Substring match under Classes for change-passphrase.
             component_Removed = "change-passphrase";
@@ -1915,6 +2035,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Key-name match, case ignored. The file passes for the same text were at lines 1150
             // and 1322.
@@ -1929,7 +2050,7 @@ namespace Win8Reducer
                     "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
 
-            // Waits only for line 1678.
+            // Waits for line 1678.
             Remove_Process.WaitForExit();
             // Substring match on key names under Classes.
             component_Removed = "F198A89A-5042-4294-ADF1-CB163E549798";
@@ -1942,6 +2063,7 @@ namespace Win8Reducer
                     "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " +
                     "REG DELETE " + "\"%X\"" + " /F"; ;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "0249F559-489F-4977-A0EF-21352C5AD247";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -1954,12 +2076,12 @@ namespace Win8Reducer
                     "REG DELETE " + "\"%X\"" + " /F";
             Remove_Process.Start();
 
-            // Waits only for the process from line 1701. The Classes search started at line 1690
-            // may still be running when the method returns.
+            // Waits for the process from line 1701. The Classes search started at line 1690
+            // has already finished, so nothing is still running when the method returns.
             Remove_Process.WaitForExit();
-            // Releases the component's handle to the process started at line 1701. It does not
-            // stop processes still running from earlier Start calls. Start releases any previous
-            // association itself, so the component can be started again later with new arguments.
+            // Releases the component's handle to the process started at line 1701. No process
+            // from earlier Start calls is still running. Start releases any previous association
+            // itself, so the component can be started again later with new arguments.
             Remove_Process.Close();
         }
     }

@@ -45,11 +45,12 @@ namespace Win8Reducer
                     "& " + @"RD /S /Q ""%X"" "                                                                    + @"& RD /S /Q ""%X""";
                     // Start launches a new cmd with the current Arguments and returns at once.
                     // Arguments is read at that point, so reassigning it for the next step does
-                    // not change a command already running. Start calls without a WaitForExit
-                    // leave their cmd running beside the ones that follow. Each WaitForExit waits
-                    // only for the cmd from the Start just before it, never for the ones left
-                    // running earlier.
+                    // not change a command already running. Every Start here is followed at once
+                    // by a WaitForExit, which waits for the cmd from that Start. So each cmd has
+                    // ended before the next one starts, and none is left running beside the ones
+                    // that follow.
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                 }
                 // Manifest
                 {
@@ -67,6 +68,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& DEL /F /Q /A \"%X\"";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                 }
                 // Root catalog
                 {
@@ -82,10 +84,10 @@ namespace Win8Reducer
                     "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
-                    // This waits for the Winners step alone. The winsxs folder and manifest cmds
-                    // for the same component were started without waiting and may still be
-                    // running. The three steps per component are ordered by launch, not by
-                    // completion.
+                    // This waits for the Winners step. The winsxs folder and manifest cmds
+                    // for the same component were each waited for right after their Start. The
+                    // three steps per component run one after another, each ending before the
+                    // next starts.
                     Remove_Process.Start(); Remove_Process.WaitForExit();
                 }
                 // The second component goes through the same three steps: winsxs folder, manifest
@@ -99,9 +101,10 @@ namespace Win8Reducer
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& " + @"RD /S /Q ""%X"" "                                                                    + @"& RD /S /Q ""%X""";
-                // The folder removal for this component is not waited on, so it overlaps the
-                // manifest and Winners steps started right after.
+                // The folder removal for this component is waited on, so it ends before the
+                // manifest and Winners steps start.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // Manifest files for this component; the pattern is *name*, so any manifest whose
                 // file name contains the name is deleted.
                 folder_Removed = @"Windows\winsxs\Manifests";
@@ -111,6 +114,7 @@ namespace Win8Reducer
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // The registry path is set again because the manifest step left a file path in the
                 // field.
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -119,7 +123,7 @@ namespace Win8Reducer
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& " + @"REG DELETE ""%X"" /F";
-                // Only this component's Winners cleanup is waited for before the next component's
+                // This component's Winners cleanup is waited for before the next component's
                 // folder search starts.
                 Remove_Process.Start(); Remove_Process.WaitForExit();
                 // Third component, handled exactly like the two before it.
@@ -132,21 +136,23 @@ namespace Win8Reducer
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& " + @"RD /S /Q ""%X"" "                                                                    + @"& RD /S /Q ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\winsxs\Manifests";
                 // Provide admin access to root directory
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
-                // Not waited on; it runs alongside this component's Winners search.
+                // Waited on; it ends before this component's Winners search starts.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 // Provide admin access to root directory
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& " + @"REG DELETE ""%X"" /F";
-                // This waits for the Winners cmd of this component only.
+                // This waits for the Winners cmd of this component.
                 Remove_Process.Start(); Remove_Process.WaitForExit();
                 // Fourth component, with the same three searches.
                 component_Removed = "windows-f..story-adm.resources";
@@ -158,6 +164,7 @@ namespace Win8Reducer
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& " + @"RD /S /Q ""%X"" "                                                                    + @"& RD /S /Q ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\winsxs\Manifests";
                 // Provide admin access to root directory
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') " + 
@@ -165,14 +172,15 @@ namespace Win8Reducer
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 // Provide admin access to root directory
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& " + @"REG DELETE ""%X"" /F";
-                // Ends the fourth component. Any folder or manifest cmd from it that is still
-                // running is not waited for.
+                // Ends the fourth component. Its folder and manifest cmds were already waited
+                // for.
                 Remove_Process.Start(); Remove_Process.WaitForExit();
                 // Fifth component: folder, manifest and Winners key, in that launch order.
                 component_Removed = "windows-f..tory-core.resources";
@@ -184,6 +192,7 @@ namespace Win8Reducer
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& " + @"RD /S /Q ""%X"" "                                                                    + @"& RD /S /Q ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\winsxs\Manifests";
                 // Provide admin access to root directory
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') " + 
@@ -191,6 +200,7 @@ namespace Win8Reducer
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 // Provide admin access to root directory
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') " + 
@@ -211,8 +221,9 @@ namespace Win8Reducer
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& " + @"RD /S /Q ""%X"" "                                                                    + @"& RD /S /Q ""%X""";
-                // The folder removal runs without a wait, next to the manifest step below.
+                // The folder removal is waited for before the manifest step below.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\winsxs\Manifests";
                 // Provide admin access to root directory
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') " + 
@@ -220,13 +231,14 @@ namespace Win8Reducer
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 // Provide admin access to root directory
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') " + 
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& " + @"REG DELETE ""%X"" /F";
-                // This waits for the Winners search of this component only.
+                // This waits for the Winners search of this component.
                 Remove_Process.Start(); Remove_Process.WaitForExit();
                 // Last component in the winsxs set.
                 component_Removed = "windows-p..sions-adm.resources";
@@ -238,6 +250,7 @@ namespace Win8Reducer
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& " + @"RD /S /Q ""%X"" "                                                                    + @"& RD /S /Q ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"Windows\winsxs\Manifests";
                 // Provide admin access to root directory
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') " + 
@@ -245,6 +258,7 @@ namespace Win8Reducer
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 // Provide admin access to root directory
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') " + 
@@ -252,7 +266,7 @@ namespace Win8Reducer
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& " + @"REG DELETE ""%X"" /F";
                 // The last Winners step is waited for before the task and policy removals begin.
-                // Earlier unwaited cmds are not included in this wait.
+                // Earlier cmds were each waited for already.
                 Remove_Process.Start(); Remove_Process.WaitForExit();
             }
             
@@ -270,9 +284,10 @@ namespace Win8Reducer
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& " + @"RD /S /Q ""%X"" "                                                                    + @"& RD /S /Q ""%X""";
-                // Not waited on; the task-folder removal overlaps the policy-template deletions
+                // Waited on; the task-folder removal ends before the policy-template deletions
                 // that follow.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // Secondary
                 component_Removed = "PreviousVersions";
                 // This pattern is "text*" with no leading *, so only file names that begin with
@@ -283,8 +298,9 @@ namespace Win8Reducer
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
-                // Deletes the policy files beginning with PreviousVersions. It is not waited on.
+                // Deletes the policy files beginning with PreviousVersions. It is waited on.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // Second policy prefix. This value also stays in component_Removed for the first
                 // System32 search below.
                 component_Removed = "FileHistory";
@@ -294,9 +310,10 @@ namespace Win8Reducer
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
-                // The policy deletion for FileHistory runs without a wait, next to the System32
+                // The policy deletion for FileHistory is waited for before the System32
                 // searches that start right after.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
             }
             
             // Executables - (process order : a) primary, b) secondary)
@@ -313,6 +330,7 @@ namespace Win8Reducer
                 // included, whose name begins with FileHistory. The assignment in the policy block
                 // therefore also decides what is removed here.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // Secondary
                 component_Removed = "fhengine";
                 // Matches every file in System32 or any of its subfolders whose name begins with
@@ -324,9 +342,9 @@ namespace Win8Reducer
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
-                // This waits only for the fhengine search; the FileHistory search before it may
-                // still be running. Each WHERE /r walks the whole System32 tree, so without these
-                // periodic waits every search in the list would be walking it at the same time.
+                // This waits for the fhengine search; the FileHistory search before it was
+                // already waited for. Each WHERE /r walks the whole System32 tree, and the wait
+                // after every search lets only one of them walk it at a time.
                 Remove_Process.Start(); Remove_Process.WaitForExit();
                 // Each fh prefix below gets its own WHERE /r pass over all of System32.
                 component_Removed = "fhevents";
@@ -337,6 +355,7 @@ namespace Win8Reducer
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = "fhcat";
                 folder_Removed = @"Windows\System32";
                 // Provide admin access to root directory
@@ -345,6 +364,7 @@ namespace Win8Reducer
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = "fhsrchapi";
                 folder_Removed = @"Windows\System32";
                 // Provide admin access to root directory
@@ -353,6 +373,7 @@ namespace Win8Reducer
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = "fhsrchph";
                 folder_Removed = @"Windows\System32";
                 // Provide admin access to root directory
@@ -361,7 +382,8 @@ namespace Win8Reducer
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
-                // The Start for this prefix is followed by a WaitForExit, which waits only for the
+                Remove_Process.WaitForExit();
+                // The Start for this prefix is followed by a WaitForExit, which waits for the
                 // fhcfg search.
                 component_Removed = "fhcfg";
                 folder_Removed = @"Windows\System32";
@@ -370,8 +392,8 @@ namespace Win8Reducer
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
-                // This waits for the fhcfg cmd only. The searches started since the last wait may
-                // still be running.
+                // This waits for the fhcfg cmd. No search started earlier is still
+                // running.
                 Remove_Process.Start(); Remove_Process.WaitForExit();
                 component_Removed = "fhlisten";
                 folder_Removed = @"Windows\System32";
@@ -381,6 +403,7 @@ namespace Win8Reducer
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = "fhmanagew";
                 folder_Removed = @"Windows\System32";
                 // Provide admin access to root directory
@@ -389,6 +412,7 @@ namespace Win8Reducer
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // The prefix also takes any longer file name that starts with fhsvc.
                 component_Removed = "fhsvc";
                 folder_Removed = @"Windows\System32";
@@ -398,6 +422,7 @@ namespace Win8Reducer
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = "fhtask";
                 folder_Removed = @"Windows\System32";
                 // Provide admin access to root directory
@@ -406,6 +431,7 @@ namespace Win8Reducer
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
             	component_Removed = "fhcleanup";
                 folder_Removed = @"Windows\System32";
                 // Provide admin access to root directory
@@ -413,7 +439,7 @@ namespace Win8Reducer
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
-                // This waits for fhcleanup alone, not for the searches started before it.
+                // This waits for fhcleanup; the searches before it were already waited for.
                 Remove_Process.Start(); Remove_Process.WaitForExit();
                 component_Removed = "fhautoplay";
                 folder_Removed = @"Windows\System32";
@@ -423,6 +449,7 @@ namespace Win8Reducer
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = "fhshl";
                 folder_Removed = @"Windows\System32";
                 // Provide admin access to root directory
@@ -431,6 +458,7 @@ namespace Win8Reducer
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = "fhcpl";
                 folder_Removed = @"Windows\System32";
                 // Provide admin access to root directory
@@ -439,6 +467,7 @@ namespace Win8Reducer
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // The fhux prefixes are searched one at a time. A file is removed by whichever
                 // search reaches it first, and the later search finds nothing.
                 component_Removed = "fhuxadapter";
@@ -449,6 +478,7 @@ namespace Win8Reducer
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = "fhuxapi";
                 folder_Removed = @"Windows\System32";
                 // Provide admin access to root directory
@@ -456,7 +486,7 @@ namespace Win8Reducer
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
-                // This waits for the fhuxapi search only.
+                // This waits for the fhuxapi search.
                 Remove_Process.Start(); Remove_Process.WaitForExit();
                 component_Removed = "fhuxcommon";
                 folder_Removed = @"Windows\System32";
@@ -466,6 +496,7 @@ namespace Win8Reducer
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = "fhuxpresentation";
                 folder_Removed = @"Windows\System32";
                 // Provide admin access to root directory
@@ -474,6 +505,7 @@ namespace Win8Reducer
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 component_Removed = "fhuxgraphics";
                 folder_Removed = @"Windows\System32";
                 // Provide admin access to root directory
@@ -481,9 +513,10 @@ namespace Win8Reducer
                 "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                 "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                 "& DEL /F /Q /A \"%X\"";
-                // The last System32 search is not waited on and can still be walking System32
-                // while the registry steps below begin.
+                // The last System32 search is waited on, so it has finished walking System32
+                // before the registry steps below begin.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
             }
 
             // Registry
@@ -530,8 +563,9 @@ namespace Win8Reducer
                     "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
-                    // This is not waited on; the task-cache search below starts right away.
+                    // This is waited on; the task-cache search below starts once it ends.
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "Windows-FileHistory";
                     // TaskCache\Tree keys are matched by name in the same way, so only tree keys
                     // containing Windows-FileHistory are removed.
@@ -541,8 +575,9 @@ namespace Win8Reducer
                     "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
-                    // Not waited on; it overlaps the first Classes searches.
+                    // Waited on; it ends before the first Classes searches.
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // From here on, each GUID is searched as "*GUID*" through the whole Classes
                     // tree of WR8_Software. Every key at any depth whose name contains it is
                     // removed together with its subkeys. REG QUERY /F ignores case, so GUIDs
@@ -557,6 +592,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "BBD5AFE4-1417-40f7-94B3-A10719535CB4";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -565,6 +601,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "C5F63621-9D4D-42DE-8003-4991231168FC";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -572,8 +609,8 @@ namespace Win8Reducer
                     "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
-                    // This waits only for the GUID search started just before it. The earlier
-                    // unwaited searches in this run are not covered.
+                    // This waits for the GUID search started just before it. The earlier
+                    // searches in this run were each waited for already.
                     Remove_Process.Start(); Remove_Process.WaitForExit();
                     component_Removed = "EE5C160F-7EB0-4D02-9C2E-55A45F0FAEA7";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -583,6 +620,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "FA1E716F-0897-47D0-BB3C-51012844DF49";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -591,6 +629,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "90511715-D0AD-4DAA-A18B-254BD3AE1CF2";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -599,6 +638,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "A7AA4814-7479-4047-BC99-32E757C8B850";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -607,6 +647,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "168F4281-EC0D-46D3-951D-FBCB2F7C9079";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -614,7 +655,7 @@ namespace Win8Reducer
                     "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
-                    // This is a pacing wait for the latest Classes search only.
+                    // This is a pacing wait for the latest Classes search.
                     Remove_Process.Start(); Remove_Process.WaitForExit();
                     component_Removed = "59C88A5A-702B-4DAB-9FBE-F53140BA899B";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -624,6 +665,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "B5A123C0-3893-4F1C-8599-00F4B82F2C99";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -632,6 +674,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "6A5FEA5B-BF8F-4EE5-B8C3-44D8A0D7331C";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -640,6 +683,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "ED43BB3C-09E9-498a-9DF6-2177244C6DB4";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -648,6 +692,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "4D728E35-16FA-4320-9E8B-BFD7100A8846";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -665,6 +710,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "B164BCEE-41B3-4F70-A53C-2ACA322DCCCB";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -673,6 +719,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "A4F2A5C9-979A-4EC6-851F-341F15D3F67D";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -681,6 +728,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "3197ABCE-532A-44C6-8615-F3666566A720";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -689,6 +737,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "16D085CD-5BF2-11E0-8680-18A90531A85A";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -696,7 +745,7 @@ namespace Win8Reducer
                     "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
-                    // This waits only for the search from the Start just before it.
+                    // This waits for the search from the Start just before it.
                     Remove_Process.Start(); Remove_Process.WaitForExit();
                     component_Removed = "816999D7-0B2D-4C3A-A125-E46C263F75CB";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -706,6 +755,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "D87965FD-2BAD-4657-BD3B-9567EB300CED";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -714,6 +764,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "16D085CC-5BF2-11E0-8680-18A90531A85A";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -722,6 +773,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "6544A28A-F68D-47ac-91EF-16B2B36AA3EE";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -730,6 +782,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "16D085CE-5BF2-11E0-8680-18A90531A85A";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -737,7 +790,7 @@ namespace Win8Reducer
                     "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
-                    // This pacing wait also covers only the latest Classes cmd.
+                    // This pacing wait also covers the latest Classes cmd.
                     Remove_Process.Start(); Remove_Process.WaitForExit();
                     component_Removed = "CD7143D1-915B-47D2-8E1F-B56537CB25A8";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -747,6 +800,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "7740E7D6-68F9-49A0-82F3-9335B9D34C46";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -755,6 +809,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "B458EB8F-B827-411C-A8EB-D984E2308869";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -763,6 +818,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "125B0F61-0EC3-4f07-9A49-AFB340D9E57F";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -770,9 +826,10 @@ namespace Win8Reducer
                     "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
-                    // This is not waited on, and the ApprovedListeners search below starts
-                    // immediately.
+                    // This is waited on, and the ApprovedListeners search below starts once it
+                    // ends.
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Provide admin access to root directory
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_System\ControlSet001\Services\HomeGroupListener\ApprovedListeners";
                     // component_Removed is not reassigned here and still holds the GUID from the
@@ -785,6 +842,7 @@ namespace Win8Reducer
                     "& " + @"REG DELETE ""%X"" /F";
                     // This search runs in the hive loaded as WR8_System, not in WR8_Software.
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // The Classes searches resume with a new GUID after the ApprovedListeners
                     // step.
                     component_Removed = "E49F7E50-C070-11DF-AC23-18A90531A85A";
@@ -794,7 +852,7 @@ namespace Win8Reducer
                     "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
-                    // This waits for the first GUID search after ApprovedListeners only.
+                    // This waits for the first GUID search after ApprovedListeners.
                     Remove_Process.Start(); Remove_Process.WaitForExit();
                     component_Removed = "7AA809F6-C072-11DF-AC23-18A90531A85A";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -804,6 +862,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "7AA809F7-C072-11DF-AC23-18A90531A85A";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -812,6 +871,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "7AA809F8-C072-11DF-AC23-18A90531A85A";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -820,6 +880,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "E49F7E51-C070-11DF-AC23-18A90531A85A";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -828,6 +889,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "E49F7E52-C070-11DF-AC23-18A90531A85A";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -835,7 +897,7 @@ namespace Win8Reducer
                     "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
-                    // This waits for this GUID search only.
+                    // This waits for this GUID search.
                     Remove_Process.Start(); Remove_Process.WaitForExit();
                     component_Removed = "E49F7E53-C070-11DF-AC23-18A90531A85A";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
@@ -845,6 +907,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "0F563B5F-8EE2-4516-BA0A-544DE058C75B";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -853,6 +916,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "89917B7C-A1A6-11DF-8BF6-18A90531A85A";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -861,6 +925,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "7b95d5bd-aac9-4f91-aff2-a2000aa5f42f";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -869,6 +934,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "C5388469-F816-40D2-9E6B-D6C68986996E";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -886,6 +952,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "2F6CE85C-F9EE-43CA-90C7-8A9BD53A2467";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -894,6 +961,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // No new component_Removed: the NameSpace search uses the GUID set for the
                     // Classes step right before it. Any Desktop\NameSpace key whose name contains
                     // that GUID is removed along with its subkeys.
@@ -903,8 +971,9 @@ namespace Win8Reducer
                     "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
-                    // Not waited on; the next Classes search starts at once.
+                    // Waited on; the next Classes search starts once it ends.
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "F6B6E965-E9B2-444B-9286-10C9152EDBC5";
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Classes";
                     // Provide admin access to root directory
@@ -913,6 +982,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // Provide admin access to root directory
                     folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\Explorer\Desktop\NameSpace";
                     // The NameSpace tree is searched a second time, now with the GUID left by the
@@ -923,6 +993,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // ProgID searches work like the GUID ones. The * on both sides also catches
                     // longer names, so a key named FhSearchPHLibrary.FhSearchProtocol.1 would
                     // match as well.
@@ -934,6 +1005,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // This removes keys under Classes whose names contain this ProgID, at any
                     // depth.
                     component_Removed = "FHConfig.AutoPlayHandler";
@@ -955,6 +1027,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "MSFhConfigBackup";
                     // MSFhConfigBackup is a value name here, not a key, so this step skips FOR and
                     // calls REG DELETE /V on the fixed StorageOnArrival key. The owner and ACE
@@ -966,8 +1039,9 @@ namespace Win8Reducer
                     Remove_Process.StartInfo.Arguments = "/C " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + folder_Removed + "\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"" + folder_Removed + "\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE """ + folder_Removed + "\" /F /V " + component_Removed + "";
-                    // Not waited on; it overlaps the VolumeCaches search.
+                    // Waited on; it ends before the VolumeCaches search.
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     component_Removed = "User file versions";
                     // The pattern contains spaces and sits inside quotes, so REG QUERY takes it as
                     // one pattern. Any VolumeCaches subkey whose name contains that phrase is
@@ -979,6 +1053,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // "*DP*" matches every key below PHSearchConnectors whose name contains those
                     // two letters in any case, at any depth. Each such key is deleted with its
                     // subkeys.
@@ -990,6 +1065,7 @@ namespace Win8Reducer
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
                     Remove_Process.Start();
+                    Remove_Process.WaitForExit();
                     // The same two-letter match runs over ProtocolHandlers, with the same reach:
                     // any key name containing DP in any case.
                     component_Removed = "DP";
@@ -999,7 +1075,7 @@ namespace Win8Reducer
                     "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
-                    // This waits for the ProtocolHandlers search only.
+                    // This waits for the ProtocolHandlers search.
                     Remove_Process.Start(); Remove_Process.WaitForExit();
                     component_Removed = "Windows.HistoryVaultRestore";
                     // This matches CommandStore\shell keys whose names contain
@@ -1010,13 +1086,13 @@ namespace Win8Reducer
                     "DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + 
                     "& " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + 
                     "& " + @"REG DELETE ""%X"" /F";
-                    // This last wait covers only the final search. Steps launched earlier without
-                    // a wait may still be running when the method returns.
+                    // This last wait covers the final search. Every step launched earlier was
+                    // waited for, so none is still running when the method returns.
                     Remove_Process.Start(); Remove_Process.WaitForExit();
                 }
             }
-            // Close frees the Process object's handle only. It neither waits for nor ends a cmd
-            // started without a wait, and such a cmd may still be deleting after this method
+            // Close frees the Process object's handle only. It neither waits for nor ends a cmd,
+            // but every cmd was waited for, so none is still deleting after this method
             // returns.
             Remove_Process.Close();
         }

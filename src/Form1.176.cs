@@ -20,9 +20,10 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 			});
-			// Start returns as soon as cmd is launched. The manifest pass below can begin while
-			// this folder loop is still running.
+			// Start returns as soon as cmd is launched, so WaitForExit follows it. The manifest
+			// pass below begins only after this folder loop has ended.
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\winsxs\\Manifests";
 			// winsxs\Manifests holds files, not folders. This pass therefore uses WHERE and DEL
 			// instead of DIR /A:D and RD. WHERE /r searches the folder and all its subfolders for
@@ -36,6 +37,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// Component Based Servicing is searched for this component only; the components after
 			// it search SideBySide\Winners alone.
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Component Based Servicing";
@@ -54,6 +56,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// Same search and delete as the servicing pass, started under SideBySide\Winners.
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -63,10 +66,10 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
-			// Each Start launches a new process and returns at once, so the commands started since
-			// the last wait run side by side. Start also rebinds Remove_Process to the process it
-			// just launched. This WaitForExit therefore waits only for the process started last;
-			// earlier ones from the same batch may still be running when the next batch begins.
+			// Each Start launches a new process and returns at once, so every Start is followed by
+			// a WaitForExit and the commands run one after another. Start also rebinds Remove_Process
+			// to the process it just launched. This WaitForExit waits for the process started last;
+			// the earlier ones from the same batch have already ended when the next batch begins.
 			Remove_Process.WaitForExit();
 			// The next component goes through the same three passes: winsxs folders, manifest
 			// files, then Winners keys.
@@ -79,6 +82,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\winsxs\\Manifests";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[15]
 			{
@@ -87,6 +91,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
 			{
@@ -95,6 +100,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// The dots in names like this one are literal in findstr /C and in the WHERE and REG
 			// wildcards. Only names containing this exact text are found.
 			component_Removed = "windows-h..trolpanel.resources";
@@ -106,6 +112,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\winsxs\\Manifests";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[15]
 			{
@@ -114,6 +121,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
 			{
@@ -122,7 +130,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
-			// Batch boundary: as at the first wait, only the process started last is awaited.
+			// Batch boundary: as at the first wait, the process started last is awaited here.
 			Remove_Process.WaitForExit();
 			// A new component, handled with the same folder, manifest and Winners passes.
 			component_Removed = "windows-homegroup-provsvc";
@@ -134,6 +142,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\winsxs\\Manifests";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[15]
 			{
@@ -142,6 +151,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
 			{
@@ -150,6 +160,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "windows-h..p-provsvc.resources";
 			folder_Removed = "Windows\\winsxs";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[15]
@@ -159,6 +170,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\winsxs\\Manifests";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[15]
 			{
@@ -167,6 +179,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
 			{
@@ -185,6 +198,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\winsxs\\Manifests";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[15]
 			{
@@ -193,6 +207,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
 			{
@@ -201,6 +216,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "windows-homegroupdiagnostic";
 			folder_Removed = "Windows\\winsxs";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[15]
@@ -210,6 +226,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\winsxs\\Manifests";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[15]
 			{
@@ -218,6 +235,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
 			{
@@ -236,6 +254,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\winsxs\\Manifests";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[15]
 			{
@@ -244,6 +263,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
 			{
@@ -252,6 +272,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "windows-h..pdiagnostic.interop";
 			folder_Removed = "Windows\\winsxs";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[15]
@@ -261,6 +282,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\winsxs\\Manifests";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[15]
 			{
@@ -269,6 +291,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
 			{
@@ -287,6 +310,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\winsxs\\Manifests";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[15]
 			{
@@ -295,6 +319,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
 			{
@@ -303,6 +328,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "windows-h...netlistmgr.interop";
 			folder_Removed = "Windows\\winsxs";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[15]
@@ -312,6 +338,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\winsxs\\Manifests";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[15]
 			{
@@ -320,6 +347,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
 			{
@@ -338,6 +366,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\winsxs\\Manifests";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[15]
 			{
@@ -346,6 +375,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
 			{
@@ -354,6 +384,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "windows-h..p-listsvc.resources";
 			folder_Removed = "Windows\\winsxs";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[15]
@@ -363,6 +394,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\winsxs\\Manifests";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[15]
 			{
@@ -371,6 +403,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
 			{
@@ -395,11 +428,12 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "Windows-HomeGroupDiagnostic";
 			folder_Removed = "Windows";
-			// Started without waiting for the previous pass, so both searches walk the Windows
-			// folder at the same time. When both list the same folder, the pass that reaches it
-			// second gets an error from RD.
+			// Started only after the previous pass has ended, so the two searches do not walk the
+			// Windows folder at the same time. A folder the previous pass already removed is not
+			// listed again here.
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[15]
 			{
 				"/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", WR8_MountFolder, "\\", folder_Removed, "\" ^| findstr /C:\"", component_Removed, "\"') DO APPS\\", WR8_Architecture, "\\SetACL_", WR8_Architecture,
@@ -420,6 +454,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// SysWOW64 exists only in 64-bit images. On any other image WHERE finds nothing and
 			// the loop does nothing.
 			folder_Removed = "Windows\\SysWOW64";
@@ -430,6 +465,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// The pattern also matches longer names that contain provsvc.dll, such as resource
 			// copies.
 			component_Removed = "provsvc.dll";
@@ -441,6 +477,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// 32-bit copy; skipped on images without SysWOW64.
 			folder_Removed = "Windows\\SysWOW64";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[15]
@@ -460,6 +497,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\SysWOW64";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[15]
 			{
@@ -468,6 +506,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// The file must contain this whole text in its name to match. WHERE ignores case.
 			component_Removed = "provsvc-license-ppdlic.xrm-ms";
 			folder_Removed = "Windows\\System32";
@@ -478,6 +517,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\SysWOW64";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[15]
 			{
@@ -496,6 +536,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\SysWOW64";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[15]
 			{
@@ -504,6 +545,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "Microsoft-Windows-HomeGroupDiagnostic";
 			// Files under Windows\assembly whose names contain this text are deleted one by one.
 			// The folders that held them are left in place.
@@ -527,6 +569,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\SysWOW64";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[15]
 			{
@@ -548,6 +591,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// "*GUID*" matches every key below Classes whose name contains the GUID, with or
 			// without braces and under any parent. Each match is removed whole.
 			component_Removed = "24D568C5-F3AE-4F91-9CD9-AA18876DA7C2";
@@ -561,6 +605,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "006E61DF-1A43-4F2C-B26F-780BAEA3A92D";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -570,6 +615,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// REG QUERY /F ignores case unless /C is given, so lower-case GUIDs match keys written
 			// in upper case.
 			component_Removed = "ffe1df5f-9f06-46d3-af27-f1fc10d63892";
@@ -591,6 +637,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "ff363bfe-4941-4179-a81c-f3f1ca72d820";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -600,6 +647,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "C4050BC4-29E1-4c8f-BF6E-6EBAD21E0673";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -609,6 +657,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "6f33340d-8a01-473a-b75f-ded88c8360ce";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -628,6 +677,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "AA2E2C5B-0B0C-4ECC-B32B-3935269E0588";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -637,6 +687,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "7B90DAE3-4AD0-4F0D-BE80-A26B296C3156";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -646,6 +697,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "C98F3822-3658-4D75-8A25-6621665ECD56";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -665,6 +717,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "a86ca2f1-af74-4a74-980b-e185d4ca01b0";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -674,6 +727,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "12fc5e89-5446-4a7c-ba46-207a29e2945d";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -683,6 +737,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "abd2ad24-f1ff-47ad-82de-3a1edf38e7a1";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -702,6 +757,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "b27b520e-46db-4720-b9c5-5f80acab23a4";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -711,6 +767,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "31220067-EE3A-4ED7-B579-103D74930CB5";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -720,6 +777,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "782FC20A-81CF-43DE-A625-072155BCD30C";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -739,6 +797,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "622A8646-1096-4765-8E07-91A3E661CEF9";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -748,6 +807,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "4582EBA9-6AA1-4D79-824E-728929EF455D";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -757,6 +817,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "009F3B45-8A6B-4360-B997-B2A009A16402";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -776,6 +837,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "3730BBF8-631A-48FB-9085-E2143C11563B";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -785,6 +847,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// Shell command keys whose names contain Windows.HomeGroup are removed from the
 			// command store.
 			component_Removed = "Windows.HomeGroup";
@@ -796,6 +859,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// From here on, each GUID is searched first in Classes and then under XWizards. The
 			// XWizards search below keeps the same component_Removed; only the start key changes.
 			component_Removed = "B27B520E-46DB-4720-B9C5-5F80ACAB23A4";
@@ -807,6 +871,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// component_Removed still holds the GUID set above; only folder_Removed is switched to
 			// the XWizards key.
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\XWizards";
@@ -830,6 +895,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\XWizards";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
 			{
@@ -838,6 +904,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "879FB53B-CBA3-4FC8-B233-D9A93AFA7FBC";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -847,6 +914,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\XWizards";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
 			{
@@ -855,6 +923,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "A86CA2F1-AF74-4A74-980B-E185D4CA01B0";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -864,6 +933,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\XWizards";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
 			{
@@ -872,6 +942,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "782FC20A-81CF-43DE-A625-072155BCD30C";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -881,6 +952,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\XWizards";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
 			{
@@ -899,6 +971,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\XWizards";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
 			{
@@ -907,6 +980,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "622A8646-1096-4765-8E07-91A3E661CEF9";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -916,6 +990,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\XWizards";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
 			{
@@ -924,6 +999,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "12FC5E89-5446-4A7C-BA46-207A29E2945D";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -933,6 +1009,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\XWizards";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
 			{
@@ -941,6 +1018,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "4582EBA9-6AA1-4D79-824E-728929EF455D";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -950,6 +1028,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\XWizards";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
 			{
@@ -968,6 +1047,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\XWizards";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
 			{
@@ -976,6 +1056,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "934A7048-1E4A-4D6E-9A9A-CB739F519B07";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -985,6 +1066,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\XWizards";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
 			{
@@ -993,6 +1075,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "3730BBF8-631A-48FB-9085-E2143C11563B";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1002,6 +1085,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\XWizards";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
 			{
@@ -1010,6 +1094,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// Rule values from here on are deleted by exact name. The hive loaded as WR8_System
 			// must still be present.
 			component_Removed = "HomeGroup Allow In";
@@ -1018,8 +1103,8 @@ namespace Win8Reducer
 			// search loop. SetACL runs on the fixed key, and REG DELETE /V removes only the value
 			// whose name equals component_Removed. A value that is not there makes REG DELETE
 			// report an error and nothing else happens. The rule name is quoted, so its spaces and
-			// any parentheses reach REG unchanged. Because the commands here are started without
-			// waiting, the six rule deletions may run at the same time, each re-applying ownership
+			// any parentheses reach REG unchanged. Because each command here is waited for, the
+			// six rule deletions run one after another, each re-applying ownership
 			// to the same key. This form has 17 pieces because folder_Removed appears three times
 			// and the value name once.
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[17]
@@ -1029,6 +1114,7 @@ namespace Win8Reducer
 				component_Removed, "\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "HomeGroup Allow Out";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\SharedAccess\\Parameters\\FirewallPolicy\\RestrictedServices\\Static\\System";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[17]
@@ -1038,6 +1124,7 @@ namespace Win8Reducer
 				component_Removed, "\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "HomeGroup Allow In (PRNP)";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\SharedAccess\\Parameters\\FirewallPolicy\\RestrictedServices\\Static\\System";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[17]
@@ -1047,6 +1134,7 @@ namespace Win8Reducer
 				component_Removed, "\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "HomeGroup Allow Out (PRNP)";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\SharedAccess\\Parameters\\FirewallPolicy\\RestrictedServices\\Static\\System";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[17]
@@ -1056,6 +1144,7 @@ namespace Win8Reducer
 				component_Removed, "\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "HomeGroup Block In";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\SharedAccess\\Parameters\\FirewallPolicy\\RestrictedServices\\Static\\System";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[17]
@@ -1065,6 +1154,7 @@ namespace Win8Reducer
 				component_Removed, "\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "HomeGroup Block Out";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\SharedAccess\\Parameters\\FirewallPolicy\\RestrictedServices\\Static\\System";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[17]
@@ -1085,6 +1175,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "EA022610-0748-4c24-B229-6C507EBDFDBB";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1094,6 +1185,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "C605507B-9613-4756-9C07-E0D74321CB1E";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1103,6 +1195,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "A188DB29-2ABC-46cb-9A38-40B82CF5D051";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1122,6 +1215,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "C992C58D-313B-469c-8202-456FF574FF4E";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1131,6 +1225,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "2DE92DB3-CD3E-4ad6-80F9-089036E1C81E";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1140,6 +1235,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "0C313C67-199B-4e68-884D-D36914E26EDD";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1159,6 +1255,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "5E032150-8C1E-4c9e-BC60-36E9BFFCFF56";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1168,6 +1265,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "9F36C194-166C-4cbf-B7EA-BF039F950172";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1177,6 +1275,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "B77C4C36-0154-4c52-AB49-FAA03837E47F";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1196,6 +1295,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "3ABEAFC4-F48F-4517-A9B0-8AD6A94A99A1";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1205,6 +1305,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "0D0E47ED-7220-411f-8F81-1118095DA5E7";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1214,6 +1315,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "19352205-42B0-4690-9AA4-D7DB9AE5F259";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1233,6 +1335,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "6DD062C7-B6E6-4702-98B0-6E6AB46C877D";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1242,6 +1345,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "7AAE5B4F-488C-419b-95E2-923F2AA70FFD";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1251,6 +1355,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "D8636558-AAF6-49c1-8171-FFA6668B65A7";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1270,6 +1375,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "FB67F8D9-03A1-42b5-979A-1577F0193611";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1279,6 +1385,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "59F927B8-B249-4672-88D5-2D688BAFDF24";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1288,6 +1395,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "A05AD39D-C5E6-4723-8802-AB7788548580";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1307,6 +1415,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "42393E99-8513-42d3-8AEA-E0E5FBDC8F64";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1316,6 +1425,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "6473E7E7-D8D6-4696-9FBB-9F41DF134B7B";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1325,6 +1435,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "AAB9C730-3C6C-4faa-A87E-77198D9E2A57";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1344,6 +1455,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "F582A54C-90D3-45b3-9860-EE3143AA85A0";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1353,6 +1465,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "2F0888F4-2C5B-4353-A395-40CF3B6BA29E";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1362,6 +1475,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "429A7270-90D9-4397-8D0D-4A9DF14B74D0";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1381,6 +1495,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "c2a71820-3463-498f-bab7-4798795a2ff6";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1390,6 +1505,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "0700F42F-EEE3-443a-9899-166F16286796";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1399,6 +1515,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "1F068127-5760-490e-998C-6E35B845F49E";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1418,6 +1535,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "79DBA461-677B-448A-8A5E-3006DABAF6F9";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1427,6 +1545,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "0B5AE219-805A-4e1e-A35D-FFE5554BEC0B";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1436,6 +1555,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "116DB76E-A14C-4f05-9CC9-095D2E83B8A5";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1458,6 +1578,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// The same text is searched under the Function Discovery publication store, with
 			// component_Removed unchanged.
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Function Discovery\\RegistryStore\\Publication";
@@ -1468,6 +1589,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SettingSync";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
 			{
@@ -1488,6 +1610,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "67CA7650-96E6-4FDD-BB43-A8E774F73A57";
 			// HKLM is REG's short form of HKEY_LOCAL_MACHINE and addresses the same loaded hive.
 			// SetACL receives the full form, because it takes each path from REG QUERY's output.
@@ -1499,6 +1622,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// Wow6432Node exists only in 64-bit images. On any other image this query finds
 			// nothing.
 			folder_Removed = "HKLM\\WR8_Software\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Explorer\\ControlPanel\\NameSpace";
@@ -1509,6 +1633,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// After the two NameSpace searches, the same GUID is searched in Classes.
 			component_Removed = "67CA7650-96E6-4FDD-BB43-A8E774F73A57";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -1519,6 +1644,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// Service keys use the same ControlSet001 path as the provider's.
 			component_Removed = "HomeGroupListener";
 			// The listener's service keys live in the same offline control set as the provider's.
@@ -1542,6 +1668,7 @@ namespace Win8Reducer
 				component_Removed, "\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "HomeGroup Listener Block Out";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\SharedAccess\\Parameters\\FirewallPolicy\\RestrictedServices\\Static\\System";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[17]
@@ -1551,6 +1678,7 @@ namespace Win8Reducer
 				component_Removed, "\""
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// Remaining class GUIDs, each searched and removed the same way as above.
 			component_Removed = "6A2A9381-5A92-4296-9397-564673AE1FDD";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
@@ -1561,6 +1689,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "C4CDC408-581C-4480-9FFE-3B1C78D5C20D";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1570,6 +1699,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "8ADD018C-5C5F-43C5-BE1E-07BAE85593B7";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1589,6 +1719,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "5255EFED-103A-4444-B124-F88F99E4EF8D";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1598,6 +1729,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "517F6AA6-D6FA-46D0-8094-17FF17E4CCF4";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1607,6 +1739,7 @@ namespace Win8Reducer
 				".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F"
 			});
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			component_Removed = "956FADED-2450-4ABB-9F8C-4629FAFEBB92";
 			folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
 			Remove_Process.StartInfo.Arguments = string.Concat(new string[13]
@@ -1617,8 +1750,8 @@ namespace Win8Reducer
 			});
 			Remove_Process.Start();
 			Remove_Process.WaitForExit();
-			// Close releases Remove_Process's hold on the last process started. It does not end
-			// any process still running, and the wait just above covered only that last one.
+			// Close releases Remove_Process's hold on the last process started. No process is still
+			// running: the wait just above covered that last one, and each earlier one was waited for.
 			Remove_Process.Close();
 		}
 	}

@@ -42,10 +42,11 @@ namespace Win8Reducer
                                                   + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn " +
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                                                   + "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-            // Remove_Process is started here without a wait. StartInfo is then changed for the
-            // next Start(), so only the process started last is tracked by Remove_Process. The
-            // WaitForExit at the end of the component covers only that last process, not this one.
+            // Remove_Process is started here and waited for at once. StartInfo is then changed
+            // for the next Start(), so only the process started last is tracked by
+            // Remove_Process. This one has already ended by then, so no process is left running.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // Manifests are plain files in winsxs\Manifests, so they are searched for as files
             // rather than directories. The name is wrapped in wildcards, so every manifest whose
             // file name contains it is deleted, whatever comes before or after it.
@@ -68,6 +69,7 @@ namespace Win8Reducer
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                                                   + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // The key path begins with HKLM\WR8_Software, which exists only while the image's hive
             // is loaded under that name. If it is not loaded, REG QUERY finds nothing and no key
@@ -112,6 +114,7 @@ namespace Win8Reducer
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                                                   + "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = "/C FOR /F "
                                                   + "\"tokens=* delims= \" "
@@ -125,6 +128,7 @@ namespace Win8Reducer
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                                                   + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\" +
                                                                 "Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -155,6 +159,7 @@ namespace Win8Reducer
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                                                   + "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = "/C FOR /F "
                                                   + "\"tokens=* delims= \" "
@@ -168,6 +173,7 @@ namespace Win8Reducer
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                                                   + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\" +
                                                                 "Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -198,6 +204,7 @@ namespace Win8Reducer
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                                                   + "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = "/C FOR /F "
                                                   + "\"tokens=* delims= \" "
@@ -211,6 +218,7 @@ namespace Win8Reducer
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                                                   + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\" +
                                                                 "Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -243,6 +251,7 @@ namespace Win8Reducer
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                                                   + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\" +
                                                                 "Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -273,6 +282,7 @@ namespace Win8Reducer
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                                                   + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\" +
                                                                 "Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -303,6 +313,7 @@ namespace Win8Reducer
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                                                   + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\" +
                                                                 "Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -333,6 +344,7 @@ namespace Win8Reducer
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                                                   + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\" +
                                                                 "Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -363,6 +375,7 @@ namespace Win8Reducer
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                                                   + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\" +
                                                                 "Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -397,7 +410,8 @@ namespace Win8Reducer
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                                                   + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
-            // This SysWOW64 pass starts before the System32 pass above has been waited on. The two
+            Remove_Process.WaitForExit();
+            // This SysWOW64 pass starts after the System32 pass above has been waited on. The two
             // passes work on separate trees.
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = "/C FOR /F "
@@ -429,6 +443,7 @@ namespace Win8Reducer
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                                                   + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = "/C FOR /F "
                                                   + "\"tokens=* delims= \" "
@@ -459,6 +474,7 @@ namespace Win8Reducer
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                                                   + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = "/C FOR /F "
                                                   + "\"tokens=* delims= \" "
@@ -489,6 +505,7 @@ namespace Win8Reducer
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                                                   + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = "/C FOR /F "
                                                   + "\"tokens=* delims= \" "
@@ -519,6 +536,7 @@ namespace Win8Reducer
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                                                   + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = "/C FOR /F "
                                                   + "\"tokens=* delims= \" "
@@ -549,6 +567,7 @@ namespace Win8Reducer
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                                                   + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = "/C FOR /F "
                                                   + "\"tokens=* delims= \" "
@@ -579,6 +598,7 @@ namespace Win8Reducer
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                                                   + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = "/C FOR /F "
                                                   + "\"tokens=* delims= \" "
@@ -609,6 +629,7 @@ namespace Win8Reducer
                                                   "ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                                                   + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = "Windows\\SysWOW64";
             Remove_Process.StartInfo.Arguments = "/C FOR /F "
                                                   + "\"tokens=* delims= \" "
@@ -700,7 +721,7 @@ namespace Win8Reducer
             // REG DELETE /V removes only the named value and keeps the key. SetACL still runs on
             // the whole System key with -rec cont_obj, so the new owner and the Administrators ACE
             // apply to the key and all its values. They stay in place after the value is gone. The
-            // two value deletions start back to back, and only the second one is waited for.
+            // two value deletions run one after the other, and each one is waited for.
             component_Removed = "PcaSvc-1";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001" +
                                                                 "\\Services\\SharedAccess\\Parameters\\FirewallPolicy\\RestrictedServices\\Static\\System";
@@ -712,9 +733,10 @@ namespace Win8Reducer
                                                   "-ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & "
                                                   + "REG DELETE \"" +
                                                   folder_Removed + "\" /F /V \"" + component_Removed + "\"";
-            // Started without a wait. The next value deletion reuses the same key and starts
-            // immediately.
+            // Waited for at once. The next value deletion reuses the same key and starts once this
+            // one has ended.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "PcaSvc-2";
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001" +
                                                                 "\\Services\\SharedAccess\\Parameters\\FirewallPolicy\\RestrictedServices\\Static\\System";

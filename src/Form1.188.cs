@@ -7,8 +7,8 @@ namespace Win8Reducer
     {
         private void CR_Services_UPnPDeviceHost()
         {
-            // Each call starts three searches without waiting, so both names here are processed
-            // together until the WaitForExit below.
+            // Each call runs three searches, each waited for in RemoveStep_Run, so the two names
+            // here are processed one after the other.
             RemoveStep_WinsxsComponent("windows-upnpdevicehost");
             RemoveStep_WinsxsComponent("windows-u..evicehost.resources");
             Remove_Process.WaitForExit();
@@ -109,7 +109,7 @@ namespace Win8Reducer
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                 RemoveStep_RegistryKeysContaining();
             }
-            // Waits only for the search started for the last component in the list.
+            // Waits for the last component's search, as RemoveStep_Run already did for each one.
             Remove_Process.WaitForExit();
         }
 
@@ -169,12 +169,13 @@ namespace Win8Reducer
 
         /// <summary>
         /// Start on an object that already ran a process starts a new one and rebinds the object to
-        /// it. Earlier runs keep going, so WaitForExit only waits for the last step started.
+        /// it. WaitForExit follows at once, so each step ends before the next one starts.
         /// </summary>
         private void RemoveStep_Run(string arguments)
         {
             Remove_Process.StartInfo.Arguments = arguments;
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
         }
     }
 }

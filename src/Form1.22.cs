@@ -24,9 +24,10 @@ namespace Win8Reducer
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                 "& RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-            // Start is not followed by a wait here, so this command runs while the next ones are
-            // launched. Only the process started last in each group is waited on.
+            // Start is followed by a wait here, so this command ends before the next ones are
+            // launched. Every process started in each group is waited on.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             
             // Folders in WinSxS/Manifests
             folder_Removed = "Windows\\winsxs\\Manifests";
@@ -39,6 +40,7 @@ namespace Win8Reducer
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                 "& DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             
             // Exceptions in HKLM - WR8_Software
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners"; 
@@ -51,7 +53,7 @@ namespace Win8Reducer
                 "& REG DELETE \"%X\" /F";
             Remove_Process.Start();
             // This waits for the registry command before the component string changes. The earlier
-            // folder and manifest commands may still be running.
+            // folder and manifest commands have already ended.
             Remove_Process.WaitForExit();
             
             // TabletPC FlickLearningWizard Localization
@@ -68,6 +70,7 @@ namespace Win8Reducer
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                 "& RD /S /Q \"%X\" & RD /S /Q \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
                         
             // Folders in WinSxS/Manifests
             folder_Removed = "Windows\\winsxs\\Manifests";
@@ -77,6 +80,7 @@ namespace Win8Reducer
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                 "& DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Exceptions in HKLM - WR8_Software
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -102,6 +106,7 @@ namespace Win8Reducer
                 "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
                 "& DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             
             // Files in Windows Ink Folder - x64
             folder_Removed = "Program Files\\Common Files\\Microsoft Shared\\Ink";

@@ -37,9 +37,10 @@ namespace Win8Reducer
             // must not begin with a quote, or cmd /C strips the first and last quote of the line.
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"^| findstr /C:""" + component_Removed + @"""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"RD /S /Q " + @"""%X"" & RD /S /Q " + @"""%X""";
             // Start launches a new cmd instance and rebinds Remove_Process to it without waiting
-            // for the previous one. All commands started between two WaitForExit calls can
-            // therefore run at the same time.
+            // for the previous one, so WaitForExit follows each Start and no two commands run at
+            // the same time.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\winsxs\Manifests";
             // WHERE /r lists every file below Manifests matching *name*, one full path per line,
             // so longer names containing the text are caught as well. DEL /A takes matching files
@@ -48,6 +49,7 @@ namespace Win8Reducer
             // runs.
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"DEL /F /Q /A " + @"""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             // REG QUERY /S /K /F searches key names only, recursively under Winners, and prints
             // each matching key's full path. The * wildcards make this a case-insensitive
@@ -58,36 +60,44 @@ namespace Win8Reducer
             // finds nothing.
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"REG DELETE " + @"""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "windows-t..ecognizer-licensing";
             folder_Removed = @"Windows\winsxs";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"^| findstr /C:""" + component_Removed + @"""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"RD /S /Q " + @"""%X"" & RD /S /Q " + @"""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"DEL /F /Q /A " + @"""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"REG DELETE " + @"""%X"" /F";
             Remove_Process.Start();
-            // WaitForExit blocks only on the process Start launched last. Earlier cmd instances
-            // from the same group may still be running when the next component begins.
+            // WaitForExit blocks on the process Start launched last. Earlier cmd instances from
+            // the same group were waited for already, so none runs when the next component begins.
             Remove_Process.WaitForExit();
             component_Removed = "windows-t..etpc-mathinputpanel";
             folder_Removed = @"Windows\winsxs";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"^| findstr /C:""" + component_Removed + @"""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"RD /S /Q " + @"""%X"" & RD /S /Q " + @"""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"DEL /F /Q /A " + @"""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"REG DELETE " + @"""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "windows-t..etpc-mathrecognizer";
             folder_Removed = @"Windows\winsxs";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"^| findstr /C:""" + component_Removed + @"""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"RD /S /Q " + @"""%X"" & RD /S /Q " + @"""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"DEL /F /Q /A " + @"""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"REG DELETE " + @"""%X"" /F";
             Remove_Process.Start();
@@ -96,19 +106,24 @@ namespace Win8Reducer
             folder_Removed = @"Windows\winsxs";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"^| findstr /C:""" + component_Removed + @"""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"RD /S /Q " + @"""%X"" & RD /S /Q " + @"""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"DEL /F /Q /A " + @"""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"REG DELETE " + @"""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "windows-t..pc-mathinput-events";
             folder_Removed = @"Windows\winsxs";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"^| findstr /C:""" + component_Removed + @"""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"RD /S /Q " + @"""%X"" & RD /S /Q " + @"""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"DEL /F /Q /A " + @"""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"REG DELETE " + @"""%X"" /F";
             Remove_Process.Start();
@@ -117,18 +132,22 @@ namespace Win8Reducer
             folder_Removed = @"Windows\winsxs";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('DIR /A:D /B /S " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"^| findstr /C:""" + component_Removed + @"""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"RD /S /Q " + @"""%X"" & RD /S /Q " + @"""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"DEL /F /Q /A " + @"""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"REG DELETE " + @"""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // mip.exe is searched under both Program Files trees. On an image without Program
             // Files (x86), that WHERE finds no folder and deletes nothing.
             component_Removed = "mip.exe";
             folder_Removed = @"Program Files (x86)\Common Files\Microsoft Shared\Ink";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"DEL /F /Q /A " + @"""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Program Files\Common Files\Microsoft Shared\Ink";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"DEL /F /Q /A " + @"""%X""";
             Remove_Process.Start();
@@ -140,13 +159,16 @@ namespace Win8Reducer
             folder_Removed = @"Windows\System32";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"DEL /F /Q /A " + @"""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\SysWOW64";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"DEL /F /Q /A " + @"""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "MathInput";
             folder_Removed = @"Windows\System32";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"DEL /F /Q /A " + @"""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\SysWOW64";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"DEL /F /Q /A " + @"""%X""";
             Remove_Process.Start();
@@ -157,9 +179,11 @@ namespace Win8Reducer
             folder_Removed = @"ProgramData\Microsoft\Windows\Start Menu\Programs\Accessories";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"DEL /F /Q /A " + @"""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Users\All Users\Microsoft\Windows\Start Menu\Programs\Accessories";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @"""" + @" " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"DEL /F /Q /A " + @"""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // The GUID is matched anywhere in key names across the whole Classes tree. Any key
             // whose name contains it is removed with its subkeys, and nested matches under an
             // already deleted key then only fail.
@@ -167,16 +191,19 @@ namespace Win8Reducer
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"REG DELETE " + @"""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // The ProgID is a substring match too, so longer key names containing it are deleted
             // as well.
             component_Removed = "mraut.MathRecognizer";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"REG DELETE " + @"""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "C561816C-14D8-4090-830C-98D994B21C7B";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"REG DELETE " + @"""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "micaut.MathInput";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"REG DELETE " + @"""%X"" /F";
@@ -186,14 +213,17 @@ namespace Win8Reducer
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"REG DELETE " + @"""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "EBA615AA-FAC6-4738-BA5F-FF09E9FE473E";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"REG DELETE " + @"""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "683336B5-A47D-4358-96F9-875A472AE70A";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments = @"/C FOR /F " + @"""tokens=* delims= "" %X IN " + @"('REG QUERY " + @"""" + folder_Removed + @"""" + @" /S /K /F " + @"""*" + component_Removed + @"*""" + @"') DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"REG DELETE " + @"""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // This is a value name, not a key, so it is deleted with /V below instead of through a
             // REG QUERY loop.
             component_Removed = "56230F2FD0CC3EB4_Math_Input_Panel_lnk_amd64.lnk";
@@ -213,8 +243,8 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = @"/C " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""" + folder_Removed + @"""" + @" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""" + folder_Removed + @"""" + @" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & " + @"REG DELETE " + @"""" + folder_Removed + @"""" + @" /F /V " + @"""" + component_Removed + @"""";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
-            // Close releases the handle of the last cmd instance only. It does not end that
-            // instance or any earlier one still running.
+            // Close releases the handle of the last cmd instance only. It ends nothing: that
+            // instance and every earlier one have already exited.
             Remove_Process.Close();
         }
     }

@@ -30,6 +30,7 @@ private void CR_Accessories_WindowsRecoveryEnvironment()
     // findstr /C: keeps the lines that contain the component name. The match can fall anywhere in
     // the path, so a deeper folder whose path holds the name is also taken.
     Remove_Process.Start();
+    Remove_Process.WaitForExit();
 
     // Manifest
     folder_Removed = "Windows\\winsxs" + "\\" + "Manifests";
@@ -40,6 +41,7 @@ private void CR_Accessories_WindowsRecoveryEnvironment()
     // WHERE /r searches the Manifests folder for files whose names contain the component string.
     // DEL /A with no attribute selects files whatever their attributes, archive set or not.
     Remove_Process.Start();
+    Remove_Process.WaitForExit();
 
     // Backup new "Committed Folder" Key
     folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -52,6 +54,7 @@ private void CR_Accessories_WindowsRecoveryEnvironment()
     // search to key names under Winners. Each output line is a full key path, which SetACL and REG
     // DELETE take as is.
     Remove_Process.Start();
+    Remove_Process.WaitForExit();
 
     ////////////////////
     // Recovery Environment Resources
@@ -66,10 +69,11 @@ private void CR_Accessories_WindowsRecoveryEnvironment()
     // Get name of "Component Folder" and remove..
     Remove_Process.StartInfo.Arguments =
     "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "^| findstr /C:\"" + component_Removed + "\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "RD /S /Q \"%X\"" + " & " + "RD /S /Q \"%X\"";
-    // Process.Start here is called on the same Process object without waiting, so this command can
-    // run at the same time as the earlier ones. Each step only touches paths matching its own
+    // Process.Start here is called on the same Process object and then waited for, so this command
+    // never runs at the same time as the earlier ones. Each step only touches paths matching its own
     // component string.
     Remove_Process.Start();
+    Remove_Process.WaitForExit();
 
     // Manifest
     folder_Removed = "Windows\\winsxs" + "\\" + "Manifests";
@@ -78,6 +82,7 @@ private void CR_Accessories_WindowsRecoveryEnvironment()
     Remove_Process.StartInfo.Arguments =
     "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "DEL /F /Q /A \"%X\"";
     Remove_Process.Start();
+    Remove_Process.WaitForExit();
 
     // Backup new "Committed Folder" Key
     folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -85,8 +90,8 @@ private void CR_Accessories_WindowsRecoveryEnvironment()
     // Remove "Committed Keys" from "Registry"..
     Remove_Process.StartInfo.Arguments =
     "/C FOR /F \"tokens=* delims= \" %X IN (" + "'REG QUERY " + "\"" + folder_Removed + "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "REG DELETE \"%X\" /F";
-    // WaitForExit only waits for the process started most recently on this object. Commands
-    // started earlier in this group are not waited on here.
+    // WaitForExit waits for the process started most recently on this object. Commands
+    // started earlier in this group were each waited on already.
     Remove_Process.Start();
     // This marks the end of a batch: the next component starts only after the last command above
     // has exited.
@@ -102,6 +107,7 @@ private void CR_Accessories_WindowsRecoveryEnvironment()
     Remove_Process.StartInfo.Arguments =
     "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "^| findstr /C:\"" + component_Removed + "\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "RD /S /Q \"%X\"" + " & " + "RD /S /Q \"%X\"";
     Remove_Process.Start();
+    Remove_Process.WaitForExit();
 
     // Manifest
     folder_Removed = "Windows\\winsxs" + "\\" + "Manifests";
@@ -110,6 +116,7 @@ private void CR_Accessories_WindowsRecoveryEnvironment()
     Remove_Process.StartInfo.Arguments =
     "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "DEL /F /Q /A \"%X\"";
     Remove_Process.Start();
+    Remove_Process.WaitForExit();
 
     // Backup new "Committed Folder" Key
     folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -118,6 +125,7 @@ private void CR_Accessories_WindowsRecoveryEnvironment()
     Remove_Process.StartInfo.Arguments =
     "/C FOR /F \"tokens=* delims= \" %X IN (" + "'REG QUERY " + "\"" + folder_Removed + "\" " + "/S /K /F " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "REG DELETE \"%X\" /F";
     Remove_Process.Start();
+    Remove_Process.WaitForExit();
 
     // Backup new "Component Store" files...
     component_Removed = "windows-w..ouppolicy.resources";
@@ -129,6 +137,7 @@ private void CR_Accessories_WindowsRecoveryEnvironment()
     Remove_Process.StartInfo.Arguments =
     "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "^| findstr /C:\"" + component_Removed + "\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "RD /S /Q \"%X\"" + " & " + "RD /S /Q \"%X\"";
     Remove_Process.Start();
+    Remove_Process.WaitForExit();
 
     // Manifest
     folder_Removed = "Windows\\winsxs" + "\\" + "Manifests";
@@ -137,6 +146,7 @@ private void CR_Accessories_WindowsRecoveryEnvironment()
     Remove_Process.StartInfo.Arguments =
     "/C FOR /F " + "\"" + "tokens=* delims= " + "\"" + " %X IN (" + "'WHERE /r " + "\"" + WR8_MountFolder + "\\" + folder_Removed + "\" " + "\"" + "*" + component_Removed + "*\"" + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent " + "& " + "APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " + "& " + "DEL /F /Q /A \"%X\"";
     Remove_Process.Start();
+    Remove_Process.WaitForExit();
 
     // Backup new "Committed Folder" Key
     folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -162,6 +172,7 @@ private void CR_Accessories_WindowsRecoveryEnvironment()
     // the text. That covers the executable and any file with that text in its name, such as
     // localized resource files.
     Remove_Process.Start();
+    Remove_Process.WaitForExit();
 
     // Program Files
     folder_Removed = "Windows\\SysWOW64";
@@ -186,6 +197,7 @@ private void CR_Accessories_WindowsRecoveryEnvironment()
     // The *boot.sdi* pattern is searched recursively, so every copy below System32 is deleted, not
     // just one.
     Remove_Process.Start();
+    Remove_Process.WaitForExit();
 
     // Program Files
     folder_Removed = "Windows\\SysWOW64";
@@ -212,6 +224,7 @@ private void CR_Accessories_WindowsRecoveryEnvironment()
     // This runs only when Presets_Protect_Sysprep is anything other than "1". When the setting is
     // "1", ReAgent.dll stays in both system folders.
     Remove_Process.Start();
+    Remove_Process.WaitForExit();
 
     // Program Files
     folder_Removed = "Windows\\SysWOW64";
@@ -251,6 +264,7 @@ private void CR_Accessories_WindowsRecoveryEnvironment()
     // findstr matches "Recovery" anywhere in the full path and is case-sensitive. Any folder below
     // System32 whose path contains that exact text is removed along with everything in it.
     Remove_Process.Start();
+    Remove_Process.WaitForExit();
 
     // SysWOW64
     folder_Removed = "Windows\\SysWOW64";

@@ -50,11 +50,12 @@ namespace Win8Reducer
                     + WR8_Architecture + "\\SetACL_" 
                     + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 // Process.Start on this reused instance lets go of the command started before and
-                // binds to the new one, so the earlier command keeps running beside it. Each
-                // WaitForExit below waits only for the command started just before it. Every
-                // command between two waits therefore runs at the same time as the others, and
-                // none of them may depend on another's result.
+                // binds to the new one. Every Start here is followed by a WaitForExit, which waits
+                // for the command started just before it. Each command has therefore ended before
+                // the next one starts, so no two run at the same time, and each may depend on the
+                // result of the ones before it.
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // On an image without SysWOW64, WHERE finds nothing and the loop body never runs.
                 // component_Removed still holds "ActionCenterCPL" from above. The whole command
@@ -74,8 +75,8 @@ namespace Win8Reducer
                     + WR8_Architecture + "\\SetACL_"
                     + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
-                // Waits only for the SysWOW64 pass started just above; the System32 pass may still
-                // be running. WaitForExit has no time limit, so a command that never ends blocks
+                // Waits for the SysWOW64 pass started just above; the System32 pass was waited for
+                // before it started. WaitForExit has no time limit, so a command that never ends blocks
                 // the calling thread here.
                 Remove_Process.WaitForExit();
 
@@ -102,6 +103,7 @@ namespace Win8Reducer
                     + WR8_Architecture + "\\SetACL_"
                     + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                                 
                 //<RegistryKey Name="{BB64F8A7-BEE7-4E1A-AB8D-7D8273F7FDB6}" Path="HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\ControlPanel\NameSpace"/> 
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\ControlPanel\\NameSpace";              
@@ -143,10 +145,11 @@ namespace Win8Reducer
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" 
                 + WR8_Architecture + "\\SetACL_" 
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-            // Not waited on. The manifest and Winners passes below start while this directory pass
-            // may still be running; they touch different locations, so no order between them is
-            // needed.
+            // Waited on at once. The manifest and Winners passes below start only after this
+            // directory pass has ended, though they touch different locations and need no
+            // particular order.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // When no file matches, WHERE reports this on its error output, which FOR /F does not
             // read. A component with no manifests therefore just runs no loop body.
@@ -162,6 +165,7 @@ namespace Win8Reducer
                 + WR8_Architecture + "\\SetACL_" 
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -175,6 +179,7 @@ namespace Win8Reducer
                 + WR8_Architecture + "\\SetACL_" 
                 + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
 
             //<File Name = "windows-healthcenter-8b3dd7e4ecbb608aeb848dfa23ace4ed8b0e6c40.cat" Path="\Windows\winsxs"/> 
@@ -192,6 +197,7 @@ namespace Win8Reducer
                 + WR8_Architecture + "\\SetACL_" 
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";           
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" 
@@ -203,6 +209,7 @@ namespace Win8Reducer
                 + WR8_Architecture + "\\SetACL_"
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -214,8 +221,8 @@ namespace Win8Reducer
                 + WR8_Architecture + "\\SetACL_" 
                 + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();            
-            // Waits only for the Winners pass just started. The directory and manifest passes of
-            // this component and the one before may still be running when the next component
+            // Waits for the Winners pass just started. The directory and manifest passes of
+            // this component and the one before have already ended when the next component
             // begins.
             Remove_Process.WaitForExit();
 
@@ -233,6 +240,7 @@ namespace Win8Reducer
                 + WR8_Architecture + "\\SetACL_" 
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             // WHERE treats the dots in this name as literal characters, so only file names that
@@ -246,6 +254,7 @@ namespace Win8Reducer
                 + WR8_Architecture + "\\SetACL_" 
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -257,6 +266,7 @@ namespace Win8Reducer
                 + WR8_Architecture + "\\SetACL_"
                 + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             
 
             //<File Name = "windows-h..providers.resources-b670cee006bde786d7d9106c343dbd2f84355aa0.cat" Path="\Windows\winsxs"/> 
@@ -272,6 +282,7 @@ namespace Win8Reducer
                 + WR8_Architecture + "\\SetACL_" 
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";                
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             
             folder_Removed = "Windows\\winsxs\\Manifests";                        
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" 
@@ -283,6 +294,7 @@ namespace Win8Reducer
                 + WR8_Architecture + "\\SetACL_" 
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -310,6 +322,7 @@ namespace Win8Reducer
                 + WR8_Architecture + "\\SetACL_" 
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";                
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             
             folder_Removed = "Windows\\winsxs\\Manifests";                                      
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" 
@@ -321,6 +334,7 @@ namespace Win8Reducer
                 + WR8_Architecture + "\\SetACL_" 
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -332,6 +346,7 @@ namespace Win8Reducer
                 + WR8_Architecture + "\\SetACL_" 
                 + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();            
+            Remove_Process.WaitForExit();
 
 
             //<File Name = "windows-h..cpl-instrumentation-15424755d3bc85a6052944d2866b2b873c979e5e.cat" Path="\Windows\winsxs"/> 
@@ -347,6 +362,7 @@ namespace Win8Reducer
                 + WR8_Architecture + "\\SetACL_" 
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             
             folder_Removed = "Windows\\winsxs\\Manifests";                        
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" 
@@ -358,6 +374,7 @@ namespace Win8Reducer
                 + WR8_Architecture + "\\SetACL_" 
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -385,6 +402,7 @@ namespace Win8Reducer
                 + WR8_Architecture + "\\SetACL_" 
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             
             folder_Removed = "Windows\\winsxs\\Manifests";            
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" 
@@ -394,6 +412,7 @@ namespace Win8Reducer
                 + WR8_Architecture + "\\SetACL_" 
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -405,6 +424,7 @@ namespace Win8Reducer
                 + WR8_Architecture + "\\SetACL_" 
                 + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();                        
+            Remove_Process.WaitForExit();
                    
 
             //<File Name = "ActionCenter.dll" Path="\Windows\System32"/> 
@@ -429,6 +449,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             
             //<File Name = "ActionCenter.dll" Path="\Windows\SysWOW64"/> 
             folder_Removed = "Windows\\SysWOW64";
@@ -448,6 +469,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             
             //<File Name = "HealthCenterInstrumentation" Path="\Windows\System32\wdi\perftrack"/> 
             component_Removed = "HealthCenterInstrumentation";
@@ -471,6 +493,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";            
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             
             //<File Name = "HealthCenterInstrumentation" Path="\Windows\SysWOW64\wdi\perftrack"/> 
             folder_Removed = "Windows\\SysWOW64\\wdi\\perftrack";
@@ -490,8 +513,8 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";            
             Remove_Process.Start();
-            // Waits for the SysWOW64 perftrack pass only. The ActionCenter.dll and System32
-            // perftrack passes started before it may still be running.
+            // Waits for the SysWOW64 perftrack pass. The ActionCenter.dll and System32
+            // perftrack passes started before it were each waited for already.
             Remove_Process.WaitForExit();
 
 
@@ -514,6 +537,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             
             //<File Name = "HealthCenterCPLInstrumentation" Path="\Windows\SysWOW64\wdi\perftrack"/> 
             folder_Removed = "Windows\\SysWOW64\\wdi\\perftrack";
@@ -533,6 +557,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             
             //<File Name = "hcproviders.dll" Path="\Windows\System32"/> 
@@ -556,6 +581,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             
             //<File Name = "hcproviders.dll" Path="\Windows\SysWOW64"/> 
             folder_Removed = "Windows\\SysWOW64";
@@ -639,6 +665,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
 
             //<RegistryKey Name="{F56F6FDD-AA9D-4618-A949-C1B91AF43B1A}" Path="HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\ShellServiceObjects"/> 
@@ -659,6 +686,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             //<RegistryKey Name="{F56F6FDD-AA9D-4618-A949-C1B91AF43B1A}" Path="HKEY_LOCAL_MACHINE\SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Explorer\ShellServiceObjects"/> 
             folder_Removed = "HKLM\\WR8_Software\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Explorer\\ShellServiceObjects";             
@@ -698,6 +726,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             //<RegistryKey Name="{01afc156-f2eb-4c1c-a722-8550417d396f}" Path="HKEY_LOCAL_MACHINE\SOFTWARE\Classes"/> 
             component_Removed = "01afc156-f2eb-4c1c-a722-8550417d396f";
@@ -716,6 +745,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             
             
             //<RegistryKey Name="{824f0d64-069c-4383-9107-f18fc40c3ca6}" Path="HKEY_LOCAL_MACHINE\SOFTWARE\Classes"/> 
@@ -735,6 +765,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             //<RegistryKey Name="{418ee892-56f0-4c3b-9238-696ba0cef799}" Path="HKEY_LOCAL_MACHINE\SOFTWARE\Classes"/> 
             component_Removed = "418ee892-56f0-4c3b-9238-696ba0cef799";
@@ -773,6 +804,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();            
+            Remove_Process.WaitForExit();
             
             //<RegistryKey Name="{FAE9CE59-7621-4208-8BC3-2ACECD58FED2}" Path="HKEY_LOCAL_MACHINE\SOFTWARE\Classes"/> 
             component_Removed = "FAE9CE59-7621-4208-8BC3-2ACECD58FED2";
@@ -791,6 +823,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();                        
+            Remove_Process.WaitForExit();
             
             //<RegistryKey Name="{3d2eafc0-96d0-4925-9f7d-ff80b168f243}" Path="HKEY_LOCAL_MACHINE\SOFTWARE\Classes"/> 
             component_Removed = "3d2eafc0-96d0-4925-9f7d-ff80b168f243";
@@ -809,6 +842,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();                                    
+            Remove_Process.WaitForExit();
 
             //<RegistryKey Name="{b387c51b-7fe4-4252-8cd4-585592b4dc7e}" Path="HKEY_LOCAL_MACHINE\SOFTWARE\Classes"/> 
             component_Removed = "b387c51b-7fe4-4252-8cd4-585592b4dc7e";
@@ -827,6 +861,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();                                    
+            Remove_Process.WaitForExit();
 
             //<RegistryKey Name="{e90aad8b-7f0c-480d-b33e-16779c4cf59d}" Path="HKEY_LOCAL_MACHINE\SOFTWARE\Classes"/>
             component_Removed = "e90aad8b-7f0c-480d-b33e-16779c4cf59d";
@@ -864,6 +899,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             
             //<RegistryKey Name="{db62c52c-dbae-476c-aeac-fa9966e85326}" Path="HKEY_LOCAL_MACHINE\SOFTWARE\Classes"/> 
             component_Removed = "db62c52c-dbae-476c-aeac-fa9966e85326";
@@ -882,6 +918,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();            
+            Remove_Process.WaitForExit();
 
             //<RegistryKey Name="{1cf5e433-3cf8-498e-8b5a-f47e23200e07}" Path="HKEY_LOCAL_MACHINE\SOFTWARE\Classes"/> 
             component_Removed = "1cf5e433-3cf8-498e-8b5a-f47e23200e07";
@@ -900,6 +937,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();                        
+            Remove_Process.WaitForExit();
             
             //<RegistryKey Name="{58d879fe-5b40-46aa-ab68-d146ff6a68a0}" Path="HKEY_LOCAL_MACHINE\SOFTWARE\Classes"/> 
             component_Removed = "58d879fe-5b40-46aa-ab68-d146ff6a68a0";
@@ -918,6 +956,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();                        
+            Remove_Process.WaitForExit();
 
             //<RegistryKey Name="{0acabbb8-8f37-4605-9d41-eec1c33eeb95}" Path="HKEY_LOCAL_MACHINE\SOFTWARE\Classes"/> 
             component_Removed = "0acabbb8-8f37-4605-9d41-eec1c33eeb95";
@@ -956,6 +995,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
                         
             //<RegistryKey Name="{8db6ae56-7ea1-421c-9c22-d3247c12c6c4}" Path="HKEY_LOCAL_MACHINE\SOFTWARE\Classes"/> 
             component_Removed = "8db6ae56-7ea1-421c-9c22-d3247c12c6c4";
@@ -974,6 +1014,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();            
+            Remove_Process.WaitForExit();
 
             //<RegistryKey Name="{014a1425-828b-482a-a386-5763b23531c3}" Path="HKEY_LOCAL_MACHINE\SOFTWARE\Classes"/> 
             component_Removed = "014a1425-828b-482a-a386-5763b23531c3";
@@ -992,6 +1033,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             
             
             //<RegistryKey Name="{B066DDE3-445D-45dc-BF2A-BC7BAA74C5C5}" Path="HKEY_LOCAL_MACHINE\SOFTWARE\Classes"/>
@@ -1030,6 +1072,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start(); 
+            Remove_Process.WaitForExit();
      
             // Searches WINEVT\Publishers for the GUID most recently assigned to component_Removed.
             // The same three locations (Classes, Publishers and WDI Instrumentation) are covered
@@ -1049,6 +1092,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();            
+            Remove_Process.WaitForExit();
 
             // An offline SYSTEM hive has no CurrentControlSet link, because Windows creates that
             // link at boot, so the control set is addressed as ControlSet001. The braced GUID is a
@@ -1069,6 +1113,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();            
+            Remove_Process.WaitForExit();
 
             //<RegistryKey Name="2683b597-3cca-410a-97fe-6f7ee3d09b94" Path="HKEY_LOCAL_MACHINE\SOFTWARE\Classes"/> 
             component_Removed = "2683b597-3cca-410a-97fe-6f7ee3d09b94";
@@ -1087,6 +1132,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();            
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\WINEVT\\Publishers";            
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""
@@ -1103,6 +1149,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();            
+            Remove_Process.WaitForExit();
             
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\WDI\\Scenarios\\{fd5aa730-b53f-4b39-84e5-cb4303621d74}\\Instrumentation";         
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""
@@ -1119,6 +1166,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             
             //<RegistryKey Name="959f1fac-7ca8-4ed1-89dc-cdfa7e093cb0" Path="HKEY_LOCAL_MACHINE\SOFTWARE\Classes"/> 
             component_Removed = "959f1fac-7ca8-4ed1-89dc-cdfa7e093cb0";
@@ -1137,6 +1185,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();            
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\WINEVT\\Publishers";         
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""
@@ -1153,6 +1202,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();            
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Control\\WDI\\Scenarios\\{fd5aa730-b53f-4b39-84e5-cb4303621d74}\\Instrumentation";           
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""
@@ -1169,8 +1219,8 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();
-            // Waits for the last WDI pass only. The Classes and Publishers passes for the same
-            // GUIDs may still be running.
+            // Waits for the last WDI pass. The Classes and Publishers passes for the same
+            // GUIDs have already ended.
             Remove_Process.WaitForExit();
 
 
@@ -1192,6 +1242,7 @@ namespace Win8Reducer
                 + WR8_Architecture
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
 
             //<RegistryKey Name="900c0763-5cad-4a34-bc1f-40cd513679d5" Path="HKEY_LOCAL_MACHINE\SOFTWARE\Classes"/> 
@@ -1211,6 +1262,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();            
+            Remove_Process.WaitForExit();
 
             // ShellServiceObjects entries for this GUID are removed in both registry views, the
             // same way as for the earlier ShellServiceObjects GUID.
@@ -1229,6 +1281,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKLM\\WR8_Software\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Explorer\\ShellServiceObjects";          
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""
@@ -1245,6 +1298,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             
 
             //<RegistryKey Name="088E8DFB-2464-4C21-BAD2-F0AA6DB5D4BC" Path="HKEY_LOCAL_MACHINE\SOFTWARE\Classes"/> 
@@ -1264,6 +1318,7 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             
             //<RegistryKey Name="D26DE5C1-C061-43F7-9C40-7517526CF1C1" Path="HKEY_LOCAL_MACHINE\SOFTWARE\Classes"/> 
             component_Removed = "D26DE5C1-C061-43F7-9C40-7517526CF1C1";
@@ -1282,12 +1337,12 @@ namespace Win8Reducer
                 + WR8_Architecture 
                 + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();
-            // Waits only for the last Classes pass. The pass for the GUID just above may still be
-            // running when Close is called.
+            // Waits for the last Classes pass. The pass for the GUID just above has already
+            // ended, so nothing is still running when Close is called.
             Remove_Process.WaitForExit();
-            // Close releases this object's hold on the last command only. It does not end commands
-            // from earlier Start calls that are still running, and those carry on after the method
-            // returns.
+            // Close releases this object's hold on the last command only. Commands from earlier
+            // Start calls were all waited for, so none is still running or carries on after the
+            // method returns.
             Remove_Process.Close();
         }
     }

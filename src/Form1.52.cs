@@ -20,12 +20,13 @@ namespace Win8Reducer
 			folder_Removed = "Windows\\winsxs";
 
 			// Each Start() on the shared Process launches a new cmd.exe with whatever Arguments
-			// are set at that moment, so the scans before the next WaitForExit run side by side
-			// rather than one after another. (char)34 is a double quote. "tokens=* delims=" keeps
+			// are set at that moment, and each is waited for, so the scans run one after another
+			// rather than side by side. (char)34 is a double quote. "tokens=* delims=" keeps
 			// each output line whole, so paths with spaces stay intact. "^|" escapes the pipe so
 			// that it runs inside the FOR command instead of splitting the outer command line.
 			Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('DIR /A:D /B /S " + (char)34 + WR8_MountFolder + '\\' + folder_Removed + (char)34 + " ^| findstr /C:" + (char)34 + component_Removed + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & RD /S /Q " + (char)34 + "%X" + (char)34 + " & RD /S /Q " + (char)34 + "%X" + (char)34 + "";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 
 			folder_Removed = "Windows\\winsxs";
 
@@ -34,28 +35,31 @@ namespace Win8Reducer
 			// selects matching files whatever their attributes.
 			Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('WHERE /r " + (char)34 + WR8_MountFolder + '\\' + folder_Removed + (char)34 + " " + (char)34 + "*" + component_Removed + "*" + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & DEL /F /Q /A " + (char)34 + "%X" + (char)34 + "";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 
 			// Remove from \Windows\System32\DriverStore\FileRepository
 			folder_Removed = "Windows\\System32\\DriverStore\\FileRepository";
 				
 			Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('DIR /A:D /B /S " + (char)34 + WR8_MountFolder + '\\' + folder_Removed + (char)34 + " ^| findstr /C:" + (char)34 + component_Removed + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & RD /S /Q " + (char)34 + "%X" + (char)34 + " & RD /S /Q " + (char)34 + "%X" + (char)34 + "";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 				
 			folder_Removed = "Windows\\Inf";
 
 			Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('WHERE /r " + (char)34 + WR8_MountFolder + '\\' + folder_Removed + (char)34 + " " + (char)34 + "*" + component_Removed + "*" + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & DEL /F /Q /A " + (char)34 + "%X" + (char)34 + "";
 			Remove_Process.Start();
 				
-			// WaitForExit applies to the process started last, so only the Inf pass is awaited
-			// here.
+			// WaitForExit applies to the process started last, so the Inf pass is awaited here;
+			// the earlier passes were awaited already.
 			Remove_Process.WaitForExit();
 				
-			// This runs after the FileRepository folders were queued for removal. Any files still
+			// This runs after the FileRepository folders were removed. Any files still
 			// matching elsewhere under DriverStore are deleted one by one.
 			folder_Removed = "Windows\\System32\\DriverStore";
 
 			Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('WHERE /r " + (char)34 + WR8_MountFolder + '\\' + folder_Removed + (char)34 + " " + (char)34 + "*" + component_Removed + "*" + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & DEL /F /Q /A " + (char)34 + "%X" + (char)34 + "";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 
 			// Remove from HKLM\WR8_Software
 			folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
@@ -65,6 +69,7 @@ namespace Win8Reducer
 			// REG DELETE /F, which deletes the key without a prompt.
 			Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('REG QUERY " + (char)34 + folder_Removed + (char)34 + " /S /K /F " + (char)34 + "*" + component_Removed + "*" + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot reg -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot reg -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & REG DELETE " + (char)34 + "%X" + (char)34 + " /F";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			
 			// Remove from HKLM\WR8_System
 			folder_Removed = "HKLM\\WR8_System\\ControlSet001\\Services";
@@ -73,6 +78,7 @@ namespace Win8Reducer
 			// set of the hive stay as they are.
 			Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('REG QUERY " + (char)34 + folder_Removed + (char)34 + " /S /K /F " + (char)34 + "*" + component_Removed + "*" + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot reg -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot reg -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & REG DELETE " + (char)34 + "%X" + (char)34 + " /F";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			
 			folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
 			
@@ -98,17 +104,20 @@ namespace Win8Reducer
 				// WR8_MountFolder.
 				Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('DIR /A:D /B /S " + (char)34 + Directory.GetCurrentDirectory() + "\\TEMP_Boot\\" + folder_Removed + (char)34 + " ^| findstr /C:" + (char)34 + component_Removed + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & RD /S /Q " + (char)34 + "%X" + (char)34 + " & RD /S /Q " + (char)34 + "%X" + (char)34 + "";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 
 				// Remove from \Windows\winsxs via boot.wim
 				folder_Removed = "Windows\\winsxs";
 
 				Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('DIR /A:D /B /S " + (char)34 + Directory.GetCurrentDirectory() + "\\TEMP_Boot\\" + folder_Removed + (char)34 + " ^| findstr /C:" + (char)34 + component_Removed + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & RD /S /Q " + (char)34 + "%X" + (char)34 + " & RD /S /Q " + (char)34 + "%X" + (char)34 + "";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 
 				folder_Removed = "Windows\\Inf";
 
 				Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('WHERE /r " + (char)34 + Directory.GetCurrentDirectory() + "\\TEMP_Boot\\" + folder_Removed + (char)34 + " " + (char)34 + "*" + component_Removed + "*" + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & DEL /F /Q /A " + (char)34 + "%X" + (char)34 + "";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 
 				// This catches files directly under System32 and its subfolders whose names
 				// contain the component, for example driver binaries, which the folder pass above
@@ -117,6 +126,7 @@ namespace Win8Reducer
 
 				Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('WHERE /r " + (char)34 + Directory.GetCurrentDirectory() + "\\TEMP_Boot\\" + folder_Removed + (char)34 + " " + (char)34 + "*" + component_Removed + "*" + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot file -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & DEL /F /Q /A " + (char)34 + "%X" + (char)34 + "";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 
 				// Manifests are searched on their own here, in addition to the winsxs folder pass,
 				// so that manifest files whose folder did not match are also removed.
@@ -134,29 +144,32 @@ namespace Win8Reducer
 				
 				Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('REG QUERY " + (char)34 + folder_Removed + (char)34 + " /S /K /F " + (char)34 + "*" + component_Removed + "*" + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot reg -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot reg -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & REG DELETE " + (char)34 + "%X" + (char)34 + " /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 
 				// SideBySide\Winners is searched only for the boot image in this method.
 				folder_Removed = "HKLM\\WR8_Boot_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
 				
 				Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('REG QUERY " + (char)34 + folder_Removed + (char)34 + " /S /K /F " + (char)34 + "*" + component_Removed + "*" + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot reg -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot reg -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & REG DELETE " + (char)34 + "%X" + (char)34 + " /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				
 				folder_Removed = "HKLM\\WR8_Boot_System\\ControlSet001\\Services";
 				
 				Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('REG QUERY " + (char)34 + folder_Removed + (char)34 + " /S /K /F " + (char)34 + "*" + component_Removed + "*" + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot reg -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot reg -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & REG DELETE " + (char)34 + "%X" + (char)34 + " /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				
 				folder_Removed = "HKLM\\WR8_Boot_System\\DriverDatabase";
 				
 				Remove_Process.StartInfo.Arguments = "/C FOR /F " + (char)34 + "tokens=* delims= " + (char)34 + " %X IN ('REG QUERY " + (char)34 + folder_Removed + (char)34 + " /S /K /F " + (char)34 + "*" + component_Removed + "*" + (char)34 + "') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot reg -actn setowner -ownr " + (char)34 + "n:S-1-5-32-544" + (char)34 + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on " + (char)34 + "%X" + (char)34 + " -ot reg -actn ace -ace " + (char)34 + "n:S-1-5-32-544;p:full" + (char)34 + " -rec cont_obj -silent & REG DELETE " + (char)34 + "%X" + (char)34 + " /F";
 				Remove_Process.Start();
 
-				// Waits only for the DriverDatabase pass, the last one started.
+				// Waits for the DriverDatabase pass, the last one started.
 				Remove_Process.WaitForExit();
 			}
 				
-			// Close releases the resources tied to the last started process. Commands still
-			// running are not stopped by this call.
+			// Close releases the resources tied to the last started process. Every command
+			// has already ended by this call, since each one was waited for.
 			Remove_Process.Close();
         }
         

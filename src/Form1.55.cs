@@ -27,23 +27,26 @@ namespace Win8Reducer
 		// owner is the one allowed to rewrite the ACL. -rec cont_obj carries both changes to
 		// everything below the folder. & runs each step whatever the previous one returned.
 		Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """+WR8_MountFolder+@"\"+folder_Removed+@""" ^| findstr /C:"""+component_Removed+@"""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
-		// Start returns at once, so the next command line is built and launched without waiting
-		// for this one. Steps up to the next WaitForExit run side by side.
+		// Start returns at once, but the WaitForExit after it holds the method until this one
+		// ends, so the next command line is built only then. No steps run side by side.
 		Remove_Process.Start();
+		Remove_Process.WaitForExit();
 		folder_Removed = @"Windows\winsxs";
 		// WHERE /r searches the tree for file names matching *name*, which covers files the folder
 		// pass did not reach. /A on DEL, with no attribute, lets deletion take files whatever
 		// their attributes.
 		Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 		Remove_Process.Start();
+		Remove_Process.WaitForExit();
 		folder_Removed = @"Windows\System32\DriverStore\FileRepository";
 		Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """+WR8_MountFolder+@"\"+folder_Removed+@""" ^| findstr /C:"""+component_Removed+@"""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 		Remove_Process.Start();
+		Remove_Process.WaitForExit();
 		folder_Removed = @"Windows\Inf";
 		Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 		Remove_Process.Start();
-		// WaitForExit waits only for the process Remove_Process was last started with, here the
-		// Inf pass. The commands started before it are not tracked by this call. It blocks the
+		// WaitForExit waits for the process Remove_Process was last started with, here the
+		// Inf pass. The commands started before it were each waited for already. It blocks the
 		// calling thread until that process ends.
 		Remove_Process.WaitForExit();
 		// This runs after the FileRepository folder pass and searches the whole store by file
@@ -51,17 +54,20 @@ namespace Win8Reducer
 		folder_Removed = @"Windows\System32\DriverStore";
 		Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 		Remove_Process.Start();
+		Remove_Process.WaitForExit();
 		// REG QUERY /S /K /F searches key names only, recursively, and prints each hit as a full
 		// key path that SetACL and REG DELETE then take as %X. -ot reg switches SetACL from file
 		// objects to registry keys.
 		folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\Setup";
 		Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """+folder_Removed+@""" /S /K /F ""*" +component_Removed+@"*""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 		Remove_Process.Start();
+		Remove_Process.WaitForExit();
 		// Only ControlSet001 is searched; any other control set in the loaded hive is left as it
 		// is.
 		folder_Removed = @"HKLM\WR8_System\ControlSet001\Services";
 		Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """+folder_Removed+@""" /S /K /F ""*" +component_Removed+@"*""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 		Remove_Process.Start();
+		Remove_Process.WaitForExit();
 		folder_Removed = @"HKLM\WR8_System\DriverDatabase";
 		Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """+folder_Removed+@""" /S /K /F ""*" +component_Removed+@"*""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 		Remove_Process.Start();
@@ -73,12 +79,15 @@ namespace Win8Reducer
 		folder_Removed = @"Windows\winsxs";
 		Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """+WR8_MountFolder+@"\"+folder_Removed+@""" ^| findstr /C:"""+component_Removed+@"""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 		Remove_Process.Start();
+		Remove_Process.WaitForExit();
 		folder_Removed = @"Windows\winsxs";
 		Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 		Remove_Process.Start();
+		Remove_Process.WaitForExit();
 		folder_Removed = @"Windows\System32\DriverStore\FileRepository";
 		Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """+WR8_MountFolder+@"\"+folder_Removed+@""" ^| findstr /C:"""+component_Removed+@"""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 		Remove_Process.Start();
+		Remove_Process.WaitForExit();
 		folder_Removed = @"Windows\Inf";
 		Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 		Remove_Process.Start();
@@ -86,12 +95,15 @@ namespace Win8Reducer
 		folder_Removed = @"Windows\System32\DriverStore";
 		Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+WR8_MountFolder+@"\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 		Remove_Process.Start();
+		Remove_Process.WaitForExit();
 		folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\Setup";
 		Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """+folder_Removed+@""" /S /K /F ""*" +component_Removed+@"*""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 		Remove_Process.Start();
+		Remove_Process.WaitForExit();
 		folder_Removed = @"HKLM\WR8_System\ControlSet001\Services";
 		Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """+folder_Removed+@""" /S /K /F ""*" +component_Removed+@"*""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 		Remove_Process.Start();
+		Remove_Process.WaitForExit();
 		folder_Removed = @"HKLM\WR8_System\DriverDatabase";
 		Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """+folder_Removed+@""" /S /K /F ""*" +component_Removed+@"*""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 		Remove_Process.Start();
@@ -105,15 +117,19 @@ namespace Win8Reducer
 			// WR8_MountFolder. Its folder pass covers System32 as well as winsxs.
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """+Directory.GetCurrentDirectory()+@"\TEMP_Boot\"+folder_Removed+@""" ^| findstr /C:"""+component_Removed+@"""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\winsxs";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """+Directory.GetCurrentDirectory()+@"\TEMP_Boot\"+folder_Removed+@""" ^| findstr /C:"""+component_Removed+@"""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\Inf";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+Directory.GetCurrentDirectory()+@"\TEMP_Boot\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\System32";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+Directory.GetCurrentDirectory()+@"\TEMP_Boot\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// The winsxs pass above only removes directories; this pass removes matching files
 			// under Manifests.
 			folder_Removed = @"Windows\winsxs\Manifests";
@@ -125,14 +141,17 @@ namespace Win8Reducer
 			folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\Setup";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """+folder_Removed+@""" /S /K /F ""*" +component_Removed+@"*""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// SideBySide\Winners is searched only in the boot image hive, not in the install
 			// image.
 			folder_Removed = @"HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """+folder_Removed+@""" /S /K /F ""*" +component_Removed+@"*""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"HKLM\WR8_Boot_System\ControlSet001\Services";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """+folder_Removed+@""" /S /K /F ""*" +component_Removed+@"*""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"HKLM\WR8_Boot_System\DriverDatabase";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """+folder_Removed+@""" /S /K /F ""*" +component_Removed+@"*""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 			Remove_Process.Start();
@@ -141,15 +160,19 @@ namespace Win8Reducer
 			folder_Removed = @"Windows\System32";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """+Directory.GetCurrentDirectory()+@"\TEMP_Boot\"+folder_Removed+@""" ^| findstr /C:"""+component_Removed+@"""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\winsxs";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """+Directory.GetCurrentDirectory()+@"\TEMP_Boot\"+folder_Removed+@""" ^| findstr /C:"""+component_Removed+@"""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\Inf";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+Directory.GetCurrentDirectory()+@"\TEMP_Boot\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\System32";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+Directory.GetCurrentDirectory()+@"\TEMP_Boot\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\winsxs\Manifests";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """+Directory.GetCurrentDirectory()+@"\TEMP_Boot\"+folder_Removed+@""" ""*"+component_Removed+@"*""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
 			Remove_Process.Start();
@@ -157,19 +180,22 @@ namespace Win8Reducer
 			folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\Setup";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """+folder_Removed+@""" /S /K /F ""*" +component_Removed+@"*""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """+folder_Removed+@""" /S /K /F ""*" +component_Removed+@"*""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"HKLM\WR8_Boot_System\ControlSet001\Services";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """+folder_Removed+@""" /S /K /F ""*" +component_Removed+@"*""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"HKLM\WR8_Boot_System\DriverDatabase";
 			Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """+folder_Removed+@""" /S /K /F ""*" +component_Removed+@"*""') DO APPS\"+ WR8_Architecture +@"\SetACL_"+ WR8_Architecture +@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture +@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
 			Remove_Process.Start();
 			Remove_Process.WaitForExit();
 		}
-		// Close releases the Process object's handle on the last command; it does not stop
-		// commands that are still running.
+		// Close releases the Process object's handle on the last command; no command is
+		// still running by then, since each one was waited for.
 		Remove_Process.Close();
 	}
     }

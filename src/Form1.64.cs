@@ -29,9 +29,10 @@ namespace Win8Reducer
 			this.Remove_Process.StartInfo.Arguments="/C"+
 										" FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \""+WR8_MountFolder+"\\"+folder_Removed+"\" ^| findstr /C:\""+component_Removed+"\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
 										" & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-			// Start does not block, and this pass is not awaited. The next assignment to Arguments
-			// and Start can therefore launch while this command is still deleting.
+			// Start does not block, so this pass is awaited right after. The next assignment to
+			// Arguments and Start therefore run only once this command has finished deleting.
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 
 
 			folder_Removed="Windows\\winsxs";
@@ -42,6 +43,7 @@ namespace Win8Reducer
 										" FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+WR8_MountFolder+"\\"+folder_Removed+"\" \"*"+component_Removed+"*\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
 										" & DEL /F /Q /A \"%X\"";
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 
 
 			// This depends on the image's hive already being loaded at HKLM\WR8_Software. If the
@@ -55,6 +57,7 @@ namespace Win8Reducer
 										" FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+"*\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
 										" & REG DELETE \"%X\" /F";
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 
 
 			// This depends on a hive loaded at HKLM\WR8_System.
@@ -64,8 +67,8 @@ namespace Win8Reducer
 										" FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+"*\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
 										" & REG DELETE \"%X\" /F";
 			this.Remove_Process.Start();
-			// WaitForExit waits only for the process started last. The earlier passes in this
-			// group were not awaited by this call.
+			// WaitForExit waits for the process started last. The earlier passes in this group
+			// were each awaited by their own call.
 			Remove_Process.WaitForExit();
 
 
@@ -80,6 +83,7 @@ namespace Win8Reducer
 										" FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \""+WR8_MountFolder+"\\"+folder_Removed+"\" ^| findstr /C:\""+component_Removed+"\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
 										" & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 
 
 			// The pattern *token* matches any file under Windows\Inf whose name contains the
@@ -90,6 +94,7 @@ namespace Win8Reducer
 										" FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+WR8_MountFolder+"\\"+folder_Removed+"\" \"*"+component_Removed+"*\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
 										" & DEL /F /Q /A \"%X\"";
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 
 
 			// This covers the whole DriverStore, including FileRepository, so it also catches
@@ -121,6 +126,7 @@ namespace Win8Reducer
 										" FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \""+WR8_MountFolder+"\\"+folder_Removed+"\" ^| findstr /C:\""+component_Removed+"\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
 										" & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 
 
 			folder_Removed="Windows\\winsxs";
@@ -129,6 +135,7 @@ namespace Win8Reducer
 										" FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+WR8_MountFolder+"\\"+folder_Removed+"\" \"*"+component_Removed+"*\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
 										" & DEL /F /Q /A \"%X\"";
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 
 
 			folder_Removed="HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -137,6 +144,7 @@ namespace Win8Reducer
 										" FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+"*\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
 										" & REG DELETE \"%X\" /F";
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 
 
 			folder_Removed="HKLM\\WR8_System\\DriverDatabase";
@@ -145,8 +153,8 @@ namespace Win8Reducer
 										" FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+"*\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
 										" & REG DELETE \"%X\" /F";
 			this.Remove_Process.Start();
-			// As in the other methods, only the last of the four winsxs and registry passes is
-			// awaited here.
+			// As in the other methods, the last of the four winsxs and registry passes is
+			// awaited here; the other three were awaited already.
 			Remove_Process.WaitForExit();
 
 
@@ -159,6 +167,7 @@ namespace Win8Reducer
 										" FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \""+WR8_MountFolder+"\\"+folder_Removed+"\" ^| findstr /C:\""+component_Removed+"\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
 										" & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 
 
 			folder_Removed="Windows\\Inf";
@@ -167,6 +176,7 @@ namespace Win8Reducer
 										" FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+WR8_MountFolder+"\\"+folder_Removed+"\" \"*"+component_Removed+"*\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
 										" & DEL /F /Q /A \"%X\"";
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 
 
 			folder_Removed="Windows\\System32\\DriverStore";
@@ -196,6 +206,7 @@ namespace Win8Reducer
 										" FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \""+WR8_MountFolder+"\\"+folder_Removed+"\" ^| findstr /C:\""+component_Removed+"\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
 										" & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 
 
 			folder_Removed="Windows\\winsxs";
@@ -204,6 +215,7 @@ namespace Win8Reducer
 										" FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+WR8_MountFolder+"\\"+folder_Removed+"\" \"*"+component_Removed+"*\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
 										" & DEL /F /Q /A \"%X\"";
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 
 
 			folder_Removed="HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -212,6 +224,7 @@ namespace Win8Reducer
 										" FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+"*\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
 										" & REG DELETE \"%X\" /F";
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 
 
 			folder_Removed="HKLM\\WR8_System\\DriverDatabase";
@@ -231,6 +244,7 @@ namespace Win8Reducer
 										" FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \""+WR8_MountFolder+"\\"+folder_Removed+"\" ^| findstr /C:\""+component_Removed+"\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
 										" & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 
 
 			folder_Removed="Windows\\Inf";
@@ -239,6 +253,7 @@ namespace Win8Reducer
 										" FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+WR8_MountFolder+"\\"+folder_Removed+"\" \"*"+component_Removed+"*\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
 										" & DEL /F /Q /A \"%X\"";
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 
 
 			folder_Removed="Windows\\System32\\DriverStore";
@@ -266,6 +281,7 @@ namespace Win8Reducer
 										" FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \""+WR8_MountFolder+"\\"+folder_Removed+"\" ^| findstr /C:\""+component_Removed+"\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
 										" & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 
 
 			folder_Removed="Windows\\winsxs";
@@ -274,6 +290,7 @@ namespace Win8Reducer
 										" FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+WR8_MountFolder+"\\"+folder_Removed+"\" \"*"+component_Removed+"*\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
 										" & DEL /F /Q /A \"%X\"";
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 
 
 			folder_Removed="HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -282,6 +299,7 @@ namespace Win8Reducer
 										" FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \""+folder_Removed+"\" /S /K /F \"*"+component_Removed+"*\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
 										" & REG DELETE \"%X\" /F";
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 
 
 			folder_Removed="HKLM\\WR8_System\\DriverDatabase";
@@ -301,6 +319,7 @@ namespace Win8Reducer
 										" FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \""+WR8_MountFolder+"\\"+folder_Removed+"\" ^| findstr /C:\""+component_Removed+"\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
 										" & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 
 
 			folder_Removed="Windows\\Inf";
@@ -309,6 +328,7 @@ namespace Win8Reducer
 										" FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \""+WR8_MountFolder+"\\"+folder_Removed+"\" \"*"+component_Removed+"*\"') DO APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\"+WR8_Architecture+"\\SetACL_"+WR8_Architecture+".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent"+
 										" & DEL /F /Q /A \"%X\"";
 			this.Remove_Process.Start();
+			this.Remove_Process.WaitForExit();
 
 
 			folder_Removed="Windows\\System32\\DriverStore";
@@ -318,8 +338,8 @@ namespace Win8Reducer
 										" & DEL /F /Q /A \"%X\"";
 			this.Remove_Process.Start();
 			Remove_Process.WaitForExit();
-			// Closing here releases the handle of the last process. The unawaited earlier
-			// processes keep running until their commands finish.
+			// Closing here releases the handle of the last process. The earlier processes were
+			// all awaited, so none is still running.
 			Remove_Process.Close();
 		}
 	}

@@ -29,9 +29,10 @@ namespace Win8Reducer
             ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" +
             WR8_Architecture + "\\SetACL_" + WR8_Architecture +
             ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-            // Start without WaitForExit, so this pass may still be running when the next Arguments
+            // Start is followed by WaitForExit, so this pass has ended before the next Arguments
             // are set and started on the same Process object.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs";
 
@@ -43,6 +44,7 @@ namespace Win8Reducer
                 WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Only keys under the WR8_Software hive are queried, so that hive must already be
             // loaded from the image; REG QUERY /K /F limits matches to key names.
@@ -56,6 +58,7 @@ namespace Win8Reducer
                 WR8_Architecture + "\\SetACL_" + WR8_Architecture +
                 ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
 
@@ -81,6 +84,7 @@ namespace Win8Reducer
                 WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" " +
                 "-rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\Inf";
             Remove_Process.StartInfo.Arguments =
@@ -90,6 +94,7 @@ namespace Win8Reducer
                 "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" " +
                 "-rec cont_obj -silent & DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // WHERE /r searches all of DriverStore, so files FileRepository may already have lost
             // are simply not found.

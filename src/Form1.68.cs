@@ -36,12 +36,13 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & " +
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-			// Every Start on this object launches a new cmd instance and does not wait for it, so
-			// the locations within one pass are processed concurrently. The /C prefix and FOR
+			// Every Start on this object launches a new cmd instance, which is waited for, so
+			// the locations within one pass are processed one at a time. The /C prefix and FOR
 			// syntax require the started file to be the command interpreter. The relative APPS\
 			// path resolves against the working directory, which must contain
 			// APPS\<WR8_Architecture>\SetACL_<WR8_Architecture>.exe.
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// Directory pass only. Files under winsxs whose own folder name does not match are
 			// left for the file passes below.
 			folder_Removed = @"Windows\winsxs";
@@ -51,6 +52,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// WHERE /r prints full paths of matching files, with the pattern wrapped in * for a
 			// substring match. When nothing matches, WHERE prints only to the error stream, so the
 			// loop body never runs.
@@ -61,8 +63,9 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
-			// DEL /A selects only files with the archive attribute set, and /F also removes
-			// read-only ones. Files without the archive attribute are not deleted by this pass.
+			Remove_Process.WaitForExit();
+			// DEL /A with no attribute selects files whatever their attributes, and /F also removes
+			// read-only ones. Files without the archive attribute are deleted by this pass too.
 			folder_Removed = @"Windows\System32\Drivers";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
@@ -70,6 +73,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// This recursive search also covers FileRepository, so it catches matching files that
 			// lie in folders whose names the directory pass did not match.
 			folder_Removed = @"Windows\System32\DriverStore";
@@ -79,6 +83,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// Manifests are files, not folders, so the directory pass over winsxs does not reach
 			// them. They need this file pass as well.
 			folder_Removed = @"Windows\winsxs\Manifests";
@@ -88,6 +93,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// Registry passes do not use WR8_MountFolder. They require the image's SOFTWARE and
 			// SYSTEM hives to be loaded beforehand as HKLM\WR8_Software and HKLM\WR8_System. REG
 			// QUERY /S /K /F with * on both sides matches the component name anywhere in a subkey
@@ -99,6 +105,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"REG DELETE \"%X\" /F";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\Setup";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
@@ -106,6 +113,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"REG DELETE \"%X\" /F";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// A loaded offline SYSTEM hive has no CurrentControlSet link, so the numbered control
 			// set is addressed directly. Only ControlSet001 is searched.
 			folder_Removed = @"HKLM\WR8_System\ControlSet001\Services";
@@ -115,6 +123,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"REG DELETE \"%X\" /F";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"HKLM\WR8_System\DriverDatabase";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
@@ -122,9 +131,9 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"REG DELETE \"%X\" /F";
 			Remove_Process.Start();
-			// Only the cmd instance started last is waited on. The next component's arguments are
-			// set only after it exits, but the earlier instances of this pass may still be running
-			// at that point.
+			// The cmd instance started last is waited on here. The next component's arguments are
+			// set only after it exits, and the earlier instances of this pass have all ended by
+			// that point.
 			Remove_Process.WaitForExit();
 
 			// Same sequence of locations and hives as the scsidev pass, with a different search
@@ -138,6 +147,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\winsxs";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + @"\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
@@ -145,6 +155,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\Inf";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
@@ -152,6 +163,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\System32\Drivers";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
@@ -159,6 +171,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\System32\DriverStore";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
@@ -166,6 +179,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\winsxs\Manifests";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
@@ -173,6 +187,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
@@ -180,6 +195,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"REG DELETE \"%X\" /F";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\Setup";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
@@ -187,6 +203,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"REG DELETE \"%X\" /F";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"HKLM\WR8_System\ControlSet001\Services";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
@@ -194,6 +211,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"REG DELETE \"%X\" /F";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"HKLM\WR8_System\DriverDatabase";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
@@ -213,6 +231,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\winsxs";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + @"\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
@@ -220,6 +239,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\Inf";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
@@ -227,6 +247,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\System32\Drivers";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
@@ -234,6 +255,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\System32\DriverStore";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
@@ -241,6 +263,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\winsxs\Manifests";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
@@ -248,6 +271,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
@@ -255,6 +279,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"REG DELETE \"%X\" /F";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\Setup";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
@@ -262,6 +287,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"REG DELETE \"%X\" /F";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"HKLM\WR8_System\ControlSet001\Services";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
@@ -269,6 +295,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"REG DELETE \"%X\" /F";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"HKLM\WR8_System\DriverDatabase";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
@@ -287,6 +314,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\winsxs";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + @"\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
@@ -294,6 +322,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\Inf";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
@@ -301,6 +330,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\System32\Drivers";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
@@ -308,6 +338,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\System32\DriverStore";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
@@ -315,6 +346,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\winsxs\Manifests";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
@@ -322,6 +354,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
@@ -329,6 +362,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"REG DELETE \"%X\" /F";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\Setup";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
@@ -336,6 +370,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"REG DELETE \"%X\" /F";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"HKLM\WR8_System\ControlSet001\Services";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
@@ -343,6 +378,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"REG DELETE \"%X\" /F";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"HKLM\WR8_System\DriverDatabase";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
@@ -361,6 +397,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\winsxs";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + WR8_MountFolder + @"\" + folder_Removed + "\" ^| findstr /C:\"" + component_Removed + "\"') DO " +
@@ -368,6 +405,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\Inf";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
@@ -375,6 +413,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\System32\Drivers";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
@@ -382,6 +421,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\System32\DriverStore";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
@@ -389,6 +429,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"Windows\winsxs\Manifests";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"" + WR8_MountFolder + @"\" + folder_Removed + "\" \"*" + component_Removed + "*\"') DO " +
@@ -396,6 +437,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
@@ -403,6 +445,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"REG DELETE \"%X\" /F";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\Setup";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
@@ -410,6 +453,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"REG DELETE \"%X\" /F";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// Searches the whole control set rather than only Services, so matching keys elsewhere
 			// in it are deleted too.
 			folder_Removed = @"HKLM\WR8_System\ControlSet001";
@@ -419,6 +463,7 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"REG DELETE \"%X\" /F";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = @"HKLM\WR8_System\DriverDatabase";
 			Remove_Process.StartInfo.Arguments = "/C " +
 				"FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed + "\" /S /K /F \"*" + component_Removed + "*\"') DO " +
@@ -426,11 +471,11 @@ namespace Win8Reducer
 				@"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & " +
 				"REG DELETE \"%X\" /F";
 			Remove_Process.Start();
-			// Waits only for the final registry step of this pass before the process object is
+			// Waits for the final registry step of this pass before the process object is
 			// released.
 			Remove_Process.WaitForExit();
-			// Close releases this object's handle to the last cmd instance. It does not stop any
-			// instance that is still running.
+			// Close releases this object's handle to the last cmd instance. No instance is
+			// still running by then, since each one was waited for.
 			Remove_Process.Close();
 		}
 	}

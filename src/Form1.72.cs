@@ -10,8 +10,8 @@ namespace Win8Reducer
         /// from the mounted install image. When boot_Wim is "1" it does the same in the boot image
         /// under TEMP_Boot. Each step sets Remove_Process.StartInfo.Arguments and then calls Start
         /// again. Start uses StartInfo as it is at that call, so the arguments must be set before
-        /// each Start, and later changes never reach a process already running. Start does not
-        /// wait, so the commands of a group run side by side.
+        /// each Start, and later changes never reach a process already running. WaitForExit
+        /// follows each Start, so the commands of a group run one after another.
         /// </summary>
         private void CR_Drivers_Storage_AMDSataController()
         {
@@ -40,10 +40,12 @@ namespace Win8Reducer
             // working directory.
             Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed + @"""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""")));
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = (@"Windows\winsxs");
             Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed + @"""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""")));
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = (@"Windows\Inf");
             // WHERE /r lists full paths of matching files only, and its name match ignores case,
@@ -52,22 +54,26 @@ namespace Win8Reducer
             // When WHERE finds nothing it writes only to stderr, and the loop body never runs.
             Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X"""))); //WHERE r searches for files inside subfolders automatically
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = (@"Windows\System32\Drivers");
             Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X"""))); //WHERE r searches for files inside subfolders automatically
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = (@"Windows\System32\DriverStore");
             // The /r search also descends into FileRepository, so it reaches matching files inside
             // folders whose own names did not match in the DIR pass.
             Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X"""))); //WHERE r searches for files inside subfolders automatically
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = (@"Windows\winsxs\Manifests");
             // The winsxs pass above lists directories only (/A:D), so matching files kept in
             // Manifests need this file pass.
             Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X"""))); //WHERE r searches for files inside subfolders automatically
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // REG QUERY /S /K /F searches key names only, not value names or data, recursively
             // below this key. Matching ignores case because /C is absent. The image hives must
@@ -76,22 +82,25 @@ namespace Win8Reducer
             folder_Removed = ("HKLM" + @"\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners");
             Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F")));
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = ("HKLM" + @"\WR8_Software\Microsoft\Windows\CurrentVersion\Setup");
             Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F")));
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // ControlSet001 is named directly because CurrentControlSet is a link the system
             // creates at boot, and it does not exist in a hive loaded offline.
             folder_Removed = ("HKLM" + @"\WR8_System\ControlSet001\Services");
             Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F")));
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = ("HKLM" + @"\WR8_System\DriverDatabase");
             Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F")));
             Remove_Process.Start();
-            // Only the DriverDatabase command started just above is awaited. The nine earlier
-            // commands of this pass may still be running when the amdxata pass starts.
+            // The DriverDatabase command started just above is awaited, like the nine earlier
+            // commands of this pass, so none is still running when the amdxata pass starts.
             Remove_Process.WaitForExit();
 
             // From here the same ten commands repeat with only the name changed. Any edit to one
@@ -101,43 +110,52 @@ namespace Win8Reducer
             folder_Removed = (@"Windows\System32\DriverStore\FileRepository");
             Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed + @"""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""")));
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = (@"Windows\winsxs");
             Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed + @"""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""")));
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = (@"Windows\Inf");
             Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X"""))); //WHERE r searches for files inside subfolders automatically
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = (@"Windows\System32\Drivers");
             Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X"""))); //WHERE r searches for files inside subfolders automatically
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = (@"Windows\System32\DriverStore");
             Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X"""))); //WHERE r searches for files inside subfolders automatically
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = (@"Windows\winsxs\Manifests");
             Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + WR8_MountFolder + @"\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X"""))); //WHERE r searches for files inside subfolders automatically
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = ("HKLM" + @"\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners");
             Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F")));
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = ("HKLM" + @"\WR8_Software\Microsoft\Windows\CurrentVersion\Setup");
             Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F")));
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = ("HKLM" + @"\WR8_System\ControlSet001\Services");
             Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F")));
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = ("HKLM" + @"\WR8_System\DriverDatabase");
             Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F")));
             Remove_Process.Start();
-            // As before, only the last command is waited on before the boot-image work begins.
+            // As before, the last command is waited on before the boot-image work begins.
             Remove_Process.WaitForExit();
 
             //WINDOWS BOOT.WIM
@@ -155,23 +173,27 @@ namespace Win8Reducer
                 folder_Removed = (@"Windows\System32");
                 Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ + System.IO.Directory.GetCurrentDirectory() + @"\TEMP_Boot\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed + @"""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""")));
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = (@"Windows\winsxs");
                 Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ + System.IO.Directory.GetCurrentDirectory() + @"\TEMP_Boot\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed + @"""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""")));
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = (@"Windows\Inf");
                 Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + System.IO.Directory.GetCurrentDirectory() + @"\TEMP_Boot\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X"""))); //WHERE r searches for files inside subfolders automatically
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = (@"Windows\System32");
                 Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + System.IO.Directory.GetCurrentDirectory() + @"\TEMP_Boot\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X"""))); //WHERE r searches for files inside subfolders automatically
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = (@"Windows\winsxs\Manifests");
                 Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + System.IO.Directory.GetCurrentDirectory() + @"\TEMP_Boot\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X"""))); //WHERE r searches for files inside subfolders automatically
                 Remove_Process.Start();
-                // Only the last file command is waited on here. Then the registry group queries
+                // The last file command is waited on here too. Then the registry group queries
                 // WR8_Boot_Software and WR8_Boot_System, which must already be loaded under HKLM.
                 Remove_Process.WaitForExit();
 
@@ -180,20 +202,23 @@ namespace Win8Reducer
                 folder_Removed = ("HKEY_LOCAL_MACHINE" + @"\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\Setup");
                 Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F")));
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = ("HKLM" + @"\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners");
                 Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F")));
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = ("HKLM" + @"\WR8_Boot_System\ControlSet001\Services");
                 Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F")));
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = ("HKLM" + @"\WR8_Boot_System\DriverDatabase");
                 Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F")));
                 Remove_Process.Start();
-                // Waits only for the DriverDatabase query. Earlier amdsata registry commands may
-                // overlap the amdxata file pass that follows.
+                // Waits for the DriverDatabase query. Earlier amdsata registry commands have all
+                // ended before the amdxata file pass that follows.
                 Remove_Process.WaitForExit();
 
                 // Second boot-image pass with the other name. It covers the same folders and the
@@ -203,18 +228,22 @@ namespace Win8Reducer
                 folder_Removed = (@"Windows\System32");
                 Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ + System.IO.Directory.GetCurrentDirectory() + @"\TEMP_Boot\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed + @"""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""")));
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = (@"Windows\winsxs");
                 Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ + System.IO.Directory.GetCurrentDirectory() + @"\TEMP_Boot\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed + @"""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""")));
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = (@"Windows\Inf");
                 Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + System.IO.Directory.GetCurrentDirectory() + @"\TEMP_Boot\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X"""))); //WHERE r searches for files inside subfolders automatically
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = (@"Windows\System32");
                 Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + System.IO.Directory.GetCurrentDirectory() + @"\TEMP_Boot\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X"""))); //WHERE r searches for files inside subfolders automatically
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = (@"Windows\winsxs\Manifests");
                 Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ + System.IO.Directory.GetCurrentDirectory() + @"\TEMP_Boot\" + folder_Removed + @""" ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X"""))); //WHERE r searches for files inside subfolders automatically
@@ -224,14 +253,17 @@ namespace Win8Reducer
                 folder_Removed = ("HKEY_LOCAL_MACHINE" + @"\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\Setup");
                 Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F")));
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = ("HKLM" + @"\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners");
                 Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F")));
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = ("HKLM" + @"\WR8_Boot_System\ControlSet001\Services");
                 Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F")));
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = ("HKLM" + @"\WR8_Boot_System\DriverDatabase");
                 Remove_Process.StartInfo.Arguments = (@"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ + folder_Removed + @""" /S /K /F ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + (@".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F")));
@@ -240,7 +272,7 @@ namespace Win8Reducer
             }
 
             // Close releases the handle and resources of the last started process only. It does
-            // not stop any command that may still be running.
+            // not need to stop any command, as every one was waited for.
             Remove_Process.Close();
         }
     }

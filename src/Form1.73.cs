@@ -39,9 +39,10 @@ namespace Win8Reducer
                                                   @"DO APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544"" -rec cont_obj -silent " +
                                                   @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full"" -rec cont_obj -silent" +
                                                   @" & RD /S /Q ""%X"" & RD /S /Q ""%X""";
-            // Start is not awaited here, so the following steps can begin while this pass is still
-            // running.
+            // Start is awaited here, so the following steps begin only after this pass has
+            // ended.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             #endregion
             #region "ICON: ON"
             // DIR /S under winsxs also matches nested folders whose full path contains the text,
@@ -53,6 +54,7 @@ namespace Win8Reducer
                                                   @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full"" -rec cont_obj -silent" +
                                                   @" & RD /S /Q ""%X"" & RD /S /Q ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             #endregion
             #region "LIB: OFF"
             folder_Removed = @"Windows\Inf";
@@ -65,18 +67,21 @@ namespace Win8Reducer
             // APPS\ is a relative path, so the helper tool is found only when the working
             // directory is the program folder.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\System32\Drivers";
             Remove_Process.StartInfo.Arguments  = @"/C FOR /F " + @"""tokens=* delims= """ + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @""" " + @"""*" + component_Removed + @"*""" +
                                                   @"') DO APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544"" -rec cont_obj -silent" +
                                                   @" & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full"" -rec cont_obj -silent" +
                                                   @" & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\System32\DriverStore";
             Remove_Process.StartInfo.Arguments  = @"/C FOR /F " + @"""tokens=* delims= """ + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + @"\" + folder_Removed + @""" " + @"""*" + component_Removed + @"*""" +
                                                   @"') DO APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr " + @"""n:S-1-5-32-544"" -rec cont_obj -silent" +
                                                   @" & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full"" -rec cont_obj -silent" +
                                                   @" & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             #endregion
             #region "FIL: OFF"
             folder_Removed = @"Windows\winsxs\Manifests";
@@ -85,6 +90,7 @@ namespace Win8Reducer
                                                   @" & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full"" -rec cont_obj -silent" +
                                                   @" & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             #endregion
             #region "REG: OFF"
             // These keys live under WR8_Software, a hive name, so the image's SOFTWARE hive must
@@ -98,12 +104,14 @@ namespace Win8Reducer
                                                   @" & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot reg -actn ace -ace " + @"""n:S-1-5-32-544;p:full"" -rec cont_obj -silent" +
                                                   @" & REG DELETE " + @"""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\Setup";
             Remove_Process.StartInfo.Arguments  = @"/C FOR /F " + @"""tokens=* delims= """ + " %X IN ('REG QUERY " + @"""" + folder_Removed + @""" /S /K /F " + @"""*" + component_Removed + @"*""" +
                                                   @"') DO APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot reg -actn setowner -ownr " + @"""n:S-1-5-32-544"" -rec cont_obj -silent" +
                                                   @" & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot reg -actn ace -ace " + @"""n:S-1-5-32-544;p:full"" -rec cont_obj -silent" +
                                                   @" & REG DELETE " + @"""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // Only ControlSet001 is searched; other control sets in the loaded SYSTEM hive are
             // left as they are.
             folder_Removed = @"HKLM\WR8_System\ControlSet001\Services";
@@ -112,12 +120,14 @@ namespace Win8Reducer
                                                   @" & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot reg -actn ace -ace " + @"""n:S-1-5-32-544;p:full"" -rec cont_obj -silent" +
                                                   @" & REG DELETE " + @"""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKLM\WR8_System\DriverDatabase";
             Remove_Process.StartInfo.Arguments  = @"/C FOR /F " + @"""tokens=* delims= """ + " %X IN ('REG QUERY " + @"""" + folder_Removed + @""" /S /K /F " + @"""*" + component_Removed + @"*""" +
                                                   @"') DO APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot reg -actn setowner -ownr " + @"""n:S-1-5-32-544"" -rec cont_obj -silent" +
                                                   @" & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot reg -actn ace -ace " + @"""n:S-1-5-32-544;p:full"" -rec cont_obj -silent" +
                                                   @" & REG DELETE " + @"""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             #endregion
             // WaitForExit waits on the process most recently started through Remove_Process, which
             // is the DriverDatabase pass, before the boot image work begins.
@@ -139,6 +149,7 @@ namespace Win8Reducer
                                                       @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full"" -rec cont_obj -silent" +
                                                       @" & RD /S /Q ""%X"" & RD /S /Q ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 #endregion
                 #region "ICON: ON"
                 folder_Removed = @"Windows\winsxs";
@@ -148,6 +159,7 @@ namespace Win8Reducer
                                                       @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + @"""%X"" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full"" -rec cont_obj -silent" +
                                                       @" & RD /S /Q ""%X"" & RD /S /Q ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 #endregion
                 #region "LIB: OFF"
                 folder_Removed = @"Windows\Inf";
@@ -156,6 +168,7 @@ namespace Win8Reducer
                                                       @" & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full"" -rec cont_obj -silent" +
                                                       @" & DEL /F /Q /A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // This searches all of Windows\System32 recursively, so it also covers Drivers and
                 // DriverStore in the boot image.
                 folder_Removed = @"Windows\System32";
@@ -164,6 +177,7 @@ namespace Win8Reducer
                                                       @" & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full"" -rec cont_obj -silent" +
                                                       @" & DEL /F /Q /A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 #endregion
                 #region "FIL: OFF"
                 folder_Removed = @"Windows\winsxs\Manifests";
@@ -172,6 +186,7 @@ namespace Win8Reducer
                                                       @" & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace " + @"""n:S-1-5-32-544;p:full"" -rec cont_obj -silent" +
                                                       @" & DEL /F /Q /A ""%X""";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 #endregion
                 // Waits for the last file pass to end before the boot image registry keys are
                 // changed.
@@ -186,12 +201,14 @@ namespace Win8Reducer
                                                       @" & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot reg -actn ace -ace " + @"""n:S-1-5-32-544;p:full"" -rec cont_obj -silent" +
                                                       @" & REG DELETE " + @"""%X"" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
                 Remove_Process.StartInfo.Arguments  = @"/C FOR /F " + @"""tokens=* delims= """ + " %X IN ('REG QUERY " + @"""" + folder_Removed + @""" /S /K /F " + @"""*" + component_Removed + @"*""" +
                                                       @"') DO APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot reg -actn setowner -ownr " + @"""n:S-1-5-32-544"" -rec cont_obj -silent" +
                                                       @" & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot reg -actn ace -ace " + @"""n:S-1-5-32-544;p:full"" -rec cont_obj -silent" +
                                                       @" & REG DELETE " + @"""%X"" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 // The boot image's SYSTEM hive must be loaded as WR8_Boot_System for these two key
                 // searches to find anything.
                 folder_Removed = @"HKLM\WR8_Boot_System\ControlSet001\Services";
@@ -200,12 +217,14 @@ namespace Win8Reducer
                                                       @" & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot reg -actn ace -ace " + @"""n:S-1-5-32-544;p:full"" -rec cont_obj -silent" +
                                                       @" & REG DELETE " + @"""%X"" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 folder_Removed = @"HKLM\WR8_Boot_System\DriverDatabase";
                 Remove_Process.StartInfo.Arguments  = @"/C FOR /F " + @"""tokens=* delims= """ + " %X IN ('REG QUERY " + @"""" + folder_Removed + @""" /S /K /F " + @"""*" + component_Removed + @"*""" +
                                                       @"') DO APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot reg -actn setowner -ownr " + @"""n:S-1-5-32-544"" -rec cont_obj -silent" +
                                                       @" & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot reg -actn ace -ace " + @"""n:S-1-5-32-544;p:full"" -rec cont_obj -silent" +
                                                       @" & REG DELETE " + @"""%X"" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
                 #endregion
                 // Waits for the last boot image registry pass before the process object is closed.
                 Remove_Process.WaitForExit();

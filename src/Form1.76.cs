@@ -19,10 +19,11 @@ namespace Win8Reducer
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + "APPS\\"
                 + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
             // Start never waits. Each call launches a new command, and the Process object from
-            // then on refers to that newest one. The steps of one batch therefore run side by
-            // side, and the WaitForExit calls below block only on whichever command was started
-            // last.
+            // then on refers to that newest one. Every Start is followed by a WaitForExit that
+            // blocks on that command, so the steps of one batch run one after the other, never
+            // side by side.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing Directory From SXS
             folder_Removed = "Windows\\winsxs";
@@ -38,6 +39,7 @@ namespace Win8Reducer
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + "APPS\\"
                 + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing INF Files Related
             folder_Removed = "Windows\\Inf";
@@ -51,6 +53,7 @@ namespace Win8Reducer
                 + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                 + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing SYS Files Related
             folder_Removed = "Windows\\System32\\Drivers";
@@ -61,15 +64,16 @@ namespace Win8Reducer
                 + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                 + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing DriverStore DAT Files Related
             folder_Removed = "Windows\\System32\\DriverStore";
             // This search covers all of DriverStore, including FileRepository. The directory
-            // removal started above may still be running against the same tree, so a listed file
-            // can already be gone when DEL reaches it. DEL then reports it missing and nothing
-            // else changes.
+            // removal started above has ended before this search starts, so files it took with
+            // their folders are no longer there to be listed.
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing SXS Manifest Related
             folder_Removed = "Windows\\winsxs\\Manifests";
@@ -78,6 +82,7 @@ namespace Win8Reducer
             // can catch entries the other does not.
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "WHERE /r " + "\"" + WR8_MountFolder + @"\" + folder_Removed + "\"" + " " + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing Registry Keys Related
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -92,6 +97,7 @@ namespace Win8Reducer
                 + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                 + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing Registry Keys Related
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
@@ -100,6 +106,7 @@ namespace Win8Reducer
                 + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                 + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing Registry Keys Related
             folder_Removed = "HKLM\\WR8_System\\ControlSet001\\Services";
@@ -110,18 +117,19 @@ namespace Win8Reducer
                 + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                 + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing Registry Keys Related
             folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
             // DriverDatabase is searched in the same WR8_System hive as the Services key above.
-            // Both commands can run at the same time because neither waits for the other.
+            // The two commands run one after the other, since each is waited for.
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F "
                 + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture
                 + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                 + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "REG DELETE \"%X\" /F";
             // This is the last command of the 3ware batch. The WaitForExit after it waits for this
-            // registry command alone; earlier commands of the batch may still be running when the
-            // next family starts.
+            // registry command; earlier commands of the batch were each waited for, so none is
+            // running when the next family starts.
             Remove_Process.Start();
 
             // setting next Driver to Clean
@@ -141,6 +149,7 @@ namespace Win8Reducer
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + "APPS\\"
                 + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing Directory From SXS
             folder_Removed = "Windows\\winsxs";
@@ -149,6 +158,7 @@ namespace Win8Reducer
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + "APPS\\"
                 + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing INF Files Related
             folder_Removed = "Windows\\Inf";
@@ -157,6 +167,7 @@ namespace Win8Reducer
                 + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                 + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing SYS Files Related
             folder_Removed = "Windows\\System32\\Drivers";
@@ -165,6 +176,7 @@ namespace Win8Reducer
                 + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                 + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing DriverStore DAT Files Related
             folder_Removed = "Windows\\System32\\DriverStore";
@@ -173,6 +185,7 @@ namespace Win8Reducer
                 + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                 + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing SXS Manifest Related
             folder_Removed = "Windows\\winsxs\\Manifests";
@@ -181,6 +194,7 @@ namespace Win8Reducer
                 + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                 + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing Registry Keys Related
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -189,6 +203,7 @@ namespace Win8Reducer
                 + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                 + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing Registry Keys Related
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
@@ -197,6 +212,7 @@ namespace Win8Reducer
                 + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                 + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing Registry Keys Related
             folder_Removed = "HKLM\\WR8_System\\ControlSet001\\Services";
@@ -205,6 +221,7 @@ namespace Win8Reducer
                 + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                 + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing Registry Keys Related
             folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
@@ -212,7 +229,7 @@ namespace Win8Reducer
                 + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture
                 + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                 + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "REG DELETE \"%X\" /F";
-            // As with 3ware, the wait that follows covers only this final command before the
+            // As with 3ware, the wait that follows covers this final command before the
             // megasas commands start.
             Remove_Process.Start();
 
@@ -233,6 +250,7 @@ namespace Win8Reducer
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + "APPS\\"
                 + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing Directory From SXS
             folder_Removed = "Windows\\winsxs";
@@ -241,6 +259,7 @@ namespace Win8Reducer
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + "APPS\\"
                 + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing INF Files Related
             folder_Removed = "Windows\\Inf";
@@ -249,6 +268,7 @@ namespace Win8Reducer
                 + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                 + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing SYS Files Related
             folder_Removed = "Windows\\System32\\Drivers";
@@ -257,6 +277,7 @@ namespace Win8Reducer
                 + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                 + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing DriverStore DAT Files Related
             folder_Removed = "Windows\\System32\\DriverStore";
@@ -265,6 +286,7 @@ namespace Win8Reducer
                 + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                 + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing SXS Manifest Related
             folder_Removed = "Windows\\winsxs\\Manifests";
@@ -273,6 +295,7 @@ namespace Win8Reducer
                 + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                 + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing Registry Keys Related
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -281,6 +304,7 @@ namespace Win8Reducer
                 + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                 + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing Registry Keys Related
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
@@ -289,6 +313,7 @@ namespace Win8Reducer
                 + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                 + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing Registry Keys Related
             folder_Removed = "HKLM\\WR8_System\\ControlSet001\\Services";
@@ -297,6 +322,7 @@ namespace Win8Reducer
                 + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                 + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Removing Registry Keys Related
             folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
@@ -330,6 +356,7 @@ namespace Win8Reducer
                     + folder_Removed + "\"" + " ^| findstr /C:\"" + component_Removed + "\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                     + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Removing Directory From SXS
                 folder_Removed = "Windows\\winsxs";
@@ -337,16 +364,18 @@ namespace Win8Reducer
                     + folder_Removed + "\"" + " ^| findstr /C:\"" + component_Removed + "\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                     + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Removing INF Files Related
                 folder_Removed = "Windows\\Inf";
-                // Unlike the main image, this pass does not wait between the directory removals
-                // and the file deletions. The INF search can therefore overlap with the RD
-                // commands started just before it.
+                // Like the main image, this pass waits between the directory removals and the
+                // file deletions. The INF search therefore starts only after the RD commands
+                // started just before it have ended.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "WHERE /r " + "\"" + Directory.GetCurrentDirectory() + "\\TEMP_Boot\\" + folder_Removed + "\"" + " "
                     + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                     + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Removing SYS Files Related
                 folder_Removed = "Windows\\System32";
@@ -356,6 +385,7 @@ namespace Win8Reducer
                     + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                     + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Removing SXS Manifest Related
                 folder_Removed = "Windows\\winsxs\\Manifests";
@@ -363,8 +393,8 @@ namespace Win8Reducer
                     + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                     + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
                 // After the manifest search, a WaitForExit runs before the boot registry keys.
-                // That wait covers only this manifest command, not the file steps started before
-                // it.
+                // That wait covers this manifest command; the file steps started before
+                // it were each waited for already.
                 Remove_Process.Start();
 
                 // next process
@@ -381,6 +411,7 @@ namespace Win8Reducer
                     + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                     + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Removing Registry Keys Related
                 folder_Removed = @"HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -390,6 +421,7 @@ namespace Win8Reducer
                     + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                     + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Removing Registry Keys Related
                 folder_Removed = @"HKLM\WR8_Boot_System\ControlSet001\Services";
@@ -399,6 +431,7 @@ namespace Win8Reducer
                     + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                     + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Removing Registry Keys Related
                 folder_Removed = @"HKLM\WR8_Boot_System\DriverDatabase";
@@ -408,8 +441,8 @@ namespace Win8Reducer
                 Remove_Process.Start();
 
                 // This waits for the DriverDatabase command just above. The MegaSR boot commands
-                // start only after it ends, though other 3ware registry commands may still be
-                // running.
+                // start only after it ends, and the other 3ware registry commands have ended
+                // before it.
                 Remove_Process.WaitForExit();
 
                 // Cleaning up MegaSR
@@ -423,6 +456,7 @@ namespace Win8Reducer
                     + folder_Removed + "\"" + " ^| findstr /C:\"" + component_Removed + "\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                     + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Removing Directory From SXS
                 folder_Removed = "Windows\\winsxs";
@@ -430,6 +464,7 @@ namespace Win8Reducer
                     + folder_Removed + "\"" + " ^| findstr /C:\"" + component_Removed + "\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                     + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Removing INF Files Related
                 folder_Removed = "Windows\\Inf";
@@ -437,6 +472,7 @@ namespace Win8Reducer
                     + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                     + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Removing SYS Files Related
                 folder_Removed = "Windows\\System32";
@@ -444,6 +480,7 @@ namespace Win8Reducer
                     + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                     + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Removing SXS Manifest Related
                 folder_Removed = "Windows\\winsxs\\Manifests";
@@ -461,6 +498,7 @@ namespace Win8Reducer
                     + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                     + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Removing Registry Keys Related
                 folder_Removed = @"HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -468,6 +506,7 @@ namespace Win8Reducer
                     + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                     + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Removing Registry Keys Related
                 folder_Removed = @"HKLM\WR8_Boot_System\ControlSet001\Services";
@@ -475,6 +514,7 @@ namespace Win8Reducer
                     + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                     + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Removing Registry Keys Related
                 folder_Removed = @"HKLM\WR8_Boot_System\DriverDatabase";
@@ -497,6 +537,7 @@ namespace Win8Reducer
                     + folder_Removed + "\"" + " ^| findstr /C:\"" + component_Removed + "\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                     + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Removing Directory From SXS
                 folder_Removed = "Windows\\winsxs";
@@ -504,6 +545,7 @@ namespace Win8Reducer
                     + folder_Removed + "\"" + " ^| findstr /C:\"" + component_Removed + "\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                     + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Removing INF Files Related
                 folder_Removed = "Windows\\Inf";
@@ -511,6 +553,7 @@ namespace Win8Reducer
                     + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                     + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Removing SYS Files Related
                 folder_Removed = "Windows\\System32";
@@ -518,6 +561,7 @@ namespace Win8Reducer
                     + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                     + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Removing SXS Manifest Related
                 folder_Removed = "Windows\\winsxs\\Manifests";
@@ -538,6 +582,7 @@ namespace Win8Reducer
                     + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                     + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Removing Registry Keys Related
                 folder_Removed = @"HKLM\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -545,6 +590,7 @@ namespace Win8Reducer
                     + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                     + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Removing Registry Keys Related
                 folder_Removed = @"HKLM\WR8_Boot_System\ControlSet001\Services";
@@ -552,13 +598,14 @@ namespace Win8Reducer
                     + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                     + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 // Removing Registry Keys Related
                 folder_Removed = @"HKLM\WR8_Boot_System\DriverDatabase";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "REG QUERY " + "\"" + folder_Removed + "\"" + " /S /K /F "
                     + "\"" + "*" + component_Removed + "*\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                     + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "REG DELETE \"%X\" /F";
-                // This is the last command of the method. Only this one is awaited before Close.
+                // This is the last command of the method. It too is awaited before Close.
                 Remove_Process.Start();
 
                 // next process
@@ -566,8 +613,8 @@ namespace Win8Reducer
 
             }
 
-            // Close releases the resources of the Process object. It does not end commands that
-            // may still be running, and StartInfo is not reused after this point.
+            // Close releases the resources of the Process object. Every command has ended by
+            // now, and StartInfo is not reused after this point.
             Remove_Process.Close();
 
         }

@@ -32,9 +32,10 @@ namespace Win8Reducer
                 " APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file" +
                 " -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent &" +
                 " RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-            // Start does not wait. Runs from here up to the next WaitForExit can overlap each
-            // other, and WaitForExit only waits for the most recently started run.
+            // Start does not wait, but a WaitForExit follows each Start, so no two runs overlap
+            // and each run ends before the next one starts.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // This scans the whole winsxs tree, so the pattern must stay specific. Any component
             // folder whose name contains the text is removed.
@@ -48,6 +49,7 @@ namespace Win8Reducer
                 " -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent &" +
                 " RD /S /Q \"%X\" & RD /S /Q \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\Inf";
             // WHERE /r searches recursively and prints full paths of matching files. When nothing
@@ -60,6 +62,7 @@ namespace Win8Reducer
                 " -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent &" +
                 " DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\System32\\Drivers";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X" +
@@ -70,6 +73,7 @@ namespace Win8Reducer
                 " -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent &" +
                 " DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\System32\\DriverStore";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X" +
@@ -80,6 +84,7 @@ namespace Win8Reducer
                 " -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent &" +
                 " DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "Windows\\winsxs\\Manifests";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X" +
@@ -90,6 +95,7 @@ namespace Win8Reducer
                 " -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent &" +
                 " DEL /F /Q /A \"%X\"";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // WR8_Software and WR8_System are expected to be hive files from the image, already
             // loaded under HKLM by the caller. If they are not loaded, REG QUERY finds nothing and
@@ -103,6 +109,7 @@ namespace Win8Reducer
                 " -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent &" +
                 " REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X" +
@@ -113,6 +120,7 @@ namespace Win8Reducer
                 " -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent &" +
                 " REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Only ControlSet001 is searched. Other control sets in the loaded hive are not
             // touched here.
@@ -125,6 +133,7 @@ namespace Win8Reducer
                 " -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent &" +
                 " REG DELETE \"%X\" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X" +
@@ -135,7 +144,7 @@ namespace Win8Reducer
                 " -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent &" +
                 " REG DELETE \"%X\" /F";
             Remove_Process.Start();
-            // This waits only for the DriverDatabase run started just above, before the boot image
+            // This waits for the DriverDatabase run started just above, before the boot image
             // is processed.
             Remove_Process.WaitForExit();
 
@@ -156,6 +165,7 @@ namespace Win8Reducer
                     " -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent &" +
                     " RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X" +
@@ -167,6 +177,7 @@ namespace Win8Reducer
                     " -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent &" +
                     " RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\Inf";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X" +
@@ -177,6 +188,7 @@ namespace Win8Reducer
                     " -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent &" +
                     " DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\System32";
                 // A recursive WHERE over all of System32 covers Drivers and DriverStore together,
@@ -189,6 +201,7 @@ namespace Win8Reducer
                     " -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent &" +
                     " DEL /F /Q /A \"%X\"";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "Windows\\winsxs\\Manifests";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X" +
@@ -214,6 +227,7 @@ namespace Win8Reducer
                     " -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent &" +
                     " REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKLM\\WR8_Boot_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X" +
@@ -224,6 +238,7 @@ namespace Win8Reducer
                     " -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent &" +
                     " REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKLM\\WR8_Boot_System\\ControlSet001\\Services";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X" +
@@ -234,6 +249,7 @@ namespace Win8Reducer
                     " -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent &" +
                     " REG DELETE \"%X\" /F";
                 Remove_Process.Start();
+                Remove_Process.WaitForExit();
 
                 folder_Removed = "HKLM\\WR8_Boot_System\\DriverDatabase";
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X" +
@@ -246,8 +262,8 @@ namespace Win8Reducer
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
             }
-            // Close frees the Process object's resources. Runs still active when it is called keep
-            // going, but they can no longer be waited on through this object.
+            // Close frees the Process object's resources. Every run has been waited on before it
+            // is called, so none is still active.
             Remove_Process.Close();
         }
     }

@@ -27,6 +27,7 @@ namespace Win8Reducer
             // outer cmd level.
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" ^| findstr /C:\"", this.component_Removed, "\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"" });
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = "Windows\\winsxs\\Manifests";
             // Manifests holds single files rather than directories, so WHERE /r lists the matching
             // files and DEL removes them. Ownership and the access entry are set in two separate
@@ -34,6 +35,7 @@ namespace Win8Reducer
             // matching files whatever their attributes.
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" \"*", this.component_Removed, "*\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"" });
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             // REG QUERY /S /K /F lists every key under Winners whose name contains the component,
             // and each key is deleted after ownership is taken. The path uses the WR8_Software
@@ -42,13 +44,14 @@ namespace Win8Reducer
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", this.folder_Removed, "\" /S /K /F \"*", this.component_Removed, "*\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F" });
             this.Remove_Process.Start();
             // WaitForExit applies to the process started most recently on Remove_Process. Steps
-            // started earlier without a wait between them may still be running when the next
+            // started earlier were each waited for, so none is still running when the next
             // arguments are set.
             this.Remove_Process.WaitForExit();
             this.component_Removed = "staticcache";
             this.folder_Removed = "Windows\\Fonts";
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" \"*", this.component_Removed, "*\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"" });
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.component_Removed = "FontCache";
             this.folder_Removed = "Windows\\ServiceProfiles\\LocalService\\AppData\\Local";
             // This pattern has no leading wildcard, unlike the other WHERE searches. It matches
@@ -82,9 +85,11 @@ namespace Win8Reducer
             this.folder_Removed = "Windows\\winsxs";
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" ^| findstr /C:\"", this.component_Removed, "\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"" });
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = "Windows\\winsxs\\Manifests";
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" \"*", this.component_Removed, "*\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"" });
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", this.folder_Removed, "\" /S /K /F \"*", this.component_Removed, "*\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F" });
             this.Remove_Process.Start();
@@ -93,9 +98,11 @@ namespace Win8Reducer
             this.folder_Removed = "Windows\\winsxs";
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" ^| findstr /C:\"", this.component_Removed, "\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"" });
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = "Windows\\winsxs\\Manifests";
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" \"*", this.component_Removed, "*\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"" });
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", this.folder_Removed, "\" /S /K /F \"*", this.component_Removed, "*\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F" });
             this.Remove_Process.Start();
@@ -104,9 +111,11 @@ namespace Win8Reducer
             this.folder_Removed = "Windows\\winsxs";
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" ^| findstr /C:\"", this.component_Removed, "\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"" });
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = "Windows\\winsxs\\Manifests";
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" \"*", this.component_Removed, "*\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"" });
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", this.folder_Removed, "\" /S /K /F \"*", this.component_Removed, "*\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F" });
             this.Remove_Process.Start();
@@ -115,9 +124,11 @@ namespace Win8Reducer
             this.folder_Removed = "Windows\\winsxs";
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" ^| findstr /C:\"", this.component_Removed, "\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"" });
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = "Windows\\winsxs\\Manifests";
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" \"*", this.component_Removed, "*\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"" });
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", this.folder_Removed, "\" /S /K /F \"*", this.component_Removed, "*\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F" });
             this.Remove_Process.Start();
@@ -128,14 +139,17 @@ namespace Win8Reducer
             this.folder_Removed = "Windows\\Boot\\Fonts";
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" \"*", this.component_Removed, "*\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"" });
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.component_Removed = "msyh";
             this.folder_Removed = "Windows\\Boot\\Fonts";
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" \"*", this.component_Removed, "*\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"" });
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.component_Removed = "cht_boot";
             this.folder_Removed = "Windows\\Boot\\Fonts";
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" \"*", this.component_Removed, "*\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"" });
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.component_Removed = "msjh";
             this.folder_Removed = "Windows\\Boot\\Fonts";
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" \"*", this.component_Removed, "*\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"" });
@@ -145,14 +159,17 @@ namespace Win8Reducer
             this.folder_Removed = "Windows\\Boot\\Fonts";
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" \"*", this.component_Removed, "*\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"" });
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.component_Removed = "meiryo";
             this.folder_Removed = "Windows\\Boot\\Fonts";
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" \"*", this.component_Removed, "*\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"" });
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.component_Removed = "kor_boot";
             this.folder_Removed = "Windows\\Boot\\Fonts";
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" \"*", this.component_Removed, "*\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"" });
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.component_Removed = "malgun";
             this.folder_Removed = "Windows\\Boot\\Fonts";
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" \"*", this.component_Removed, "*\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"" });
@@ -172,9 +189,11 @@ namespace Win8Reducer
             this.folder_Removed = "Windows\\winsxs";
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" ^| findstr /C:\"", this.component_Removed, "\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"" });
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = "Windows\\winsxs\\Manifests";
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" \"*", this.component_Removed, "*\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"" });
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"", this.folder_Removed, "\" /S /K /F \"*", this.component_Removed, "*\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F" });
             this.Remove_Process.Start();
@@ -183,6 +202,7 @@ namespace Win8Reducer
             this.folder_Removed = "Windows\\Fonts";
             this.Remove_Process.StartInfo.Arguments = string.Concat(new string[] { "/C FOR /F \"tokens=* delims= \" %X IN ('WHERE /r \"", this.WR8_MountFolder, "\\", this.folder_Removed, "\" \"*", this.component_Removed, "*\"') DO APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\", this.WR8_Architecture, "\\SetACL_", this.WR8_Architecture, ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"" });
             this.Remove_Process.Start();
+            this.Remove_Process.WaitForExit();
             this.component_Removed = "Aharoni Bold (TrueType)";
             this.folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows NT\\CurrentVersion\\Fonts";
             // The value name must match the registry entry exactly, including " (TrueType)",

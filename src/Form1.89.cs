@@ -29,6 +29,7 @@ namespace Win8Reducer
             // Start reuses the same Process object; only the StartInfo.Arguments change between
             // steps.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // DAUN PENH + Manifests
             folder_Removed = @"Windows\winsxs\Manifests";
@@ -42,6 +43,7 @@ namespace Win8Reducer
             // S-1-5-32-544 is the built-in Administrators SID. SetACL first makes that group the
             // owner, then grants it full control, so DEL can remove files the image protects.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // DAUN PENH + Keys
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -68,6 +70,7 @@ namespace Win8Reducer
             @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
             @"& DEL /F /Q /A ""%X""");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // DAUNPENH + Keys
             component_Removed = @"DaunPenh (TrueType)";
@@ -97,6 +100,7 @@ namespace Win8Reducer
             @"DO APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
             @"& RD /S /Q ""%X"" & RD /S /Q ""%X""");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // DAVID + Manifests
             folder_Removed = @"Windows\winsxs\Manifests";
@@ -105,6 +109,7 @@ namespace Win8Reducer
             @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
             @"& DEL /F /Q /A ""%X""");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // DAVID + Keys
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -124,6 +129,7 @@ namespace Win8Reducer
             @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
             @"& DEL /F /Q /A ""%X""");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // DAVID + Keys
             component_Removed = @"David (TrueType)";
@@ -132,6 +138,7 @@ namespace Win8Reducer
             @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
             @"& REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Remove Keys
             component_Removed = @"David Bold (TrueType)";
@@ -140,6 +147,7 @@ namespace Win8Reducer
             @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
             @"& REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Remove Keys
             component_Removed = @"David Transparent";
@@ -168,6 +176,7 @@ namespace Win8Reducer
             @"DO APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
             @"& RD /S /Q ""%X"" & RD /S /Q ""%X""");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // DFKAI-SB + Manifests
             folder_Removed = @"Windows\winsxs\Manifests";
@@ -176,6 +185,7 @@ namespace Win8Reducer
             @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
             @"& DEL /F /Q /A ""%X""");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // DFKAI-SB + Keys
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -195,6 +205,7 @@ namespace Win8Reducer
             @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
             @"& DEL /F /Q /A ""%X""");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // KAIU + Keys
             component_Removed = @"DFKai-SB (TrueType)";
@@ -219,6 +230,7 @@ namespace Win8Reducer
             @"DO APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
             @"& RD /S /Q ""%X"" & RD /S /Q ""%X""");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // DILLENIA + Manifests
             folder_Removed = @"Windows\winsxs\Manifests";
@@ -229,6 +241,7 @@ namespace Win8Reducer
             @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
             @"& DEL /F /Q /A ""%X""");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // DILLENIA + Keys
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -248,6 +261,7 @@ namespace Win8Reducer
             @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
             @"& DEL /F /Q /A ""%X""");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // DILLENIA + Keys
             component_Removed = @"DilleniaUPC (TrueType)";
@@ -256,6 +270,7 @@ namespace Win8Reducer
             @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
             @"& REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // DILLENIA + Keys
             component_Removed = @"DilleniaUPC Bold (TrueType)";
@@ -264,6 +279,7 @@ namespace Win8Reducer
             @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
             @"& REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // DILLENIA + Keys
             component_Removed = @"DilleniaUPC Bold Italic (TrueType)";
@@ -272,6 +288,7 @@ namespace Win8Reducer
             @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
             @"& REG DELETE """ + folder_Removed + @""" /F /V """ + component_Removed + @"""");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // DILLENIA + Keys
             component_Removed = @"DilleniaUPC Italic (TrueType)";
@@ -294,6 +311,7 @@ namespace Win8Reducer
             @"DO APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
             @"& RD /S /Q ""%X"" & RD /S /Q ""%X""");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // DOKCHAMPA + Manifests
             folder_Removed = @"Windows\winsxs\Manifests";
@@ -302,6 +320,7 @@ namespace Win8Reducer
             @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
             @"& DEL /F /Q /A ""%X""");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // DOKCHAMPA + Keys
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -321,6 +340,7 @@ namespace Win8Reducer
             @"& APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent " +
             @"& DEL /F /Q /A ""%X""");
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // DOKCHAMP + Keys
             component_Removed = @"DokChampa (TrueType)";

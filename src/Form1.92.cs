@@ -29,9 +29,10 @@ namespace Win8Reducer
             // component_Removed matches, not only the exact component name.
             Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @"""" + " ^| findstr /C:" + @"""" + component_Removed + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & RD /S /Q " + @"""" + "%X" + @"""" + " & RD /S /Q " + @"""" + "%X" + @"""";
 
-            // Start returns at once without waiting. The next Start on the same object launches
-            // another cmd.exe, so the steps before a WaitForExit can overlap.
+            // Start returns at once, so WaitForExit follows it. The next Start on the same object
+            // launches another cmd.exe only after this one has ended, so the steps do not overlap.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
 
             // remove files from WinSXS | manifests [2]
@@ -43,6 +44,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
 
             // remove entries from SOFTWARE HIVE | SideBySide -> Winners [3]
@@ -54,8 +56,8 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('REG QUERY " + @"""" + folder_Removed + @"""" + " /S /K /F " + @"""*" + component_Removed + @"*""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot reg -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot reg -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & REG DELETE " + @"""" + "%X" + @"""" + " /F";
 
             Remove_Process.Start();
-            // WaitForExit waits only for the most recently started process, the registry step. It
-            // has no effect on the earlier starts.
+            // WaitForExit waits for the most recently started process, the registry step. The
+            // earlier starts were already waited for.
             Remove_Process.WaitForExit();
 
 
@@ -68,6 +70,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "app8";
             folder_Removed = "Windows\\Fonts";
@@ -75,6 +78,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "app9";
             folder_Removed = "Windows\\Fonts";
@@ -82,6 +86,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "cga4"; // CGA4
             folder_Removed = "Windows\\Fonts";
@@ -89,6 +94,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "cga8"; // CGA8X
             folder_Removed = "Windows\\Fonts";
@@ -106,6 +112,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "dos8"; // DOS8
             folder_Removed = "Windows\\Fonts";
@@ -113,6 +120,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "dosapp"; // DOSAPP
             folder_Removed = "Windows\\Fonts";
@@ -120,6 +128,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "ega4"; // EGA4
             folder_Removed = "Windows\\Fonts";
@@ -127,6 +136,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "ega8"; // EGA8X
             folder_Removed = "Windows\\Fonts";
@@ -157,6 +167,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @"""" + " ^| findstr /C:" + @"""" + component_Removed + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & RD /S /Q " + @"""" + "%X" + @"""" + " & RD /S /Q " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
 
             // remove files from WinSXS | manifests 
@@ -165,6 +176,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
 
             // remove entries from SOFTWARE HIVE | SideBySide -> Winners
@@ -183,6 +195,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // remove entries from Fonts
             component_Removed = @"Franklin Gothic Medium (TrueType)";
@@ -197,12 +210,13 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + folder_Removed + @"""" + " -ot reg -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + folder_Removed + @"""" + " -ot reg -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & REG DELETE " + @"""" + folder_Removed + @"""" + " /F /V " + @"""" + component_Removed + @"""";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = @"Franklin Gothic Medium Italic (TrueType)";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
 
             // The same sequence runs again for the italic value. Both registry calls are separate
-            // processes, and only this last one is waited for.
+            // processes, and each one is waited for.
             Remove_Process.StartInfo.Arguments = "/C APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + folder_Removed + @"""" + " -ot reg -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + folder_Removed + @"""" + " -ot reg -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & REG DELETE " + @"""" + folder_Removed + @"""" + " /F /V " + @"""" + component_Removed + @"""";
 
             Remove_Process.Start();
@@ -225,6 +239,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('DIR /A:D /B /S " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @"""" + " ^| findstr /C:" + @"""" + component_Removed + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & RD /S /Q " + @"""" + "%X" + @"""" + " & RD /S /Q " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
 
             // remove files from WinSXS | manifests 
@@ -233,6 +248,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
 
             // remove entries from SOFTWARE HIVE | SideBySide -> Winners
@@ -253,6 +269,7 @@ namespace Win8Reducer
             Remove_Process.StartInfo.Arguments = "/C FOR /F " + @"""" + "tokens=* delims= " + @"""" + " %X IN ('WHERE /r " + @"""" + WR8_MountFolder + "\\" + folder_Removed + @""" " + @"""" + "*" + component_Removed + "*" + @"""" + "') DO APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn setowner -ownr " + @"""" + "n:S-1-5-32-544" + @"""" + " -rec cont_obj -silent & APPS\\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + ".exe -on " + @"""" + "%X" + @"""" + " -ot file -actn ace -ace " + @"""" + "n:S-1-5-32-544;p:full" + @"""" + " -rec cont_obj -silent & DEL /F /Q /A " + @"""" + "%X" + @"""";
 
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // remove entries from Fonts
             component_Removed = @"FrankRuehl (TrueType)";

@@ -25,9 +25,10 @@ namespace Win8Reducer
             // built-in Administrators group. Ownership and a full-control ACE are set before RD
             // because the folders cannot be removed without them.
             Remove_Process.StartInfo.Arguments = "/C" + @" FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN (" + "'" + "DIR /A:D /B /S " + '"' + WR8_MountFolder  + @"\" + folder_Removed + @""" ^| findstr /C:" + '"' + component_Removed + '"' + "'" + ") DO " + @"APPS\" + WR8_Architecture +@"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + "%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + @" & RD /S /Q " + '"' + "%X" + '"';
-            // Start returns immediately, and the next Arguments assignment only affects the
-            // following Start, so these runs may overlap.
+            // Start returns immediately, so WaitForExit follows it, and the next Arguments
+            // assignment only affects the following Start. These runs do not overlap.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\winsxs\Manifests";
             // WHERE /r searches recursively and matches file names against the wildcard pattern,
             // so every manifest whose name contains the component name is found. Here the owner
@@ -35,6 +36,7 @@ namespace Win8Reducer
             // the matching files whatever their attributes.
             Remove_Process.StartInfo.Arguments = "/C" + @" FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN (" + "'" + "WHERE /r " + '"' + WR8_MountFolder + @"\" + folder_Removed + @""" " + '"' + "*" + component_Removed + @"*" + '"' + "'" + ") DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + "%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + "%X" + '"' + @" -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // This is a registry path, not a folder under the mount. It expects the image's
             // software hive to be available as HKEY_LOCAL_MACHINE\WR8_Software when this runs.
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -42,7 +44,7 @@ namespace Win8Reducer
             // Each matching key path becomes %X for SetACL with -ot reg and then REG DELETE /F.
             Remove_Process.StartInfo.Arguments = "/C" + @" FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN (" + "'" + "REG QUERY " + '"' + folder_Removed + @""" /S /K /F " + '"' + "*" + component_Removed + @"*" + '"' + "'" + ") DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + "%X" + '"' + @" -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + "%X" + '"' + @" -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & REG DELETE " + '"' + "%X" + '"' + @" /F";
             Remove_Process.Start();
-            // Waits only for the process object's latest start, the Winners key pass, before the
+            // Waits for the process object's latest start, the Winners key pass, before the
             // Fonts steps reuse the same object.
             Remove_Process.WaitForExit();
 
@@ -53,6 +55,7 @@ namespace Win8Reducer
             folder_Removed = @"Windows\Fonts";
             Remove_Process.StartInfo.Arguments = "/C" + @" FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN (" + "'" + "WHERE /r " + '"' + WR8_MountFolder + @"\" + folder_Removed + @""" " + '"' + "*" + component_Removed + @"*" + '"' + "'" + ") DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + "%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + "%X" + '"' + @" -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "Georgia (TrueType)";
             // The whole Fonts key is re-owned and granted full control, while REG DELETE /V
             // removes just the one value named in component_Removed.
@@ -61,14 +64,17 @@ namespace Win8Reducer
             // no wildcard.
             Remove_Process.StartInfo.Arguments = "/C" + @" APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + folder_Removed + @""" -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + folder_Removed + @""" -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & REG DELETE " + '"' + folder_Removed + @""" /F /V " + '"' + component_Removed + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "Georgia Bold (TrueType)";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
             Remove_Process.StartInfo.Arguments = "/C" + @" APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + folder_Removed + @""" -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + folder_Removed + @""" -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & REG DELETE " + '"' + folder_Removed + @""" /F /V " + '"' + component_Removed + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "Georgia Bold Italic (TrueType)";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
             Remove_Process.StartInfo.Arguments = "/C" + @" APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + folder_Removed + @""" -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + folder_Removed + @""" -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & REG DELETE " + '"' + folder_Removed + @""" /F /V " + '"' + component_Removed + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "Georgia Italic (TrueType)";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
             Remove_Process.StartInfo.Arguments = "/C" + @" APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + folder_Removed + @""" -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + folder_Removed + @""" -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & REG DELETE " + '"' + folder_Removed + @""" /F /V " + '"' + component_Removed + '"';
@@ -95,9 +101,11 @@ namespace Win8Reducer
             // of /A:D.
             Remove_Process.StartInfo.Arguments = "/C" + @" FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN (" + "'" + "DIR /A:D /B /S " + '"' + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:" + '"' + component_Removed + '"' + "'" + ") DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + "%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + @" & RD /S /Q " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments = "/C" + @" FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN (" + "'" + "WHERE /r " + '"' + WR8_MountFolder + @"\" + folder_Removed + @""" " + '"' + "*" + component_Removed + @"*" + '"' + "'" + ") DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + "%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + "%X" + '"' + @" -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments = "/C" + @" FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN (" + "'" + "REG QUERY " + '"' + folder_Removed + @""" /S /K /F " + '"' + "*" + component_Removed + @"*" + '"' + "'" + ") DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + "%X" + '"' + @" -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + "%X" + '"' + @" -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & REG DELETE " + '"' + "%X" + '"' + @" /F";
             Remove_Process.Start();
@@ -110,9 +118,11 @@ namespace Win8Reducer
             folder_Removed = @"Windows\winsxs";
             Remove_Process.StartInfo.Arguments = "/C" + @" FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN (" + "'" + "DIR /A:D /B /S " + '"' + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:" + '"' + component_Removed + '"' + "'" + ") DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + "%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & RD /S /Q " + '"' + "%X" + '"' + @" & RD /S /Q " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments = "/C" + @" FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN (" + "'" + "WHERE /r " + '"' + WR8_MountFolder + @"\" + folder_Removed + @""" " + '"' + "*" + component_Removed + @"*" + '"' + "'" + ") DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + "%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + "%X" + '"' + @" -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments = "/C" + @" FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN (" + "'" + "REG QUERY " + '"' + folder_Removed + @""" /S /K /F " + '"' + "*" + component_Removed + @"*" + '"' + "'" + ") DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + "%X" + '"' + @" -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + "%X" + '"' + @" -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & REG DELETE " + '"' + "%X" + '"' + @" /F";
             Remove_Process.Start();
@@ -125,11 +135,13 @@ namespace Win8Reducer
             folder_Removed = @"Windows\Fonts";
             Remove_Process.StartInfo.Arguments = "/C" + @" FOR /F " + '"' + "tokens=* delims= " + '"' + " %X IN (" + "'" + "WHERE /r " + '"' + WR8_MountFolder + @"\" + folder_Removed + @""" " + '"' + "*" + component_Removed + @"*" + '"' + "'" + ") DO " + @"APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + "%X" + '"' + @" -ot file -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + "%X" + '"' + @" -ot file -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & DEL /F /Q /A " + '"' + "%X" + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // Only two registry values are removed here: the regular and the bold style names.
             component_Removed = "Gisha (TrueType)";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
             Remove_Process.StartInfo.Arguments = "/C" + @" APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + folder_Removed + @""" -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + folder_Removed + @""" -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & REG DELETE " + '"' + folder_Removed + @""" /F /V " + '"' + component_Removed + '"';
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "Gisha Bold (TrueType)";
             folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
             Remove_Process.StartInfo.Arguments = "/C" + @" APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + folder_Removed + @""" -ot reg -actn setowner -ownr " + '"' + "n:S-1-5-32-544" + '"' + @" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on " + '"' + folder_Removed + @""" -ot reg -actn ace -ace " + '"' + "n:S-1-5-32-544;p:full" + '"' + @" -rec cont_obj -silent & REG DELETE " + '"' + folder_Removed + @""" /F /V " + '"' + component_Removed + '"';

@@ -23,9 +23,10 @@ namespace Win8Reducer
                 + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed + @"""') DO APPS\"
                 + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr """
                 + @"n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
-            // This call does not wait, so the next Start() may run while this deletion is still
-            // working on the same tree.
+            // This call does not wait, so WaitForExit follows it and the next Start() runs only
+            // after this deletion has finished with the same tree.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // Remove [ Files ] -> [ Delete ] -> [ LIFO ] - Enough!
 
             // Remove [ Files ] -> [ Owner ] -> [ Delete ] -> [ LIFO ]
@@ -38,6 +39,7 @@ namespace Win8Reducer
                 + @"n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture
                 + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // Remove [ Files ] -> [ Owner ] -> [ Delete ] -> [ LIFO ] - Enough!
 
             // Remove [ Registry ] -> [ Owner ] -> [ Delete ]
@@ -50,8 +52,8 @@ namespace Win8Reducer
                 + @"n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture
                 + @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
-            // WaitForExit applies only to the most recently started process, the registry pass. It
-            // does not wait for the two file passes started before it.
+            // WaitForExit applies to the most recently started process, the registry pass. The
+            // two file passes started before it were already waited for.
             Remove_Process.WaitForExit();
             // Remove [ Registry ] -> [ Owner ] -> [ Delete ] - Enough!
             // Remove [ Files-and-Registry from winsxs folder ] - Enough!
@@ -66,6 +68,7 @@ namespace Win8Reducer
                 + @"n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture
                 + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // Remove [ Registry ] -> [ Owner ] -> [ Delete ] -> [ MATCH-SUBKEY-if-Exists ] & [ MATCH-WORD-if-Exists ] - 2 IN 1 in here!
             component_Removed = "Kartika (TrueType)"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
@@ -79,6 +82,7 @@ namespace Win8Reducer
                 + @"""" + folder_Removed + @""" /F /V """ + component_Removed + @"""";
             // Each REG DELETE call here is independent, so the order of the faces does not matter.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "Kartika Bold (TrueType)"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
             Remove_Process.StartInfo.Arguments = @"/C APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on """
@@ -86,7 +90,7 @@ namespace Win8Reducer
                 + @"\SetACL_" + WR8_Architecture + @".exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE "
                 + @"""" + folder_Removed + @""" /F /V """ + component_Removed + @"""";
             Remove_Process.Start();
-            // Waits only for the last value deletion before the handle is released below.
+            // Waits for the last value deletion before the handle is released below.
             Remove_Process.WaitForExit();
             // [ Remove Fonts Family ] - Enough!
             // Kick out of all process
@@ -108,6 +112,7 @@ namespace Win8Reducer
                 + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr """
                 + @"n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // Remove [ Files ] -> [ Delete ] -> [ LIFO ] - Enough!
 
             // Remove [ Files ] -> [ Owner ] -> [ Delete ] -> [ LIFO ]
@@ -117,6 +122,7 @@ namespace Win8Reducer
                 + @"n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture
                 + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // Remove [ Files ] -> [ Owner ] -> [ Delete ] -> [ LIFO ] - Enough!
 
             // Remove [ Registry ] -> [ Owner ] -> [ Delete ]
@@ -126,8 +132,8 @@ namespace Win8Reducer
                 + @"n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture
                 + @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
-            // Blocks only until the SideBySide registry pass exits; the earlier file passes may
-            // still be running.
+            // Blocks until the SideBySide registry pass exits; the earlier file passes were
+            // already waited for.
             Remove_Process.WaitForExit();
             // Remove [ Registry ] -> [ Owner ] -> [ Delete ] - Enough!
             // Remove [ Files-and-Registry ] at WINSXS folder - Enough!
@@ -141,6 +147,7 @@ namespace Win8Reducer
                 + @"n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture
                 + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
                         // Remove [ Registry ] -> [ Owner ] -> [ Delete ] -> [ MATCH-SUBKEY-if-Exists ] & [ MATCH-WORD-if-Exists ] - 2 IN 1 in here!
             component_Removed = "Khmer UI (TrueType)"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
             // The value names contain a space ("Khmer UI"), unlike the file pattern above, so the
@@ -150,6 +157,7 @@ namespace Win8Reducer
                 + @"\SetACL_" + WR8_Architecture + @".exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE "
                 + @"""" + folder_Removed + @""" /F /V """ + component_Removed + @"""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "Khmer UI Bold (TrueType)"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
             Remove_Process.StartInfo.Arguments = @"/C APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on """
@@ -177,6 +185,7 @@ namespace Win8Reducer
                 + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr """
                 + @"n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // Remove [ Files ] -> [ Delete ] -> [ LIFO ] - Enough!
 
             // Remove [ Files ] -> [ Owner ] -> [ Delete ] -> [ LIFO ]
@@ -188,6 +197,7 @@ namespace Win8Reducer
                 + @"n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture
                 + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // Remove [ Files ] -> [ Owner ] -> [ Delete ] -> [ LIFO ] - Enough!
 
             // Remove [ Registry ] -> [ Owner ] -> [ Delete ]
@@ -212,6 +222,7 @@ namespace Win8Reducer
                 + @"n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture
                 + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // Remove [ Registry ] -> [ Owner ] -> [ Delete ] -> [ MATCH-SUBKEY-if-Exists ] & [ MATCH-WORD-if-Exists ] - 2 IN 1 in here!
             component_Removed = "KodchiangUPC (TrueType)"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
             // Regular, Bold, Bold Italic and Italic each have their own value under Fonts. Each
@@ -221,6 +232,7 @@ namespace Win8Reducer
                 + @"\SetACL_" + WR8_Architecture + @".exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE "
                 + @"""" + folder_Removed + @""" /F /V """ + component_Removed + @"""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "KodchiangUPC Bold (TrueType)"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
             Remove_Process.StartInfo.Arguments = @"/C APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on """
@@ -228,6 +240,7 @@ namespace Win8Reducer
                 + @"\SetACL_" + WR8_Architecture + @".exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE "
                 + @"""" + folder_Removed + @""" /F /V """ + component_Removed + @"""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "KodchiangUPC Bold Italic (TrueType)"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
             Remove_Process.StartInfo.Arguments = @"/C APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on """
@@ -235,6 +248,7 @@ namespace Win8Reducer
                 + @"\SetACL_" + WR8_Architecture + @".exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE "
                 + @"""" + folder_Removed + @""" /F /V """ + component_Removed + @"""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "KodchiangUPC Italic (TrueType)"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
             Remove_Process.StartInfo.Arguments = @"/C APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on """
@@ -242,7 +256,7 @@ namespace Win8Reducer
                 + @"\SetACL_" + WR8_Architecture + @".exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE "
                 + @"""" + folder_Removed + @""" /F /V """ + component_Removed + @"""";
             Remove_Process.Start();
-            // Only the Italic value deletion, the last one started, is waited on.
+            // The Italic value deletion, the last one started, is waited on like the others.
             Remove_Process.WaitForExit();
             // [ Remove Fonts Family ] - Enough!
             // Kick out of all process
@@ -264,6 +278,7 @@ namespace Win8Reducer
                 + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr """
                 + @"n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // Remove [ Files ] -> [ Delete ] -> [ LIFO ] - Enough!
 
             // Remove [ Files ] -> [ Owner ] -> [ Delete ] -> [ LIFO ]
@@ -275,6 +290,7 @@ namespace Win8Reducer
                 + @"n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture
                 + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // Remove [ Files ] -> [ Owner ] -> [ Delete ] -> [ LIFO ] - Enough!
 
             // Remove [ Registry ] -> [ Owner ] -> [ Delete ]
@@ -285,7 +301,7 @@ namespace Win8Reducer
                 + @"n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture
                 + @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
-            // This is the only wait in the winsxs stage.
+            // This is the last wait in the winsxs stage.
             Remove_Process.WaitForExit();
             // Remove [ Registry ] -> [ Owner ] -> [ Delete ] - Enough!
             // Remove [ Files-and-Registry ] at WINSXS folder  - Enough!
@@ -299,6 +315,7 @@ namespace Win8Reducer
                 + @"n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture
                 + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // Remove [ Registry ] -> [ Owner ] -> [ Delete ] -> [ MATCH-SUBKEY-if-Exists ] & [ MATCH-WORD-if-Exists ] - 2 IN 1 in here!
             component_Removed = "Kokila (TrueType)"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
             Remove_Process.StartInfo.Arguments = @"/C APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on """
@@ -306,6 +323,7 @@ namespace Win8Reducer
                 + @"\SetACL_" + WR8_Architecture + @".exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE "
                 + @"""" + folder_Removed + @""" /F /V """ + component_Removed + @"""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "Kokila Bold (TrueType)"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
             Remove_Process.StartInfo.Arguments = @"/C APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on """
@@ -313,6 +331,7 @@ namespace Win8Reducer
                 + @"\SetACL_" + WR8_Architecture + @".exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE "
                 + @"""" + folder_Removed + @""" /F /V """ + component_Removed + @"""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             // REG DELETE /V needs the exact stored value name. A name that differs by even a space
             // matches nothing, and that face's entry stays in place.
@@ -322,6 +341,7 @@ namespace Win8Reducer
                 + @"\SetACL_" + WR8_Architecture + @".exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE "
                 + @"""" + folder_Removed + @""" /F /V """ + component_Removed + @"""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
 
             component_Removed = "Kokila Italic (TrueType)"; folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Windows NT\CurrentVersion\Fonts";
             Remove_Process.StartInfo.Arguments = @"/C APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on """
@@ -329,8 +349,8 @@ namespace Win8Reducer
                 + @"\SetACL_" + WR8_Architecture + @".exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE "
                 + @"""" + folder_Removed + @""" /F /V """ + component_Removed + @"""";
             Remove_Process.Start();
-            // Waits for the Italic deletion only. Close() then releases this Process object's
-            // handle and resources; it does not stop processes that are still running.
+            // Waits for the Italic deletion, the last one. Close() then releases this Process
+            // object's handle and resources; no process is still running by then.
             Remove_Process.WaitForExit();
             // [ Remove Fonts Family ] - Enough!
             // Kick out of all process

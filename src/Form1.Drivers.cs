@@ -26,9 +26,10 @@ namespace Win8Reducer
 			                                     + "\" ^| findstr /C:\"" + component_Removed + "\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 			                                     ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture +
 			                                     "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
-			// Start launches a new cmd process each time it is called and does not wait for the
-			// previous one. The searches below can therefore run at the same time as this one.
+			// Start launches a new cmd process each time it is called, and WaitForExit follows
+			// it, so the searches below start only after this one has ended.
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\winsxs";
 
 			// WHERE /r matches file names against the wildcard *netnvm*, rather than matching full
@@ -40,6 +41,7 @@ namespace Win8Reducer
 			                                     "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 			// DEL /A deletes the matched files whatever their attributes.
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\System32\\DriverStore\\FileRepository";
 
 			// This runs the same folder pass as in winsxs, here over the driver packages in
@@ -49,6 +51,7 @@ namespace Win8Reducer
 			                                     ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture +
 			                                     "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\Inf";
 
 			// This is a file pass over Inf, so it catches driver setup files whose names contain
@@ -58,7 +61,7 @@ namespace Win8Reducer
 			                                     ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture +
 			                                     "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
-			// WaitForExit waits only for the process that Remove_Process started most recently,
+			// WaitForExit waits for the process that Remove_Process started most recently,
 			// here the Inf pass.
 			Remove_Process.WaitForExit();
 			folder_Removed = "Windows\\System32\\DriverStore";
@@ -70,6 +73,7 @@ namespace Win8Reducer
 			                                     ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture +
 			                                     "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKLM\\WR8_Software\\Microsoft\\Windows\\CurrentVersion\\Setup";
 
 			// REG QUERY /S /K /F searches only key names under this key. Each matched key path
@@ -81,6 +85,7 @@ namespace Win8Reducer
 			                                     ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture +
 			                                     "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			folder_Removed = "HKLM\\WR8_System\\ControlSet001\\Services";
 
 			// Services keys are taken from ControlSet001 of the image's SYSTEM hive, loaded as
@@ -90,6 +95,7 @@ namespace Win8Reducer
 			                                     ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture +
 			                                     "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 			Remove_Process.Start();
+			Remove_Process.WaitForExit();
 			// DriverDatabase keys are taken from the same loaded SYSTEM hive.
 			folder_Removed = "HKLM\\WR8_System\\DriverDatabase";
 
@@ -117,6 +123,7 @@ namespace Win8Reducer
 					".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture +
 					".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 
 				// This is a folder pass over the boot image's winsxs.
 				folder_Removed = "Windows\\winsxs";
@@ -125,6 +132,7 @@ namespace Win8Reducer
 				                                     ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture +
 				                                     "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 
 				// This is a file pass over the boot image's Inf folder.
 				folder_Removed = "Windows\\Inf";
@@ -133,6 +141,7 @@ namespace Win8Reducer
 				                                     ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture +
 				                                     "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 
 				// This is a file pass over all of the boot image's System32, which includes its
 				// DriverStore.
@@ -142,6 +151,7 @@ namespace Win8Reducer
 				                                     ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture +
 				                                     "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 
 				// This is a file pass over only the Manifests folder of the boot image's winsxs.
 				folder_Removed = "Windows\\winsxs\\Manifests";
@@ -150,8 +160,8 @@ namespace Win8Reducer
 				                                     ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture +
 				                                     "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & DEL /F /Q /A \"%X\"";
 				Remove_Process.Start();
-				// WaitForExit covers only the Manifests pass. The other boot file passes started
-				// above may still be running.
+				// WaitForExit covers the Manifests pass. The other boot file passes started
+				// above were each waited for already.
 				Remove_Process.WaitForExit();
 				// This key is written with the full HKEY_LOCAL_MACHINE root, while the others use
 				// HKLM. REG accepts both forms. It relies on the boot SOFTWARE hive being loaded
@@ -163,6 +173,7 @@ namespace Win8Reducer
 				                                     ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture +
 				                                     "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				// SideBySide\Winners is searched only in the boot image's SOFTWARE hive, not in
 				// the main image's.
 				folder_Removed = "HKLM\\WR8_Boot_Software\\Microsoft\\Windows\\CurrentVersion\\SideBySide\\Winners";
@@ -172,6 +183,7 @@ namespace Win8Reducer
 				                                     ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture +
 				                                     "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				// The boot SYSTEM hive must be loaded as WR8_Boot_System for this pass and the
 				// next one to find anything.
 				folder_Removed = "HKLM\\WR8_Boot_System\\ControlSet001\\Services";
@@ -181,6 +193,7 @@ namespace Win8Reducer
 				                                     ".exe -on \"%X\" -ot reg -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent & APPS\\" + WR8_Architecture +
 				                                     "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot reg -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 				Remove_Process.Start();
+				Remove_Process.WaitForExit();
 				folder_Removed = "HKLM\\WR8_Boot_System\\DriverDatabase";
 
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('REG QUERY \"" + folder_Removed
@@ -191,8 +204,8 @@ namespace Win8Reducer
 				Remove_Process.WaitForExit();
 
 			}
-			// Close releases the Process object's resources but does not stop any cmd instance
-			// that is still running.
+			// Close releases the Process object's resources. No cmd instance is still running
+			// by now, since each was waited for.
 			Remove_Process.Close();
 		}
 	}

@@ -32,9 +32,10 @@ namespace Win8Reducer
                 @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture +
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
-            // Start returns at once. The next Arguments assignment only affects the next Start, so
-            // this command keeps running alongside the ones launched after it.
+            // Start returns at once, so WaitForExit follows it. The next Arguments assignment only
+            // affects the next Start, and this command has ended before that one is launched.
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // This step targets manifest files rather than folders. WHERE /r lists, with full
             // paths, every file below Manifests whose name matches *<component>*. When nothing
             // matches, no path reaches the loop body.
@@ -50,6 +51,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // This path has no WR8_MountFolder in it, so it only reaches the image if the hive is
             // loaded at HKLM\WR8_Software.
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
@@ -65,6 +67,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // The ".." is literal text. findstr /C: takes the string literally, and the WHERE and
             // REG /F patterns treat only * and ? as wildcards, so this matches the abbreviated
             // names exactly as written.
@@ -80,6 +83,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments =
             @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
@@ -90,6 +94,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments =
             @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ +
@@ -99,9 +104,9 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
-            // WaitForExit covers only the process started last, because Start associates this
-            // Process object with the new process. Commands launched earlier in this group may
-            // still be running after this returns. The same holds at every later WaitForExit.
+            // WaitForExit covers the process started last, because Start associates this
+            // Process object with the new process. Commands launched earlier in this group were
+            // each waited for already. The same holds at every later WaitForExit.
             Remove_Process.WaitForExit();
             // Handled by the same three steps as the component above: winsxs folders, then
             // manifests, then Winners keys.
@@ -117,6 +122,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments =
             @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
@@ -127,6 +133,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments =
             @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ +
@@ -136,6 +143,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "windows-t..otewriter.resources";
             folder_Removed = @"Windows\winsxs";
             Remove_Process.StartInfo.Arguments =
@@ -148,6 +156,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments =
             @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
@@ -158,6 +167,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments =
             @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ +
@@ -180,6 +190,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments =
             @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
@@ -190,6 +201,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments =
             @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ +
@@ -199,6 +211,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = "windows-t..writerqfe.resources";
             folder_Removed = @"Windows\winsxs";
             Remove_Process.StartInfo.Arguments =
@@ -211,6 +224,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Windows\winsxs\Manifests";
             Remove_Process.StartInfo.Arguments =
             @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
@@ -221,6 +235,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"HKLM\WR8_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners";
             Remove_Process.StartInfo.Arguments =
             @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY """ +
@@ -245,6 +260,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // On an image without Program Files (x86), DIR writes only an error to stderr. findstr
             // then receives no lines and the loop does nothing.
             folder_Removed = @"Program Files (x86)";
@@ -273,6 +289,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Program Files (x86)\Microsoft Shared";
             Remove_Process.StartInfo.Arguments =
             @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ +
@@ -298,6 +315,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // The same shortcut is searched under two Start Menu paths. Whichever search finds
             // nothing simply runs no deletion.
             component_Removed = @"Windows Journal.lnk";
@@ -311,6 +329,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & DEL /F /Q /A ""%X""";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             folder_Removed = @"Users\All Users\Microsoft\Windows\Start Menu\Programs\Accessories";
             Remove_Process.StartInfo.Arguments =
             @"/C FOR /F ""tokens=* delims= "" %X IN ('WHERE /r """ +
@@ -348,6 +367,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // Unlike the other searches, the extension is passed without the surrounding *.
             // Without /E, the search is not limited to exact key names.
             component_Removed = @".jnt";
@@ -360,6 +380,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = @".jtp";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments =
@@ -370,6 +391,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // The * on both ends also matches longer key names that contain jntfile.
             component_Removed = @"jntfile";
             folder_Removed = @"HKLM\WR8_Software\Classes";
@@ -392,6 +414,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // Mixed-case GUIDs are matched regardless of case because REG QUERY /F ignores case
             // without /C. /S over all of Classes finds every key whose name contains the GUID,
             // wherever it sits. Each match is deleted together with its subkeys. A matching subkey
@@ -407,6 +430,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = @"EBDD6BF3-AF35-4bf1-9EE3-335A3F5DE0FF";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments =
@@ -417,6 +441,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = @"F87CB264-80B7-4df8-9E62-ABC259074CF6";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments =
@@ -438,6 +463,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = @"55DF5E87-078A-442F-A2DD-C1A7E40D0316";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments =
@@ -448,6 +474,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = @"7E898D8A-9B9F-4925-A780-D66F9C195A98";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments =
@@ -458,6 +485,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = @"E3AFD7BF-BC1C-4318-A170-140548044563";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments =
@@ -481,6 +509,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = @"306F05ED-1019-42A4-B94F-88A057E6736A";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments =
@@ -491,6 +520,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = @"8A539A30-0653-4E54-91B8-C8CF5DE862A1";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments =
@@ -501,6 +531,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = @"901AB1E6-3EC9-4aae-AEE5-188013A5CC21";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments =
@@ -522,6 +553,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = @"InkSeg.RichInkSegment";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments =
@@ -532,6 +564,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = @"InputProcessor.Rio";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments =
@@ -542,6 +575,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = @"075DB5A6-4C67-4816-AE00-7451EC2AAA51";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments =
@@ -563,6 +597,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = @"4FDDEA74-513D-4454-90B4-4AB1011157AD";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments =
@@ -573,6 +608,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = @"56C4F5A2-E217-4610-83CC-89F09E07782B";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments =
@@ -583,6 +619,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = @"76DC8129-0A40-45eb-B0DC-09E8C6CDDE9D";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments =
@@ -604,6 +641,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = @"8C24BE77-7E9E-4d5c-85F7-EFC393B5FEC4";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments =
@@ -614,6 +652,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = @"AFE0D06B-E242-47ea-A987-74EB2D1030E6";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments =
@@ -624,6 +663,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = @"FC138128-D766-4f2a-9EA6-6C88E3EC2301";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments =
@@ -645,6 +685,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = @"Nbdoc.Stationery";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments =
@@ -655,6 +696,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = @"NbDocCstg.NbDocCstg";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments =
@@ -665,6 +707,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = @"NbImage.Nb";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments =
@@ -686,6 +729,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = @"5d8539fa-9e3b-459f-8118-020b5ef1796e";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments =
@@ -696,6 +740,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = @"a81d181b-0fd4-4442-91a1-b6febfaf1dc6";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments =
@@ -706,6 +751,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = @"JNTFilter.JNTFilter";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments =
@@ -716,6 +762,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             component_Removed = @"501D5FC6-FEA2-4453-B1CF-17E462143EE6";
             folder_Removed = @"HKLM\WR8_Software\Classes";
             Remove_Process.StartInfo.Arguments =
@@ -726,6 +773,7 @@ namespace Win8Reducer
                 @"\SetACL_" + WR8_Architecture +
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
+            Remove_Process.WaitForExit();
             // Same GUID as the CTF\TIP search above, now searched under Classes.
             component_Removed = @"3697C5FA-60DD-4B56-92D4-74A569205C16";
             folder_Removed = @"HKLM\WR8_Software\Classes";
@@ -738,8 +786,8 @@ namespace Win8Reducer
                 @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
-            // Close runs after waiting only for the last command. Commands started since the
-            // previous wait are not waited for.
+            // Close runs after waiting for the last command. Every command started before it
+            // was waited for too.
             Remove_Process.Close();
         }
     }

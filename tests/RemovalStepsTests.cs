@@ -1,9 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Reflection;
-using System.Threading;
 using Xunit;
 
 namespace Reducer.Tests
@@ -23,16 +21,6 @@ namespace Reducer.Tests
             process.StartInfo.CreateNoWindow = true;
             process.StartInfo.Arguments = arguments;
             return process;
-        }
-
-        // The removal methods start shells without waiting for each one: wait for every child.
-        static void WaitForChildren()
-        {
-            string me = Process.GetCurrentProcess().Id.ToString();
-            Func<string, bool> running = stat => { var f = stat.Substring(stat.LastIndexOf(')') + 2).Split(' '); return f[1] == me && f[0] != "Z"; };
-            for (var end = DateTime.Now.AddSeconds(120); DateTime.Now < end; Thread.Sleep(100))
-                if (!Directory.GetDirectories("/proc", "[0-9]*").Any(d => { try { return running(File.ReadAllText(d + "/stat")); } catch (Exception) { return false; } }))
-                    return;
         }
 
         [Fact]
@@ -64,7 +52,6 @@ namespace Reducer.Tests
                 typeof(Win8Reducer.Form1).GetField("WR8_MountFolder", Private).SetValue(form, run.Path + "\\TEMP");
                 typeof(Win8Reducer.Form1).GetField("WR8_Architecture", Private).SetValue(form, "x64");
                 typeof(Win8Reducer.Form1).GetMethod("CR_Services_Fax", Private).Invoke(form, null);
-                WaitForChildren();
 
                 Assert.False(Directory.Exists(Path.Combine(image, "WinSxS", Fax)));
                 Assert.True(Directory.Exists(Path.Combine(image, "WinSxS", Notepad)));
