@@ -11,14 +11,11 @@ namespace Win8Reducer
             // here are processed one after the other.
             RemoveStep_WinsxsComponent("windows-upnpdevicehost");
             RemoveStep_WinsxsComponent("windows-u..evicehost.resources");
-            Remove_Process.WaitForExit();
 
             RemoveStep_WinsxsComponent("windows-upnpcontrolpoint");
             RemoveStep_WinsxsComponent("windows-u..trolpoint.resources");
-            Remove_Process.WaitForExit();
 
             RemoveStep_WinsxsComponent("windows-dafupnp");
-            Remove_Process.WaitForExit();
 
             // component_Removed stays set between calls, so set it before every step that reads
             // it.
@@ -27,22 +24,17 @@ namespace Win8Reducer
             RemoveStep_Folders();
             folder_Removed = "Windows\\SysWOW64";
             RemoveStep_Folders();
-            Remove_Process.WaitForExit();
 
             RemoveStep_SystemFiles("upnphost", "Windows\\System32", "Windows\\SysWOW64");
-            Remove_Process.WaitForExit();
 
             RemoveStep_SystemFiles("upnpcont", "Windows\\System32", "Windows\\SysWOW64");
             RemoveStep_SystemFiles("udhisapi", "Windows\\System32", "Windows\\SysWOW64");
-            Remove_Process.WaitForExit();
 
             RemoveStep_SystemFiles("upnp.dll", "Windows\\System32", "Windows\\SysWOW64");
             RemoveStep_SystemFiles("dpnhupnp", "Windows\\System32", "Windows\\SysWOW64", "Windows\\winsxs");
-            Remove_Process.WaitForExit();
 
             RemoveStep_SystemFiles("UPnPDeviceHost", "Windows\\System32", "Windows\\SysWOW64", "Windows\\winsxs");
             RemoveStep_SystemFiles("UPnPControlPoint", "Windows\\System32", "Windows\\SysWOW64", "Windows\\winsxs");
-            Remove_Process.WaitForExit();
 
             RemoveStep_SystemFiles("dafupnp", "Windows\\System32", "Windows\\SysWOW64");
             // Registry paths point into the WR8_System and WR8_Software hives under HKLM, not the
@@ -51,18 +43,15 @@ namespace Win8Reducer
             RemoveStep_RegistryKey();
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_System\\ControlSet001\\Services\\EventLog\\System\\upnphost";
             RemoveStep_RegistryKey();
-            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\UPnP Device Host";
             RemoveStep_RegistryKey();
-            Remove_Process.WaitForExit();
 
             component_Removed = "DAFUPnPProvider";
             // Matches key names containing DAFUPnPProvider anywhere under the image's Microsoft
             // key.
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft";
             RemoveStep_RegistryKeysContaining();
-            Remove_Process.WaitForExit();
 
             RemoveStep_ClassesKeys("11D4-BF42-00B0D0118B56", "C67C5F62-6864-4955-B679-C0040EF9D77D", "2e5e84e9-4049-4244-b728-2d24227157c7", "0fb40f0d-1021-4022-8da0-aab0588dfc8b");
             RemoveStep_ClassesKeys("E495081B-BBA5-4b89-BA3C-3B86A686B87A", "C92EB863-0269-4AFF-9C72-75321BBA2952", "C4AB1FEA-D0DD-44FD-96CB-41B41B5F718A", "F5B63656-069D-4E80-B4FD-9E0DB16604D8");
@@ -109,8 +98,6 @@ namespace Win8Reducer
                 folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Classes";
                 RemoveStep_RegistryKeysContaining();
             }
-            // Waits for the last component's search, as RemoveStep_Run already did for each one.
-            Remove_Process.WaitForExit();
         }
 
         private string RemoveStep_TakeOwnership(string target, string objectType)

@@ -13,41 +13,34 @@ namespace Win8Reducer
             component_Removed = app;
             folder_Removed = "Program Files\\WindowsApps";
             RemoveStep_Folders();
-            Remove_Process.WaitForExit();
             Remove_Process.Close();
         }
 
         private void CR_Accessories_ApplicationExperience_CompatibilityTab()
         {
             RemoveStep_WinsxsComponent("windows-compatibilitytab");
-            Remove_Process.WaitForExit();
             Remove_Process.Close();
         }
 
         private void CR_Accessories_AutoPlay()
         {
             RemoveStep_WinsxsComponent("windows-autoplay");
-            Remove_Process.WaitForExit();
 
             RemoveStep_SystemFiles("autoplay", "Windows\\System32", "Windows\\SysWOW64");
-            Remove_Process.WaitForExit();
             Remove_Process.Close();
         }
 
         private void CR_Accessories_CleartypeTuner()
         {
             RemoveStep_WinsxsComponent("windows-cleartypetuner");
-            Remove_Process.WaitForExit();
             Remove_Process.Close();
         }
 
         private void CR_Accessories_DisplaySwitch()
         {
             RemoveStep_WinsxsComponent("windows-displayswitch");
-            Remove_Process.WaitForExit();
 
             RemoveStep_SystemFiles("DisplaySwitch", "Windows\\System32", "Windows\\SysWOW64");
-            Remove_Process.WaitForExit();
             Remove_Process.Close();
         }
 
@@ -59,11 +52,9 @@ namespace Win8Reducer
         private void CR_Accessories_TabletPC()
         {
             RemoveStep_WinsxsComponent("windows-tabletpc");
-            Remove_Process.WaitForExit();
 
             folder_Removed = "HKEY_LOCAL_MACHINE\\WR8_Software\\Microsoft\\Windows\\TabletPC";
             RemoveStep_RegistryKey();
-            Remove_Process.WaitForExit();
             Remove_Process.Close();
         }
     }
