@@ -421,9 +421,9 @@ namespace Win8Reducer
 					"-actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & REG DELETE \"%X\" /F";
 				Remove_Process.Start();
 				Remove_Process.WaitForExit();
-				// This fragment has no trailing underscore, so it matches any path or key under
-				// the boot tree that contains 1080c.
-				component_Removed = "1080c";
+				// The trailing underscore limits matches under the boot tree to names where
+				// 1080c is followed by an underscore.
+				component_Removed = "1080c_";
 				Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" +
 					Directory.GetCurrentDirectory() + "\\TEMP_Boot\" ^| findstr /C:\"" + component_Removed + "\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe " +
 					"-on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent " +
