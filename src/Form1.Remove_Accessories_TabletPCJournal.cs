@@ -278,7 +278,7 @@ namespace Win8Reducer
             // Every folder below Microsoft Shared whose path contains "Stationery" is removed
             // along with its whole tree.
             component_Removed = @"Stationery";
-            folder_Removed = @"Program Files\Microsoft Shared";
+            folder_Removed = @"Program Files\Common Files\Microsoft Shared";
             Remove_Process.StartInfo.Arguments =
             @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ +
                 WR8_MountFolder + @"\" + folder_Removed +
@@ -290,7 +290,7 @@ namespace Win8Reducer
                 @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
-            folder_Removed = @"Program Files (x86)\Microsoft Shared";
+            folder_Removed = @"Program Files (x86)\Common Files\Microsoft Shared";
             Remove_Process.StartInfo.Arguments =
             @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ +
                 WR8_MountFolder + @"\" + folder_Removed +
