@@ -12,9 +12,9 @@ namespace Win8Reducer
     {
         /// <summary>
         /// Runs a fixed sequence of cmd command lines through Remove_Process against the image
-        /// mounted at WR8_MountFolder. The SetACL paths are relative (APPS\...), and the resource
-        /// tool paths are built from Directory.GetCurrentDirectory(). Both assume the working
-        /// directory is the folder that contains APPS.
+        /// mounted at WR8_MountFolder. The SetACL and resource tool paths are relative (APPS\...),
+        /// and the resource tool's file paths are built from Directory.GetCurrentDirectory(). Both
+        /// assume the working directory is the folder that contains APPS.
         /// </summary>
         private void CR_Multimedia_WinSAT()
         {
@@ -415,13 +415,13 @@ namespace Win8Reducer
                 Remove_Process.WaitForExit();
                 // Extracts the UIFILE resource named 1001 in language 1033 (en-US) as XML. Only
                 // that one language variant is patched.
-                Remove_Process.StartInfo.Arguments = @"/C " + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\reshacker.exe -extract """ + WR8_MountFolder + @"\Windows\System32\systemcpl_.dll"",""" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x32.xml"",UIFILE,1001,1033";
+                Remove_Process.StartInfo.Arguments = @"/C APPS\Resource_Hacker\reshacker.exe -extract """ + WR8_MountFolder + @"\Windows\System32\systemcpl_.dll"",""" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x32.xml"",UIFILE,1001,1033";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 XML = new XmlDocument();
                 // If extraction produced no file, Load throws and the catch skips every later
-                // step. In that case no new systemcpl.dll is written, and the DLL stays as
-                // systemcpl_.dll.
+                // step. In that case no new systemcpl.dll is written, and the catch renames
+                // systemcpl_.dll back to systemcpl.dll.
                 XML.Load(@"" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x32.xml");
                 // The list is live. RemoveAll empties a matched element but keeps it at index Y.
                 // Any elements nested in it drop out of the list, so Y+1 then points at the next
@@ -441,12 +441,12 @@ namespace Win8Reducer
                 }
                 // Takes systemcpl_.dll as the source, replaces the resource with the same type,
                 // name and language using the edited XML, and writes the result as systemcpl.dll.
-                Remove_Process.StartInfo.Arguments = @"/C " + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\reshacker.exe -modify """ + WR8_MountFolder + @"\Windows\System32\systemcpl_.dll"",""" + WR8_MountFolder + @"\Windows\System32\systemcpl.dll"",""" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x32.xml"",UIFILE,1001,1033";
+                Remove_Process.StartInfo.Arguments = @"/C APPS\Resource_Hacker\reshacker.exe -modify """ + WR8_MountFolder + @"\Windows\System32\systemcpl_.dll"",""" + WR8_MountFolder + @"\Windows\System32\systemcpl.dll"",""" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x32.xml"",UIFILE,1001,1033";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 // The renamed original is deleted only after the wait above, because -modify reads
                 // from it.
-                Remove_Process.StartInfo.Arguments = @"/C DEL /F """ + WR8_MountFolder + @"\Windows\System32\systemcpl_.dll""";
+                Remove_Process.StartInfo.Arguments = File.Exists(WR8_MountFolder + @"\Windows\System32\systemcpl.dll") ? @"/C DEL /F """ + WR8_MountFolder + @"\Windows\System32\systemcpl_.dll""" : @"/C REN """ + WR8_MountFolder + @"\Windows\System32\systemcpl_.dll"" systemcpl.dll";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 // The temp XML shares a fixed name, so it is deleted here before the SysWOW64 pass
@@ -461,7 +461,7 @@ namespace Win8Reducer
                     Remove_Process.StartInfo.Arguments = @"/C APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on """ + WR8_MountFolder + @"\Windows\SysWOW64\systemcpl.dll"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REN """ + WR8_MountFolder + @"\Windows\SysWOW64\systemcpl.dll"" systemcpl_.dll";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
-                    Remove_Process.StartInfo.Arguments = @"/C " + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\reshacker.exe -extract """ + WR8_MountFolder + @"\Windows\SysWOW64\systemcpl_.dll"",""" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x64.xml"",UIFILE,1001,1033";
+                    Remove_Process.StartInfo.Arguments = @"/C APPS\Resource_Hacker\reshacker.exe -extract """ + WR8_MountFolder + @"\Windows\SysWOW64\systemcpl_.dll"",""" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x64.xml"",UIFILE,1001,1033";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // The same XmlDocument is reused; Load replaces the System32 content that was
@@ -480,13 +480,13 @@ namespace Win8Reducer
                     }
                     // Produces SysWOW64\systemcpl.dll from the renamed SysWOW64 original and the
                     // Temp_x64.xml edits.
-                    Remove_Process.StartInfo.Arguments = @"/C " + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\reshacker.exe -modify """ + WR8_MountFolder + @"\Windows\SysWOW64\systemcpl_.dll"",""" + WR8_MountFolder + @"\Windows\SysWOW64\systemcpl.dll"",""" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x64.xml"",UIFILE,1001,1033";
+                    Remove_Process.StartInfo.Arguments = @"/C APPS\Resource_Hacker\reshacker.exe -modify """ + WR8_MountFolder + @"\Windows\SysWOW64\systemcpl_.dll"",""" + WR8_MountFolder + @"\Windows\SysWOW64\systemcpl.dll"",""" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x64.xml"",UIFILE,1001,1033";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     Remove_Process.StartInfo.Arguments = @"/C DEL /F """ + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x64.xml""";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
-                    Remove_Process.StartInfo.Arguments = @"/C DEL /F """ + WR8_MountFolder + @"\Windows\SysWOW64\systemcpl_.dll""";
+                    Remove_Process.StartInfo.Arguments = File.Exists(WR8_MountFolder + @"\Windows\SysWOW64\systemcpl.dll") ? @"/C DEL /F """ + WR8_MountFolder + @"\Windows\SysWOW64\systemcpl_.dll""" : @"/C REN """ + WR8_MountFolder + @"\Windows\SysWOW64\systemcpl_.dll"" systemcpl.dll";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                 }
@@ -499,9 +499,14 @@ namespace Win8Reducer
             catch (Exception ex)
             {
                 // A failure anywhere in the patch block skips the rest of that block, including
-                // removal of the temp XML and the renamed DLL. The message is kept in ErrorMSG.
+                // removal of the temp XML. A renamed DLL is put back under its original name,
+                // and the message is kept in ErrorMSG.
                 EX = ex;
                 ErrorMSG = @"" + EX.Message + @"";
+                if (!File.Exists(WR8_MountFolder + @"\Windows\System32\systemcpl.dll") && File.Exists(WR8_MountFolder + @"\Windows\System32\systemcpl_.dll"))
+                    File.Move(WR8_MountFolder + @"\Windows\System32\systemcpl_.dll", WR8_MountFolder + @"\Windows\System32\systemcpl.dll");
+                if (!File.Exists(WR8_MountFolder + @"\Windows\SysWOW64\systemcpl.dll") && File.Exists(WR8_MountFolder + @"\Windows\SysWOW64\systemcpl_.dll"))
+                    File.Move(WR8_MountFolder + @"\Windows\SysWOW64\systemcpl_.dll", WR8_MountFolder + @"\Windows\SysWOW64\systemcpl.dll");
             }
             //##################################################
             Remove_Process.Close();
