@@ -248,11 +248,11 @@ namespace Win8Reducer
 
                 if (boot_Wim == "1")
                 {
-                    // Upper-case 040B_ is used for the boot tree. Because findstr /C is
-                    // case-sensitive, the DIR run here finds different names than the lower-case
+                    // Lower-case 040b_ is used for the boot tree. Because findstr /C is
+                    // case-sensitive, the DIR run here finds the same names as the lower-case
                     // 040b_ runs did on the install image. WHERE compares file names without
                     // regard to case, so its file search still matches either case.
-                    component_Removed = "040B_";
+                    component_Removed = "040b_";
                     Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + Directory.GetCurrentDirectory() + @"\TEMP_Boot"" ^| findstr /C:""" + component_Removed + @"""') DO APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
@@ -267,7 +267,7 @@ namespace Win8Reducer
                     Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('REG QUERY ""HKEY_LOCAL_MACHINE\WR8_Boot_Software\Microsoft\Windows\CurrentVersion\SideBySide\Winners"" /S /K /F ""*" + component_Removed + @"*""') DO APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE ""%X"" /F";
                     Remove_Process.Start();
 
-                    // This wait ends the 040B_ runs before component_Removed is switched to the
+                    // This wait ends the 040b_ runs before component_Removed is switched to the
                     // keyboard component.
                     Remove_Process.WaitForExit();
                     component_Removed = "kbdfi1_";
