@@ -1334,7 +1334,10 @@ namespace Win8Reducer
                             this.Options_GroupBox.Enabled = false;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Visible = true;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Enabled = true;
-                            this.bGW_Options_VIP_SoftwareDownload.RunWorkerAsync();
+                            if (!this.bGW_Options_VIP_SoftwareDownload.IsBusy)
+                            {
+                                this.bGW_Options_VIP_SoftwareDownload.RunWorkerAsync();
+                            }
                         }
                         else
                         {
@@ -1353,7 +1356,7 @@ namespace Win8Reducer
                             {
                                 Directory.CreateDirectory("APPS/x32");
                             }
-                            if (FileVersionInfo.GetVersionInfo("" + dialog.FileName + "").FileVersion.StartsWith("9.3"))
+                            if (Is7zipVersionSupported("" + dialog.FileName + ""))
                             {
                                 File.Copy("" + dialog.FileName + "", "APPS\\x32\\7z_x32.exe", true);
                                 this.Options_TextBox_Software_x32_7zip.Text = "APPS\\x32\\7z_x32.exe";
@@ -1373,7 +1376,7 @@ namespace Win8Reducer
                         }
                     }
                 }
-                else if (FileVersionInfo.GetVersionInfo(@"APPS\x32\7z_x32.exe").FileVersion.StartsWith("9.3"))
+                else if (Is7zipVersionSupported(@"APPS\x32\7z_x32.exe"))
                 {
                     this.Options_TextBox_Software_x32_7zip.Text = @"APPS\x32\7z_x32.exe";
                     this.Options_TextBox_Software_x32_7zip.BackColor = Color.LightGreen;
@@ -1396,6 +1399,11 @@ namespace Win8Reducer
                 this.Options_TextBox_Software_x32_7zip.BackColor = Color.Red;
             }
             this.BGW = "0";
+        }
+        private static bool Is7zipVersionSupported(string path)
+        {
+            FileVersionInfo info = FileVersionInfo.GetVersionInfo(path);
+            return (info.FileMajorPart > 9) || ((info.FileMajorPart == 9) && (info.FileMinorPart >= 30));
         }
         private void Options_LinkLabel_Software_x32_7zip_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
@@ -1427,7 +1435,10 @@ namespace Win8Reducer
                             this.Options_GroupBox.Enabled = false;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Visible = true;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Enabled = true;
-                            this.bGW_Options_VIP_SoftwareDownload.RunWorkerAsync();
+                            if (!this.bGW_Options_VIP_SoftwareDownload.IsBusy)
+                            {
+                                this.bGW_Options_VIP_SoftwareDownload.RunWorkerAsync();
+                            }
                         }
                         else
                         {
@@ -1446,7 +1457,7 @@ namespace Win8Reducer
                             {
                                 Directory.CreateDirectory("APPS/x64");
                             }
-                            if (FileVersionInfo.GetVersionInfo("" + dialog.FileName + "").FileVersion.StartsWith("9.3"))
+                            if (Is7zipVersionSupported("" + dialog.FileName + ""))
                             {
                                 File.Copy("" + dialog.FileName + "", "APPS\\x64\\7z_x64.exe", true);
                                 this.Options_TextBox_Software_x64_7zip.Text = "APPS\\x64\\7z_x64.exe";
@@ -1466,7 +1477,7 @@ namespace Win8Reducer
                         }
                     }
                 }
-                else if (FileVersionInfo.GetVersionInfo(@"APPS\x64\7z_x64.exe").FileVersion.StartsWith("9.3"))
+                else if (Is7zipVersionSupported(@"APPS\x64\7z_x64.exe"))
                 {
                     this.Options_TextBox_Software_x64_7zip.Text = @"APPS\x64\7z_x64.exe";
                     this.Options_TextBox_Software_x64_7zip.BackColor = Color.LightGreen;
@@ -1520,7 +1531,10 @@ namespace Win8Reducer
                             this.Options_GroupBox.Enabled = false;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Visible = true;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Enabled = true;
-                            this.bGW_Options_VIP_SoftwareDownload.RunWorkerAsync();
+                            if (!this.bGW_Options_VIP_SoftwareDownload.IsBusy)
+                            {
+                                this.bGW_Options_VIP_SoftwareDownload.RunWorkerAsync();
+                            }
                         }
                         else
                         {
@@ -1594,7 +1608,10 @@ namespace Win8Reducer
                             this.Options_GroupBox.Enabled = false;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Visible = true;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Enabled = true;
-                            this.bGW_Options_VIP_SoftwareDownload.RunWorkerAsync();
+                            if (!this.bGW_Options_VIP_SoftwareDownload.IsBusy)
+                            {
+                                this.bGW_Options_VIP_SoftwareDownload.RunWorkerAsync();
+                            }
                         }
                         else
                         {
@@ -1668,7 +1685,10 @@ namespace Win8Reducer
                             this.Options_GroupBox.Enabled = false;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Visible = true;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Enabled = true;
-                            this.bGW_Options_VIP_SoftwareDownload.RunWorkerAsync();
+                            if (!this.bGW_Options_VIP_SoftwareDownload.IsBusy)
+                            {
+                                this.bGW_Options_VIP_SoftwareDownload.RunWorkerAsync();
+                            }
                         }
                         else
                         {
@@ -1742,7 +1762,10 @@ namespace Win8Reducer
                             this.Options_GroupBox.Enabled = false;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Visible = true;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Enabled = true;
-                            this.bGW_Options_VIP_SoftwareDownload.RunWorkerAsync();
+                            if (!this.bGW_Options_VIP_SoftwareDownload.IsBusy)
+                            {
+                                this.bGW_Options_VIP_SoftwareDownload.RunWorkerAsync();
+                            }
                         }
                         else
                         {
@@ -1816,7 +1839,10 @@ namespace Win8Reducer
                             this.Options_GroupBox.Enabled = false;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Visible = true;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Enabled = true;
-                            this.bGW_Options_VIP_SoftwareDownload.RunWorkerAsync();
+                            if (!this.bGW_Options_VIP_SoftwareDownload.IsBusy)
+                            {
+                                this.bGW_Options_VIP_SoftwareDownload.RunWorkerAsync();
+                            }
                         }
                         else
                         {
@@ -1909,7 +1935,10 @@ namespace Win8Reducer
                             this.Options_GroupBox.Enabled = false;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Visible = true;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Enabled = true;
-                            this.bGW_Options_VIP_SoftwareDownload.RunWorkerAsync();
+                            if (!this.bGW_Options_VIP_SoftwareDownload.IsBusy)
+                            {
+                                this.bGW_Options_VIP_SoftwareDownload.RunWorkerAsync();
+                            }
                         }
                         else
                         {
@@ -2006,7 +2035,10 @@ namespace Win8Reducer
                             this.Options_GroupBox.Enabled = false;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Visible = true;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Enabled = true;
-                            this.bGW_Options_VIP_SoftwareDownload.RunWorkerAsync();
+                            if (!this.bGW_Options_VIP_SoftwareDownload.IsBusy)
+                            {
+                                this.bGW_Options_VIP_SoftwareDownload.RunWorkerAsync();
+                            }
                         }
                         else
                         {
