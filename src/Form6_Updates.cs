@@ -107,7 +107,7 @@ namespace Win8Reducer
                                 if (list2.Item(j).ChildNodes[0].Attributes.Item(0).InnerXml != "")
                                 {
                                     WebClient client = new WebClient();
-                                    this.Updates_Label_Download.Text = string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[0].Attributes.Item(1).InnerXml, ")" });
+                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[0].Attributes.Item(1).InnerXml, ")" }));
 
                                     client.DownloadFile(list2.Item(j).ChildNodes[0].Attributes.Item(0).InnerXml, 
                                         string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", list2.Item(j).ChildNodes[0].Attributes.Item(2).InnerXml }));                                    
@@ -120,47 +120,47 @@ namespace Win8Reducer
                                 WebClient client2 = new WebClient();
                                 if (list2.Item(j).Attributes.Item(1).InnerText == "2012")
                                 {
-                                    this.Updates_Label_Download.Text = string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[0].Attributes.Item(1).InnerXml, ")" });
+                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[0].Attributes.Item(1).InnerXml, ")" }));
                                     client2.DownloadFile(list2.Item(j).ChildNodes[0].Attributes.Item(0).InnerXml, 
                                         string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", list2.Item(j).ChildNodes[0].Attributes.Item(2).InnerXml }));                                    
                                     
-                                    this.Updates_Label_Download.Text = string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[1].Attributes.Item(1).InnerXml, ")" });
+                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[1].Attributes.Item(1).InnerXml, ")" }));
                                     client2.DownloadFile(list2.Item(j).ChildNodes[1].Attributes.Item(0).InnerXml, 
                                         string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", list2.Item(j).ChildNodes[1].Attributes.Item(2).InnerXml }));                                    
                                 }
                                 else if (list2.Item(j).Attributes.Item(1).InnerText == "2010 SP1")
                                 {
-                                    this.Updates_Label_Download.Text = string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[0].Attributes.Item(1).InnerXml, ")" });
+                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[0].Attributes.Item(1).InnerXml, ")" }));
                                     client2.DownloadFile(list2.Item(j).ChildNodes[0].Attributes.Item(0).InnerXml, 
                                         string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", list2.Item(j).ChildNodes[0].Attributes.Item(2).InnerXml }));                                    
                                     
-                                    this.Updates_Label_Download.Text = string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[1].Attributes.Item(1).InnerXml, ")" });
+                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[1].Attributes.Item(1).InnerXml, ")" }));
                                     client2.DownloadFile(list2.Item(j).ChildNodes[1].Attributes.Item(0).InnerXml, 
                                         string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", list2.Item(j).ChildNodes[1].Attributes.Item(2).InnerXml }));                                  
                                 }
                                 else if (list2.Item(j).Attributes.Item(1).InnerText == "2008 SP1")
                                 {
-                                    this.Updates_Label_Download.Text = string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[0].Attributes.Item(1).InnerXml, ")" });
+                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[0].Attributes.Item(1).InnerXml, ")" }));
                                     client2.DownloadFile(list2.Item(j).ChildNodes[0].Attributes.Item(0).InnerXml, 
                                         string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", list2.Item(j).ChildNodes[0].Attributes.Item(2).InnerXml }));
 
-                                    this.Updates_Label_Download.Text = string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[1].Attributes.Item(1).InnerXml, ")" });
+                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[1].Attributes.Item(1).InnerXml, ")" }));
                                     client2.DownloadFile(list2.Item(j).ChildNodes[1].Attributes.Item(0).InnerXml, 
                                         string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", list2.Item(j).ChildNodes[1].Attributes.Item(2).InnerXml }));
                                 }
                                 else if (list2.Item(j).Attributes.Item(1).InnerText == "2005 SP1")
                                 {
-                                    this.Updates_Label_Download.Text = string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[0].Attributes.Item(1).InnerXml, ")" });
+                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[0].Attributes.Item(1).InnerXml, ")" }));
                                     client2.DownloadFile(list2.Item(j).ChildNodes[0].Attributes.Item(0).InnerXml, 
                                         string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", list2.Item(j).ChildNodes[0].Attributes.Item(2).InnerXml }));
                                     
-                                    this.Updates_Label_Download.Text = string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[1].Attributes.Item(1).InnerXml, ")" });
+                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[1].Attributes.Item(1).InnerXml, ")" }));
                                     client2.DownloadFile(list2.Item(j).ChildNodes[1].Attributes.Item(0).InnerXml, 
                                         string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", list2.Item(j).ChildNodes[1].Attributes.Item(2).InnerXml }));                                    
                                 }
                                 else
                                 {
-                                    this.Updates_Label_Download.Text = string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[1].Attributes.Item(1).InnerXml, ")" });
+                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[1].Attributes.Item(1).InnerXml, ")" }));
                                     client2.DownloadFile(list2.Item(j).ChildNodes[1].Attributes.Item(0).InnerXml, 
                                         string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", list2.Item(j).ChildNodes[1].Attributes.Item(2).InnerXml }));
                                 }
@@ -169,6 +169,18 @@ namespace Win8Reducer
                         }
                     }                    
                 }
+            }
+        }
+
+        private void SetDownloadLabel(string text)
+        {
+            if (this.Updates_Label_Download.InvokeRequired)
+            {
+                this.Updates_Label_Download.Invoke((MethodInvoker)delegate { this.Updates_Label_Download.Text = text; });
+            }
+            else
+            {
+                this.Updates_Label_Download.Text = text;
             }
         }
 
@@ -184,6 +196,17 @@ namespace Win8Reducer
         {
             XmlNodeList list;
             XmlDocument document = null;
+            if (e.Error != null)
+            {
+                this.Updates_Label_Download.Visible = false;
+                int numErr = (int)MessageBox.Show("An error occurred while downloading the updates ...\n\n" + e.Error.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                this.Updates_Button_Download.Enabled = true;
+                this.Updates_GroupBox_Choose.Enabled = true;
+                this.Updates_GroupBox_CheckFile.Enabled = true;
+                this.Updates_GroupBox_Updates.Enabled = true;
+                this.BGW = "0";
+                return;
+            }
             try
             {
                 document = new XmlDocument();

@@ -267,5 +267,37 @@ namespace Reducer.Tests
                 finally { Ui.CloseAll(); }
             }
         }
+
+        [Fact]
+        public void AFailedUpdateDownloadSavesNoCatalogVersionAndLetsTheUserTryAgain()
+        {
+            using (var run = new RunFolder())
+            using (new WebHost())
+            using (var boxes = new Answers("MessageBoxForm", "OK", "OK"))
+            {
+                WriteConfig(run);
+                Directory.CreateDirectory(run.File("MOUNT", "Windows"));
+                Ui.Module1("Config_WR8_Temp");
+                Directory.CreateDirectory(run.File("kb1000001_x32.msu")); // a folder in the way: the download cannot be written
+                try
+                {
+                    Form6_Updates picker = Open<Form6_Updates>();
+                    AnswerFolderDialog(run.Path);
+                    Ui.Get<Button>(picker, "Updates_Button_Choose").PerformClick();
+                    Ui.Get<Button>(picker, "Updates_Button_FileCheck").PerformClick();
+                    Ui.Get<TreeView>(picker, "Updates_Treeview_Updates").Nodes[0].Checked = true;
+                    Ui.Get<Button>(picker, "Updates_Button_Download").PerformClick();
+                    Ui.PumpUntil(() => boxes.Captions.Count >= 2);
+                    Application.DoEvents();
+
+                    Assert.Equal(new[] { "INFORMATIONS", "ERROR" }, boxes.Captions);
+                    Assert.DoesNotContain("Date=\"2013.01\"", File.ReadAllText(run.File("APPS", "Temp.xml")));
+                    Assert.True(picker.Visible);
+                    Assert.True(Ui.Get<Button>(picker, "Updates_Button_Download").Enabled);
+                    Assert.True(Ui.Get<GroupBox>(picker, "Updates_GroupBox_Updates").Enabled);
+                }
+                finally { Ui.CloseAll(); }
+            }
+        }
     }
 }
