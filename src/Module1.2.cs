@@ -2024,7 +2024,7 @@ internal partial class Module1
             Write.WriteAttributeString("Removed", "false");
             Write.WriteAttributeString("Tips", "");
             Write.WriteAttributeString("Pack", "zh-TW");
-            Write.WriteAttributeString("LocalID", "0804");
+            Write.WriteAttributeString("LocalID", "0404");
             Write.WriteEndElement();
 
             Write.WriteStartElement("Element");
@@ -2231,7 +2231,7 @@ internal partial class Module1
             Write.WriteAttributeString("Removed", "false");
             Write.WriteAttributeString("Tips", "");
             Write.WriteAttributeString("Pack", "");
-            Write.WriteAttributeString("LocalID", "0446");
+            Write.WriteAttributeString("LocalID", "0429");
             Write.WriteEndElement();
 
             Write.WriteStartElement("Element");
@@ -2332,7 +2332,7 @@ internal partial class Module1
             Write.WriteAttributeString("Removed", "false");
             Write.WriteAttributeString("Tips", "");
             Write.WriteAttributeString("Pack", "");
-            Write.WriteAttributeString("LocalID", "409");
+            Write.WriteAttributeString("LocalID", "0428");
             Write.WriteEndElement();
 
             Write.WriteStartElement("Element");
