@@ -168,7 +168,7 @@ namespace Win8Reducer
             Remove_Process.WaitForExit();
             //</editor-fold>
 
-            folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Software\Microsoft\Fax";
+            folder_Removed = @"HKEY_LOCAL_MACHINE\WR8_Software\Microsoft\Fax";
             Remove_Process.StartInfo.Arguments = @"/C APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on """ + folder_Removed + @""" -ot reg -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on """ + folder_Removed + @""" -ot reg -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & REG DELETE """ + folder_Removed + @""" /F";
             Remove_Process.Start();
             Remove_Process.WaitForExit();

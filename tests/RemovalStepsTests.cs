@@ -40,7 +40,8 @@ namespace Reducer.Tests
                 string hive = Path.Combine(image, "System32", "config", "SOFTWARE");
                 File.WriteAllText(hive, Software + @"SideBySide\Winners\" + Fax.Replace("_6.2.9200.16384", "") + "\\6.2\t=6.2.9200.16384\n"
                     + Software + @"SideBySide\Winners\" + Notepad.Replace("_6.2.9200.16384", "") + "\n"
-                    + Software + "ShellCompatibility\\InboxApp\t56230F2FD0CC3EB4_Windows_Fax_and_Scan_lnk_amd64.lnk=1\tcalc.lnk=2\n");
+                    + Software + "ShellCompatibility\\InboxApp\t56230F2FD0CC3EB4_Windows_Fax_and_Scan_lnk_amd64.lnk=1\tcalc.lnk=2\n"
+                    + "Microsoft\\Fax\n");
                 File.Copy(Path.Combine(RunFolder.Stubs, "bin", "SetACL.exe"), run.File("APPS", "x64", "SetACL_x64.exe"));
                 var load = Shell("/C REG LOAD \"HKLM\\WR8_Software\" \"" + run.Path + "\\TEMP\\Windows\\System32\\config\\SOFTWARE\"");
                 load.Start();
