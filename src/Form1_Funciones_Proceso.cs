@@ -13,11 +13,12 @@ namespace Win8Reducer
         void CR_Drivers_Storage_VIAStorXRAIDController()
         {
             // The match is a substring, so any name containing this text is removed, not only
-            // exact driver names.
-            component_Removed = "VSTXRAID";
+            // exact driver names. It is lower-case, as the driver folder names are, because
+            // findstr /C is case-sensitive.
+            component_Removed = "vstxraid";
             folder_Removed = @"Windows\System32\DriverStore\FileRepository";
             // cmd runs a FOR /F loop over every directory under the mounted image's FileRepository
-            // whose full path contains "VSTXRAID". For each match it first makes the built-in
+            // whose full path contains "vstxraid". For each match it first makes the built-in
             // Administrators group (S-1-5-32-544) the owner, then grants that group full control,
             // recursively. Only after that does RD remove the tree. Ownership has to come before
             // the ACE, because granting rights needs the owner's or admin's WRITE_DAC.
@@ -73,7 +74,7 @@ namespace Win8Reducer
             // boot image.
             if (boot_Wim == "1")
             {
-                component_Removed = "VSTXRAID";
+                component_Removed = "vstxraid";
                 folder_Removed = @"Windows\System32";
                 // Boot image paths are built from Directory.GetCurrentDirectory() plus TEMP_Boot.
                 // The boot image must therefore be mounted in that folder, relative to the current

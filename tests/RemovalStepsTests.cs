@@ -66,5 +66,31 @@ namespace Reducer.Tests
                 Assert.Contains("InboxApp\tcalc.lnk=2", keys);
             }
         }
+
+        [Fact]
+        public void ViaRaidRemovalDeletesItsLowerCaseDriverFolders()
+        {
+            using (var run = new RunFolder())
+            {
+                string image = run.File("TEMP", "Windows");
+                string store = Path.Combine(image, "System32", "DriverStore", "FileRepository");
+                Directory.CreateDirectory(Path.Combine(store, "vstxraid.inf_amd64_0f3a1b2c3d4e5f60"));
+                Directory.CreateDirectory(Path.Combine(store, "nvraid.inf_amd64_1a2b3c4d5e6f7081"));
+                Directory.CreateDirectory(Path.Combine(image, "WinSxS", "amd64_vstxraid.inf_31bf3856ad364e35_6.2.9200.16384_none_3"));
+                Directory.CreateDirectory(Path.Combine(image, "WinSxS", Notepad));
+                File.Copy(Path.Combine(RunFolder.Stubs, "bin", "SetACL.exe"), run.File("APPS", "x64", "SetACL_x64.exe"));
+
+                var form = new Win8Reducer.Form1();
+                typeof(Win8Reducer.Form1).GetField("Remove_Process", Private).SetValue(form, Shell(""));
+                typeof(Win8Reducer.Form1).GetField("WR8_MountFolder", Private).SetValue(form, run.Path + "\\TEMP");
+                typeof(Win8Reducer.Form1).GetField("WR8_Architecture", Private).SetValue(form, "x64");
+                typeof(Win8Reducer.Form1).GetMethod("CR_Drivers_Storage_VIAStorXRAIDController", Private).Invoke(form, null);
+
+                Assert.False(Directory.Exists(Path.Combine(store, "vstxraid.inf_amd64_0f3a1b2c3d4e5f60")));
+                Assert.False(Directory.Exists(Path.Combine(image, "WinSxS", "amd64_vstxraid.inf_31bf3856ad364e35_6.2.9200.16384_none_3")));
+                Assert.True(Directory.Exists(Path.Combine(store, "nvraid.inf_amd64_1a2b3c4d5e6f7081")));
+                Assert.True(Directory.Exists(Path.Combine(image, "WinSxS", Notepad)));
+            }
+        }
     }
 }
