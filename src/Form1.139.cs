@@ -221,7 +221,7 @@ namespace Win8Reducer
 
                 // This is the same pattern with a different case, needed because findstr is
                 // case-sensitive. The value stays in effect for the WHERE and REG steps below.
-                component_Removed = "sr-Latn-cs";
+                component_Removed = "sr-latn-cs";
 
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \" %X IN ('DIR /A:D /B /S \"" + Directory.GetCurrentDirectory() + "\\TEMP_Boot\" ^| findstr /C:\"" + component_Removed + "\"') DO APPS\\" + WR8_Architecture + "\\SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent & RD /S /Q \"%X\" & RD /S /Q \"%X\"";
                 Remove_Process.Start();

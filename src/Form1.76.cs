@@ -137,13 +137,13 @@ namespace Win8Reducer
 
 
             // Cleaning up MegaSR
-            component_Removed = "MegaSR";
+            component_Removed = "megasr";
 
             // Removing Directory From DriverStore
             folder_Removed = "Windows\\System32\\DriverStore\\FileRepository";
             // The findstr filter compares case-sensitively, because no /I is given. Only folder
-            // paths containing "MegaSR" in exactly this casing are removed here. The WHERE and REG
-            // QUERY steps for the same family ignore case.
+            // paths containing "megasr", the driver folders' own lower-case spelling, are removed
+            // here. The WHERE and REG QUERY steps for the same family ignore case.
             Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "DIR /A:D /B /S " + "\"" + WR8_MountFolder + @"\" +
                 folder_Removed + "\"" + " ^| findstr /C:\"" + component_Removed + "\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_"
                 + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & " + "APPS\\"
@@ -446,12 +446,12 @@ namespace Win8Reducer
                 Remove_Process.WaitForExit();
 
                 // Cleaning up MegaSR
-                component_Removed = "MegaSR";
+                component_Removed = "megasr";
 
                 // Removing Directory From DriverStore                   
                 folder_Removed = "Windows\\System32";
                 // Same sequence as for 3ware, with the same case-sensitive findstr match, so only
-                // paths containing "MegaSR" in this casing qualify.
+                // paths containing "megasr" in this casing qualify.
                 Remove_Process.StartInfo.Arguments = "/C FOR /F \"tokens=* delims= \"" + " %X IN " + "('" + "DIR /A:D /B /S " + "\"" + Directory.GetCurrentDirectory() + "\\TEMP_Boot\\"
                     + folder_Removed + "\"" + " ^| findstr /C:\"" + component_Removed + "\"" + "') DO " + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn setowner -ownr \"n:S-1-5-32-544\" -rec cont_obj -silent" + " & "
                     + "APPS\\" + WR8_Architecture + @"\" + "SetACL_" + WR8_Architecture + ".exe -on \"%X\" -ot file -actn ace -ace \"n:S-1-5-32-544;p:full\" -rec cont_obj -silent" + " & " + "RD /S /Q \"%X\" & RD /S /Q \"%X\"";
