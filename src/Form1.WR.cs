@@ -27,7 +27,7 @@ namespace Win8Reducer
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 // MODIFY AND SAVE THE X32 VERSION
-                Remove_Process.StartInfo.Arguments = @"/C " + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\reshacker.exe -extract """ + WR8_MountFolder + @"\Windows\System32\systemcpl_.dll"",""" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x32.xml"",UIFILE,1001,1033";
+                Remove_Process.StartInfo.Arguments = @"/C APPS\Resource_Hacker\reshacker.exe -extract """ + WR8_MountFolder + @"\Windows\System32\systemcpl_.dll"",""" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x32.xml"",UIFILE,1001,1033";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 // REMOVE THE ELEMENT WINDOWSANYTIMEUPGRADEUI
@@ -60,12 +60,12 @@ namespace Win8Reducer
                 }
                 // -modify reads the renamed original, swaps in the edited UIFILE, and writes the
                 // result under the original name. If the edited file is invalid, no systemcpl.dll
-                // may exist in the image afterwards.
-                Remove_Process.StartInfo.Arguments = @"/C " + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\reshacker.exe -modify """ + WR8_MountFolder + @"\Windows\System32\systemcpl_.dll"",""" + WR8_MountFolder + @"\Windows\System32\systemcpl.dll"",""" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x32.xml"",UIFILE,1001,1033";
+                // may be written, and the renamed original then gets its name back below.
+                Remove_Process.StartInfo.Arguments = @"/C APPS\Resource_Hacker\reshacker.exe -modify """ + WR8_MountFolder + @"\Windows\System32\systemcpl_.dll"",""" + WR8_MountFolder + @"\Windows\System32\systemcpl.dll"",""" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x32.xml"",UIFILE,1001,1033";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
-                // The renamed original is deleted only after the patched library has been written.
-                Remove_Process.StartInfo.Arguments = @"/C DEL /F """ + WR8_MountFolder + @"\Windows\System32\systemcpl_.dll""";
+                // The renamed original is deleted only if the patched library has been written.
+                Remove_Process.StartInfo.Arguments = File.Exists(WR8_MountFolder + @"\Windows\System32\systemcpl.dll") ? @"/C DEL /F """ + WR8_MountFolder + @"\Windows\System32\systemcpl_.dll""" : @"/C REN """ + WR8_MountFolder + @"\Windows\System32\systemcpl_.dll"" systemcpl.dll";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
                 Remove_Process.StartInfo.Arguments = @"/C DEL /F """ + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x32.xml""";
@@ -80,7 +80,7 @@ namespace Win8Reducer
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // MODIFY AND SAVE THE X64 ON X32 VERSION
-                    Remove_Process.StartInfo.Arguments = @"/C " + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\reshacker.exe -extract """ + WR8_MountFolder + @"\Windows\SysWOW64\systemcpl_.dll"",""" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x64.xml"",UIFILE,1001,1033";
+                    Remove_Process.StartInfo.Arguments = @"/C APPS\Resource_Hacker\reshacker.exe -extract """ + WR8_MountFolder + @"\Windows\SysWOW64\systemcpl_.dll"",""" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x64.xml"",UIFILE,1001,1033";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     // REMOVE THE ELEMENT WINDOWSANYTIMEUPGRADEUI
@@ -94,10 +94,10 @@ namespace Win8Reducer
                             Temp_XML.Save(@"" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x64.xml");
                         }
                     }
-                    Remove_Process.StartInfo.Arguments = @"/C " + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\reshacker.exe -modify """ + WR8_MountFolder + @"\Windows\SysWOW64\systemcpl_.dll"",""" + WR8_MountFolder + @"\Windows\SysWOW64\systemcpl.dll"",""" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x64.xml"",UIFILE,1001,1033";
+                    Remove_Process.StartInfo.Arguments = @"/C APPS\Resource_Hacker\reshacker.exe -modify """ + WR8_MountFolder + @"\Windows\SysWOW64\systemcpl_.dll"",""" + WR8_MountFolder + @"\Windows\SysWOW64\systemcpl.dll"",""" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x64.xml"",UIFILE,1001,1033";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
-                    Remove_Process.StartInfo.Arguments = @"/C DEL /F """ + WR8_MountFolder + @"\Windows\SysWOW64\systemcpl_.dll""";
+                    Remove_Process.StartInfo.Arguments = File.Exists(WR8_MountFolder + @"\Windows\SysWOW64\systemcpl.dll") ? @"/C DEL /F """ + WR8_MountFolder + @"\Windows\SysWOW64\systemcpl_.dll""" : @"/C REN """ + WR8_MountFolder + @"\Windows\SysWOW64\systemcpl_.dll"" systemcpl.dll";
                     Remove_Process.Start();
                     Remove_Process.WaitForExit();
                     Remove_Process.StartInfo.Arguments = @"/C DEL /F """ + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x64.xml""";
@@ -113,9 +113,13 @@ namespace Win8Reducer
             catch (Exception Local_Error)
             {
                 // An error in the patch stage is caught here, so removal of the component files
-                // still goes ahead.
+                // still goes ahead. A library left renamed gets its original name back.
                 Temp_Error = Local_Error;
                 Temp_String = @"" + Temp_Error.Message + @"";
+                if (!File.Exists(WR8_MountFolder + @"\Windows\System32\systemcpl.dll") && File.Exists(WR8_MountFolder + @"\Windows\System32\systemcpl_.dll"))
+                    File.Move(WR8_MountFolder + @"\Windows\System32\systemcpl_.dll", WR8_MountFolder + @"\Windows\System32\systemcpl.dll");
+                if (!File.Exists(WR8_MountFolder + @"\Windows\SysWOW64\systemcpl.dll") && File.Exists(WR8_MountFolder + @"\Windows\SysWOW64\systemcpl_.dll"))
+                    File.Move(WR8_MountFolder + @"\Windows\SysWOW64\systemcpl_.dll", WR8_MountFolder + @"\Windows\SysWOW64\systemcpl.dll");
             }
             // TAKE THE OWNERSHIP OF AND REMOVE THE ASSEMBLY FOLDERS PACKAGE PROPERTIES
             component_Removed = "windows-anytime";

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using Xunit;
 
@@ -90,6 +91,27 @@ namespace Reducer.Tests
                 Assert.False(Directory.Exists(Path.Combine(image, "WinSxS", "amd64_vstxraid.inf_31bf3856ad364e35_6.2.9200.16384_none_3")));
                 Assert.True(Directory.Exists(Path.Combine(store, "nvraid.inf_amd64_1a2b3c4d5e6f7081")));
                 Assert.True(Directory.Exists(Path.Combine(image, "WinSxS", Notepad)));
+            }
+        }
+
+        [Theory]
+        [InlineData("CR_Accessories_AnytimeUpgrade")]
+        [InlineData("CR_Multimedia_WinSAT")]
+        public void SystemcplKeepsItsNameWhenTheResourceToolCannotPatchIt(string removal)
+        {
+            using (var run = new RunFolder())
+            {
+                string system32 = run.File("TEMP", "Windows", "System32");
+                Directory.CreateDirectory(system32);
+                File.WriteAllText(Path.Combine(system32, "systemcpl.dll"), "");
+
+                var form = new Win8Reducer.Form1();
+                typeof(Win8Reducer.Form1).GetField("Remove_Process", Private).SetValue(form, Shell(""));
+                typeof(Win8Reducer.Form1).GetField("WR8_MountFolder", Private).SetValue(form, run.Path + "\\TEMP");
+                typeof(Win8Reducer.Form1).GetField("WR8_Architecture", Private).SetValue(form, "x64");
+                typeof(Win8Reducer.Form1).GetMethod(removal, Private).Invoke(form, null);
+
+                Assert.Equal(new[] { "systemcpl.dll" }, Directory.GetFiles(system32).Select(Path.GetFileName));
             }
         }
     }
