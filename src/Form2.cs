@@ -2280,7 +2280,14 @@ namespace Win8Reducer
                     this.Options_TextBox_Software_x32_ResHacker.BackColor = Color.LightGreen;
                 }
             }
-            MessageBox.Show("       JOB FINISHED !", "INFORMATION - VIP LIFETIME Edition", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            if (e.Error != null)
+            {
+                MessageBox.Show("An error has been detected :\n\n" + e.Error.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            else
+            {
+                MessageBox.Show("       JOB FINISHED !", "INFORMATION - VIP LIFETIME Edition", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
             this.BGW = "0";
         }
         private void Options_LinkLabel_GetWaikTools_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
