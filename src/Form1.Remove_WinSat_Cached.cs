@@ -503,10 +503,7 @@ namespace Win8Reducer
                 // and the message is kept in ErrorMSG.
                 EX = ex;
                 ErrorMSG = @"" + EX.Message + @"";
-                if (!File.Exists(WR8_MountFolder + @"\Windows\System32\systemcpl.dll") && File.Exists(WR8_MountFolder + @"\Windows\System32\systemcpl_.dll"))
-                    File.Move(WR8_MountFolder + @"\Windows\System32\systemcpl_.dll", WR8_MountFolder + @"\Windows\System32\systemcpl.dll");
-                if (!File.Exists(WR8_MountFolder + @"\Windows\SysWOW64\systemcpl.dll") && File.Exists(WR8_MountFolder + @"\Windows\SysWOW64\systemcpl_.dll"))
-                    File.Move(WR8_MountFolder + @"\Windows\SysWOW64\systemcpl_.dll", WR8_MountFolder + @"\Windows\SysWOW64\systemcpl.dll");
+                Systemcpl_PutBack();
             }
             //##################################################
             Remove_Process.Close();

@@ -7,6 +7,17 @@ namespace Win8Reducer
 {
     public partial class Form1 : Form
     {
+        // Gives a systemcpl.dll that a failed patch left renamed as systemcpl_.dll its own name back,
+        // in System32 and SysWOW64. Used by the catch of both systemcpl.dll patches.
+        private void Systemcpl_PutBack()
+        {
+            foreach (string folder in new[] { @"\Windows\System32\", @"\Windows\SysWOW64\" })
+            {
+                if (!File.Exists(WR8_MountFolder + folder + "systemcpl.dll") && File.Exists(WR8_MountFolder + folder + "systemcpl_.dll"))
+                    File.Move(WR8_MountFolder + folder + "systemcpl_.dll", WR8_MountFolder + folder + "systemcpl.dll");
+            }
+        }
+
         // REMOVE_WINDOWS_ANYTIME_UPGRADE
         private void CR_Accessories_AnytimeUpgrade()
         {
@@ -116,10 +127,7 @@ namespace Win8Reducer
                 // still goes ahead. A library left renamed gets its original name back.
                 Temp_Error = Local_Error;
                 Temp_String = @"" + Temp_Error.Message + @"";
-                if (!File.Exists(WR8_MountFolder + @"\Windows\System32\systemcpl.dll") && File.Exists(WR8_MountFolder + @"\Windows\System32\systemcpl_.dll"))
-                    File.Move(WR8_MountFolder + @"\Windows\System32\systemcpl_.dll", WR8_MountFolder + @"\Windows\System32\systemcpl.dll");
-                if (!File.Exists(WR8_MountFolder + @"\Windows\SysWOW64\systemcpl.dll") && File.Exists(WR8_MountFolder + @"\Windows\SysWOW64\systemcpl_.dll"))
-                    File.Move(WR8_MountFolder + @"\Windows\SysWOW64\systemcpl_.dll", WR8_MountFolder + @"\Windows\SysWOW64\systemcpl.dll");
+                Systemcpl_PutBack();
             }
             // TAKE THE OWNERSHIP OF AND REMOVE THE ASSEMBLY FOLDERS PACKAGE PROPERTIES
             component_Removed = "windows-anytime";
