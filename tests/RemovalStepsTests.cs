@@ -24,6 +24,16 @@ namespace Reducer.Tests
             return process;
         }
 
+        /// <summary>Runs one removal method of the program on the image in the run folder's TEMP, for x64.</summary>
+        static void Remove(RunFolder run, string removal)
+        {
+            var form = new Win8Reducer.Form1();
+            typeof(Win8Reducer.Form1).GetField("Remove_Process", Private).SetValue(form, Shell(""));
+            typeof(Win8Reducer.Form1).GetField("WR8_MountFolder", Private).SetValue(form, run.Path + "\\TEMP");
+            typeof(Win8Reducer.Form1).GetField("WR8_Architecture", Private).SetValue(form, "x64");
+            typeof(Win8Reducer.Form1).GetMethod(removal, Private).Invoke(form, null);
+        }
+
         [Fact]
         public void FaxRemovalDeletesItsFoldersManifestsFilesAndKeysOnly()
         {
@@ -49,11 +59,7 @@ namespace Reducer.Tests
                 load.WaitForExit();
                 Assert.Equal(0, load.ExitCode);
 
-                var form = new Win8Reducer.Form1();
-                typeof(Win8Reducer.Form1).GetField("Remove_Process", Private).SetValue(form, Shell(""));
-                typeof(Win8Reducer.Form1).GetField("WR8_MountFolder", Private).SetValue(form, run.Path + "\\TEMP");
-                typeof(Win8Reducer.Form1).GetField("WR8_Architecture", Private).SetValue(form, "x64");
-                typeof(Win8Reducer.Form1).GetMethod("CR_Services_Fax", Private).Invoke(form, null);
+                Remove(run, "CR_Services_Fax");
 
                 Assert.False(Directory.Exists(Path.Combine(image, "WinSxS", Fax)));
                 Assert.True(Directory.Exists(Path.Combine(image, "WinSxS", Notepad)));
@@ -81,11 +87,7 @@ namespace Reducer.Tests
                 Directory.CreateDirectory(Path.Combine(image, "WinSxS", Notepad));
                 File.Copy(Path.Combine(RunFolder.Stubs, "bin", "SetACL.exe"), run.File("APPS", "x64", "SetACL_x64.exe"));
 
-                var form = new Win8Reducer.Form1();
-                typeof(Win8Reducer.Form1).GetField("Remove_Process", Private).SetValue(form, Shell(""));
-                typeof(Win8Reducer.Form1).GetField("WR8_MountFolder", Private).SetValue(form, run.Path + "\\TEMP");
-                typeof(Win8Reducer.Form1).GetField("WR8_Architecture", Private).SetValue(form, "x64");
-                typeof(Win8Reducer.Form1).GetMethod("CR_Drivers_Storage_VIAStorXRAIDController", Private).Invoke(form, null);
+                Remove(run, "CR_Drivers_Storage_VIAStorXRAIDController");
 
                 Assert.False(Directory.Exists(Path.Combine(store, "vstxraid.inf_amd64_0f3a1b2c3d4e5f60")));
                 Assert.False(Directory.Exists(Path.Combine(image, "WinSxS", "amd64_vstxraid.inf_31bf3856ad364e35_6.2.9200.16384_none_3")));
@@ -105,11 +107,7 @@ namespace Reducer.Tests
                 Directory.CreateDirectory(system32);
                 File.WriteAllText(Path.Combine(system32, "systemcpl.dll"), "");
 
-                var form = new Win8Reducer.Form1();
-                typeof(Win8Reducer.Form1).GetField("Remove_Process", Private).SetValue(form, Shell(""));
-                typeof(Win8Reducer.Form1).GetField("WR8_MountFolder", Private).SetValue(form, run.Path + "\\TEMP");
-                typeof(Win8Reducer.Form1).GetField("WR8_Architecture", Private).SetValue(form, "x64");
-                typeof(Win8Reducer.Form1).GetMethod(removal, Private).Invoke(form, null);
+                Remove(run, removal);
 
                 Assert.Equal(new[] { "systemcpl.dll" }, Directory.GetFiles(system32).Select(Path.GetFileName));
             }
