@@ -34,6 +34,20 @@ namespace Reducer.Tests
             typeof(Win8Reducer.Form1).GetMethod(removal, Private).Invoke(form, null);
         }
 
+        /// <summary>Writes the image's SOFTWARE hive with these keys, loads it as WR8_Software and gives SetACL to x64.</summary>
+        static string LoadSoftware(RunFolder run, string keys)
+        {
+            string hive = run.File("TEMP", "Windows", "System32", "config", "SOFTWARE");
+            Directory.CreateDirectory(Path.GetDirectoryName(hive));
+            File.WriteAllText(hive, keys);
+            File.Copy(Path.Combine(RunFolder.Stubs, "bin", "SetACL.exe"), run.File("APPS", "x64", "SetACL_x64.exe"));
+            var load = Shell("/C REG LOAD \"HKLM\\WR8_Software\" \"" + hive + "\"");
+            load.Start();
+            load.WaitForExit();
+            Assert.Equal(0, load.ExitCode);
+            return hive;
+        }
+
         [Fact]
         public void FaxRemovalDeletesItsFoldersManifestsFilesAndKeysOnly()
         {
@@ -48,16 +62,10 @@ namespace Reducer.Tests
                 Directory.CreateDirectory(Path.Combine(image, "System32", "config"));
                 File.WriteAllText(Path.Combine(image, "System32", "FXSAPI.dll"), "");
                 File.WriteAllText(Path.Combine(image, "System32", "notepad.exe"), "");
-                string hive = Path.Combine(image, "System32", "config", "SOFTWARE");
-                File.WriteAllText(hive, Software + @"SideBySide\Winners\" + Fax.Replace("_6.2.9200.16384", "") + "\\6.2\t=6.2.9200.16384\n"
+                string hive = LoadSoftware(run, Software + @"SideBySide\Winners\" + Fax.Replace("_6.2.9200.16384", "") + "\\6.2\t=6.2.9200.16384\n"
                     + Software + @"SideBySide\Winners\" + Notepad.Replace("_6.2.9200.16384", "") + "\n"
                     + Software + "ShellCompatibility\\InboxApp\t56230F2FD0CC3EB4_Windows_Fax_and_Scan_lnk_amd64.lnk=1\tcalc.lnk=2\n"
                     + "Microsoft\\Fax\n");
-                File.Copy(Path.Combine(RunFolder.Stubs, "bin", "SetACL.exe"), run.File("APPS", "x64", "SetACL_x64.exe"));
-                var load = Shell("/C REG LOAD \"HKLM\\WR8_Software\" \"" + run.Path + "\\TEMP\\Windows\\System32\\config\\SOFTWARE\"");
-                load.Start();
-                load.WaitForExit();
-                Assert.Equal(0, load.ExitCode);
 
                 Remove(run, "CR_Services_Fax");
 
@@ -71,6 +79,26 @@ namespace Reducer.Tests
                 Assert.DoesNotContain("fax", keys, StringComparison.OrdinalIgnoreCase);
                 Assert.Contains("Winners\\amd64_microsoft-windows-notepad", keys);
                 Assert.Contains("InboxApp\tcalc.lnk=2", keys);
+            }
+        }
+
+        [Fact]
+        public void GermanSwissRemovalWorksOnTheMountedImageWithoutTheBootImage()
+        {
+            using (var run = new RunFolder())
+            {
+                const string Swiss = "amd64_microsoft-windows-input-0807_31bf3856ad364e35_6.2.9200.16384_none_4";
+                Directory.CreateDirectory(run.File("TEMP", "Windows", "WinSxS", Swiss));
+                Directory.CreateDirectory(run.File("TEMP", "Windows", "WinSxS", Notepad));
+                Directory.CreateDirectory(run.File("TEMP_Boot", "Windows", "WinSxS", Swiss));
+                string hive = LoadSoftware(run, Software + @"SideBySide\Winners\" + Swiss + "\n" + Software + @"SideBySide\Winners\" + Notepad + "\n");
+
+                Remove(run, "CR_Languages_German_Swiss");
+
+                Assert.False(Directory.Exists(run.File("TEMP", "Windows", "WinSxS", Swiss)));
+                Assert.True(Directory.Exists(run.File("TEMP", "Windows", "WinSxS", Notepad)));
+                Assert.True(Directory.Exists(run.File("TEMP_Boot", "Windows", "WinSxS", Swiss)));
+                Assert.DoesNotContain("0807_", File.ReadAllText(hive));
             }
         }
 
