@@ -42,14 +42,14 @@ namespace Win8Reducer
             Remove_Process.Start();
             Remove_Process.WaitForExit();
             // PHOTOVIEWER
-            component_Removed = "PhotoViewer";
-            folder_Removed = @"Program Files\Windows Photo Viewer";
-            // The component name changes here, so findstr now matches folders whose paths contain
-            // "PhotoViewer". The search root is the image's Program Files, not the host's.
+            component_Removed = "Windows Photo Viewer";
+            folder_Removed = @"Program Files";
+            // The component name changes here, so findstr now matches the program folder and the
+            // folders below it. The search root is the image's Program Files, not the host's.
             Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed + @"""') DO APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";
             Remove_Process.Start();
             Remove_Process.WaitForExit();
-            folder_Removed = @"Program Files (x86)\Windows Photo Viewer";
+            folder_Removed = @"Program Files (x86)";
             // The same step for the 32-bit program folder. If the image has no such folder, DIR
             // fails and no command runs.
             Remove_Process.StartInfo.Arguments = @"/C FOR /F ""tokens=* delims= "" %X IN ('DIR /A:D /B /S """ + WR8_MountFolder + @"\" + folder_Removed + @""" ^| findstr /C:""" + component_Removed + @"""') DO APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn setowner -ownr ""n:S-1-5-32-544"" -rec cont_obj -silent & APPS\" + WR8_Architecture + @"\SetACL_" + WR8_Architecture + @".exe -on ""%X"" -ot file -actn ace -ace ""n:S-1-5-32-544;p:full"" -rec cont_obj -silent & RD /S /Q ""%X"" & RD /S /Q ""%X""";

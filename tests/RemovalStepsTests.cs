@@ -124,6 +124,27 @@ namespace Reducer.Tests
             }
         }
 
+        [Fact]
+        public void PhotoViewerRemovalDeletesItsProgramFolders()
+        {
+            using (var run = new RunFolder())
+            {
+                foreach (var programs in new[] { "Program Files", "Program Files (x86)" })
+                {
+                    Directory.CreateDirectory(run.File("TEMP", programs, "Windows Photo Viewer", "en-US"));
+                    File.WriteAllText(run.File("TEMP", programs, "Windows Photo Viewer", "PhotoViewer.dll"), "");
+                }
+                Directory.CreateDirectory(run.File("TEMP", "Program Files", "Windows Media Player"));
+                File.Copy(Path.Combine(RunFolder.Stubs, "bin", "SetACL.exe"), run.File("APPS", "x64", "SetACL_x64.exe"));
+
+                Remove(run, "CR_Multimedia_PhotoViewer");
+
+                Assert.False(Directory.Exists(run.File("TEMP", "Program Files", "Windows Photo Viewer")));
+                Assert.False(Directory.Exists(run.File("TEMP", "Program Files (x86)", "Windows Photo Viewer")));
+                Assert.True(Directory.Exists(run.File("TEMP", "Program Files", "Windows Media Player")));
+            }
+        }
+
         [Theory]
         [InlineData("CR_Accessories_AnytimeUpgrade")]
         [InlineData("CR_Multimedia_WinSAT")]
