@@ -123,6 +123,33 @@ namespace Reducer.Tests
         }
 
         [Fact]
+        public void SetupAppsAddOf32Bit7ZipOnA64BitImageAssociatesFilesWithItsX86Folder()
+        {
+            using (var run = new RunFolder())
+            {
+                WriteConfig(run, "false", run.File("EXTRACT"), "<EasterEgg>Hide Splash Screen</EasterEgg>");
+                Directory.CreateDirectory(run.File("MOUNT", "Program Files (x86)"));
+                string installer = run.File("7z920.exe");
+                File.WriteAllText(installer, "installer");
+                Form1 form = Start();
+                try
+                {
+                    Ui.Get<CheckBox>(form, "Customization_WR8Setup_CheckBox_Zip_AssociateFiles").Checked = true;
+                    Ui.Get<TextBox>(form, "Customization_WR8Setup_TextBox_App").Text = installer;
+                    Button add = Ui.Get<Button>(form, "Customization_WR8Setup_Button_Add");
+                    ShowPageOf(form, add);
+                    add.PerformClick();
+
+                    string script = Ui.Get<RichTextBox>(form, "Customization_WR8Setup_RichTextBox").Text;
+                    Assert.Contains("\"%CDROM%\\Install\\7zip - 9 - x32.exe\" /S", script);
+                    Assert.Contains("ftype 7-Zip.7z=\"%SYSTEMDRIVE%\\Program Files (x86)\\7-Zip\\7zFM.exe\"", script);
+                    Assert.DoesNotContain("%SYSTEMDRIVE%\\Program Files\\7-Zip", script);
+                }
+                finally { Ui.CloseAll(); }
+            }
+        }
+
+        [Fact]
         public void SetupAppsAddOfXbmcFetchesItsExitMenu()
         {
             using (var run = new RunFolder())
