@@ -125,6 +125,24 @@ namespace Reducer.Tests
         }
 
         [Fact]
+        public void WebcamRemovalDeletesItsServicingPackageAndEveryClassRegistration()
+        {
+            using (var run = new RunFolder())
+            {
+                string[] guids = { "3B0D5E34-3906-4b7d-946C-7BDE844499AE", "C0496B8F-22D5-4BED-9146-99C4AB6C3949", "1E9A63AE-3D91-4C08-B7B8-535E24E4B4F0" };
+                string hive = LoadSoftware(run, Software + @"Component Based Servicing\Packages\Microsoft-Windows-WebcamExperience-Package~31bf3856ad364e35~amd64~~6.2.9200.16384" + "\n"
+                    + string.Concat(guids.Select(guid => "Classes\\CLSID\\{" + guid + "}\n")) + "Classes\\CLSID\\{00021401-0000-0000-C000-000000000046}\n");
+
+                Remove(run, "CR_Accessories_WebcamExperience");
+
+                string keys = File.ReadAllText(hive);
+                Assert.DoesNotContain("WebcamExperience", keys);
+                Assert.All(guids, guid => Assert.DoesNotContain(guid, keys));
+                Assert.Contains("{00021401-0000-0000-C000-000000000046}", keys);
+            }
+        }
+
+        [Fact]
         public void PhotoViewerRemovalDeletesItsProgramFolders()
         {
             using (var run = new RunFolder())
