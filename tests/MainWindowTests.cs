@@ -94,6 +94,16 @@ namespace Reducer.Tests
             }
         }
 
+        /// <summary>Names the installer on the WR8Setup page and presses Add, as a user does.</summary>
+        static Button AddSetupApp(Form1 form, string installer)
+        {
+            Ui.Get<TextBox>(form, "Customization_WR8Setup_TextBox_App").Text = installer;
+            Button add = Ui.Get<Button>(form, "Customization_WR8Setup_Button_Add");
+            ShowPageOf(form, add);
+            add.PerformClick();
+            return add;
+        }
+
         [Fact]
         public void SetupAppsAddCopiesTheInstallerAndWritesItsLine()
         {
@@ -108,10 +118,7 @@ namespace Reducer.Tests
                     Ui.Get<TextBox>(form, "Customization_WR8Setup_TextBox_OtherApps_DisplayName").Text = "Tool";
                     Ui.Get<TextBox>(form, "Customization_WR8Setup_TextBox_OtherApps_Name").Text = "tool-setup.exe";
                     Ui.Get<TextBox>(form, "Customization_WR8Setup_TextBox_OtherApps_SilentSwitch").Text = "/S";
-                    Ui.Get<TextBox>(form, "Customization_WR8Setup_TextBox_App").Text = installer;
-                    Button add = Ui.Get<Button>(form, "Customization_WR8Setup_Button_Add");
-                    ShowPageOf(form, add);
-                    add.PerformClick();
+                    Button add = AddSetupApp(form, installer);
 
                     Assert.Equal("installer", File.ReadAllText(run.File("EXTRACT", "Install", "tool-setup.exe")));
                     Assert.Contains("\"%CDROM%\\Install\\tool-setup.exe\" /S", Ui.Get<RichTextBox>(form, "Customization_WR8Setup_RichTextBox").Text);
@@ -135,10 +142,7 @@ namespace Reducer.Tests
                 try
                 {
                     Ui.Get<CheckBox>(form, "Customization_WR8Setup_CheckBox_Zip_AssociateFiles").Checked = true;
-                    Ui.Get<TextBox>(form, "Customization_WR8Setup_TextBox_App").Text = installer;
-                    Button add = Ui.Get<Button>(form, "Customization_WR8Setup_Button_Add");
-                    ShowPageOf(form, add);
-                    add.PerformClick();
+                    AddSetupApp(form, installer);
 
                     string script = Ui.Get<RichTextBox>(form, "Customization_WR8Setup_RichTextBox").Text;
                     Assert.Contains("\"%CDROM%\\Install\\7zip - 9 - x32.exe\" /S", script);
@@ -162,10 +166,7 @@ namespace Reducer.Tests
                 try
                 {
                     Ui.Get<CheckBox>(form, "Customization_WR8Setup_CheckBox_Xbmc_ExitMenu").Checked = true;
-                    Ui.Get<TextBox>(form, "Customization_WR8Setup_TextBox_App").Text = installer;
-                    Button add = Ui.Get<Button>(form, "Customization_WR8Setup_Button_Add");
-                    ShowPageOf(form, add);
-                    add.PerformClick();
+                    AddSetupApp(form, installer);
 
                     Assert.True(File.Exists(run.File("EXTRACT", "Install", "XBMC - 13 - Gotham.exe")));
                     Assert.Contains("<window>", File.ReadAllText(run.File("EXTRACT", "Install", "DialogButtonMenu.xml")));
