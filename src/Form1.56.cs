@@ -11,9 +11,9 @@ namespace Win8Reducer
 		/// </summary>
 		private void CR_Drivers_Network_Ethernet_Virtual()
 		{
-			// The block runs when either preset is "0". Both presets must differ from "0" for it
-			// to be skipped.
-			if (Presets_VirtualBox == "0" || Presets_VMware == "0")
+			// The block runs only when both presets are "0". If either differs from "0" it is
+			// skipped.
+			if (Presets_VirtualBox == "0" && Presets_VMware == "0")
 			{
 				// [Original Ethernet netv1]
 				component_Removed = "netv1";

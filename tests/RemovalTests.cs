@@ -73,14 +73,14 @@ namespace Reducer.Tests
         {
             using (var run = new RunFolder())
             {
-                var form = Mounted(run, new[] { "notepad", "calc", "font-truetype-gabriola", "font-truetype-georgia", "ie-htmlrendering_el-gr", "ie-htmlrendering_ja-jp", "nete1g.inf", "net1i.inf" },
+                var form = Mounted(run, new[] { "notepad", "calc", "font-truetype-gabriola", "font-truetype-georgia", "ie-htmlrendering_el-gr", "ie-htmlrendering_ja-jp", "nete1g.inf", "net1i.inf", "netv1.inf" },
                     new[] { "System32/notepad.exe", "System32/calc.exe", "Fonts/gabriola.ttf", "Fonts/georgia.ttf", "System32/KBDHE.DLL", "System32/KBDJPN.DLL", "System32/flpydisk.sys", "System32/cdrom.sys" });
                 var shown = new List<string>();
                 Ui.Get<Label>(form, "CR_Label_Progress").TextChanged += (s, e) => { lock (shown) shown.Add(((Label)s).Text); };
-                var ticks = new[] { ("Accessories", "Notepad", true), ("Accessories", "Calculator", false), ("Drivers", "Floppy Disk", true), ("Drivers", "Network - Ethernet - Intel", true),
+                var ticks = new[] { ("Accessories", "Notepad", true), ("Accessories", "Calculator", false), ("Drivers", "Floppy Disk", true), ("Drivers", "Network - Ethernet - Intel", true), ("Drivers", "Network - Ethernet - Virtual", true),
                                     ("Fonts", "Gabriola", true), ("Fonts", "Georgia", false), ("Languages", "Greek (Greece)", true) };
                 foreach (var tick in ticks) Ui.Get<TreeView>(form, "CR_TreeView_" + tick.Item1).Nodes.Add(tick.Item2).Checked = tick.Item3;
-                Ui.Get<CheckBox>(form, "Presets_CheckBox_Presets_VirtualBox").Checked = true; // keeps nete1g, not net1i (VMware)
+                Ui.Get<CheckBox>(form, "Presets_CheckBox_Presets_VirtualBox").Checked = true; // keeps nete1g and netv1, not net1i (VMware)
 
                 RunRemoval(form, () => Ui.Call(form, "CR_Button_Apply_Click", null, EventArgs.Empty));
 
@@ -89,7 +89,7 @@ namespace Reducer.Tests
                 foreach (var tick in ticks) Assert.Equal(tick.Item3 ? "true" : "false", Entry(temp, tick.Item1, tick.Item2).GetAttribute("Removed"));
                 lock (shown) Assert.Subset(new HashSet<string>(shown), new HashSet<string> { "Accessories - Notepad", "Drivers - Floppy Disk", "Fonts - Gabriola", "Languages - Greek (Greece)", "Components removal done" });
                 foreach (string c in new[] { "notepad", "font-truetype-gabriola", "ie-htmlrendering_el-gr", "net1i.inf" }) AssertRemoved(run, c, true);
-                foreach (string c in new[] { "calc", "font-truetype-georgia", "ie-htmlrendering_ja-jp", "nete1g.inf" }) AssertRemoved(run, c, false);
+                foreach (string c in new[] { "calc", "font-truetype-georgia", "ie-htmlrendering_ja-jp", "nete1g.inf", "netv1.inf" }) AssertRemoved(run, c, false);
                 Assert.Equal(new[] { "KBDJPN.DLL", "calc.exe", "cdrom.sys", "config" },
                     Directory.GetFileSystemEntries(run.File("TEMP", "Windows", "System32")).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
                 Assert.Equal(new[] { "georgia.ttf" }, Directory.GetFiles(run.File("TEMP", "Windows", "Fonts")).Select(Path.GetFileName));
