@@ -70,15 +70,15 @@ namespace Win8Reducer
         private LinkLabel Options_LinkLabel_Help;
         public Form2()
         {
-            bool flag = false;
+            bool initialized = false;
             try
             {
                 InitializeComponent();
-                flag = true;
+                initialized = true;
             }
             finally
             {
-                if (!flag)
+                if (!initialized)
                 {
                     base.Dispose(true);
                 }
@@ -610,7 +610,6 @@ namespace Win8Reducer
         }
         private void Options_LinkLabel_Help_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Exception exception = null;
             try
             {
                 DialogResult result = MessageBox.Show("In the WinReducer Forum, you could find a configuration tutorial ...\n\nDo you want to read it ?", "HELP", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
@@ -619,11 +618,9 @@ namespace Win8Reducer
                     Process.Start("http://support-forum.example/t180-setup-for-first-use");
                 }
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                exception = exception2;
-                string[] textArray1 = new string[] { "An error has been detected :\n\n" + exception.Message, "" };
-                MessageBox.Show(string.Concat(textArray1), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(string.Concat(new string[] { "An error has been detected :\n\n" + exception.Message, "" }), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
         private void Options_Button_Help_Click(object sender, EventArgs e)
@@ -638,9 +635,9 @@ namespace Win8Reducer
             }
         }
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -671,40 +668,30 @@ namespace Win8Reducer
             XmlDocument document = null;
             XmlNode node = null;
             FileStream stream = null;
-            string[] textArray1 = new string[] { "" + this.Options_TextBox_MountFolder.Text, "" };
-            string text1 = string.Concat(textArray1);
-            string[] textArray2 = new string[] { "" + this.Options_TextBox_Software_x32_7zip.Text, "" };
-            string text2 = string.Concat(textArray2);
-            string[] textArray3 = new string[] { "" + this.Options_TextBox_Software_x64_7zip.Text, "" };
-            string text3 = string.Concat(textArray3);
-            string[] textArray4 = new string[] { "" + this.Options_TextBox_Software_x32_ImageX.Text, "" };
-            string text4 = string.Concat(textArray4);
-            string[] textArray5 = new string[] { "" + this.Options_TextBox_Software_x64_ImageX.Text, "" };
-            string text5 = string.Concat(textArray5);
-            string[] textArray6 = new string[] { "" + this.Options_TextBox_Software_x32_oscdimg.Text, "" };
-            string text6 = string.Concat(textArray6);
-            string[] textArray7 = new string[] { "" + this.Options_TextBox_Software_x64_oscdimg.Text, "" };
-            string text7 = string.Concat(textArray7);
-            string[] textArray8 = new string[] { "" + this.Options_TextBox_Software_x32_SetACL.Text, "" };
-            string text8 = string.Concat(textArray8);
-            string[] textArray9 = new string[] { "" + this.Options_TextBox_Software_x64_SetACL.Text, "" };
-            string text9 = string.Concat(textArray9);
-            string[] textArray10 = new string[] { "" + this.Options_TextBox_Software_x32_ResHacker.Text, "" };
-            string text10 = string.Concat(textArray10);
+            string mountFolder = string.Concat(new string[] { "" + this.Options_TextBox_MountFolder.Text, "" });
+            string sevenZipX32Path = string.Concat(new string[] { "" + this.Options_TextBox_Software_x32_7zip.Text, "" });
+            string sevenZipX64Path = string.Concat(new string[] { "" + this.Options_TextBox_Software_x64_7zip.Text, "" });
+            string imageXX32Path = string.Concat(new string[] { "" + this.Options_TextBox_Software_x32_ImageX.Text, "" });
+            string imageXX64Path = string.Concat(new string[] { "" + this.Options_TextBox_Software_x64_ImageX.Text, "" });
+            string oscdimgX32Path = string.Concat(new string[] { "" + this.Options_TextBox_Software_x32_oscdimg.Text, "" });
+            string oscdimgX64Path = string.Concat(new string[] { "" + this.Options_TextBox_Software_x64_oscdimg.Text, "" });
+            string setAclX32Path = string.Concat(new string[] { "" + this.Options_TextBox_Software_x32_SetACL.Text, "" });
+            string setAclX64Path = string.Concat(new string[] { "" + this.Options_TextBox_Software_x64_SetACL.Text, "" });
+            string resHackerPath = string.Concat(new string[] { "" + this.Options_TextBox_Software_x32_ResHacker.Text, "" });
             document = new XmlDocument();
             document.XmlResolver = null;
             document.Load("APPS\\Config.xml");
             node = document.SelectSingleNode("Config");
-            node.ChildNodes[2].InnerText = text1;
-            node.ChildNodes[6].InnerText = text2;
-            node.ChildNodes[7].InnerText = text3;
-            node.ChildNodes[8].InnerText = text4;
-            node.ChildNodes[9].InnerText = text5;
-            node.ChildNodes[10].InnerText = text6;
-            node.ChildNodes[11].InnerText = text7;
-            node.ChildNodes[12].InnerText = text8;
-            node.ChildNodes[13].InnerText = text9;
-            node.ChildNodes[14].InnerText = text10;
+            node.ChildNodes[2].InnerText = mountFolder;
+            node.ChildNodes[6].InnerText = sevenZipX32Path;
+            node.ChildNodes[7].InnerText = sevenZipX64Path;
+            node.ChildNodes[8].InnerText = imageXX32Path;
+            node.ChildNodes[9].InnerText = imageXX64Path;
+            node.ChildNodes[10].InnerText = oscdimgX32Path;
+            node.ChildNodes[11].InnerText = oscdimgX64Path;
+            node.ChildNodes[12].InnerText = setAclX32Path;
+            node.ChildNodes[13].InnerText = setAclX64Path;
+            node.ChildNodes[14].InnerText = resHackerPath;
             document.Save("APPS\\Config.xml");
             if (((this.Options_TextBox_Software_x32_7zip.BackColor != Color.Red) && (this.Options_TextBox_Software_x64_7zip.BackColor != Color.Red)) && (((this.Options_TextBox_Software_x32_ImageX.BackColor != Color.Red) && (this.Options_TextBox_Software_x64_ImageX.BackColor != Color.Red)) && (((this.Options_TextBox_Software_x32_oscdimg.BackColor != Color.Red) && (this.Options_TextBox_Software_x64_oscdimg.BackColor != Color.Red)) && (((this.Options_TextBox_Software_x32_SetACL.BackColor != Color.Red) && (this.Options_TextBox_Software_x64_SetACL.BackColor != Color.Red)) && (this.Options_TextBox_Software_x32_ResHacker.BackColor != Color.Red)))))
             {
@@ -795,11 +782,11 @@ namespace Win8Reducer
             XmlNodeList list = null;
             XmlNode node = null;
             XmlDocument document1 = null;
-            XmlDocument document2 = null;
-            document2 = new XmlDocument();
-            document2.XmlResolver = null;
-            document2.Load("APPS\\Config.xml");
-            node = document2.SelectSingleNode("Config");
+            XmlDocument configDocument = null;
+            configDocument = new XmlDocument();
+            configDocument.XmlResolver = null;
+            configDocument.Load("APPS\\Config.xml");
+            node = configDocument.SelectSingleNode("Config");
             this.WR8_Architecture = "" + node.ChildNodes[1].InnerText + "";
             this.WR8_MountFolder = "" + node.ChildNodes[2].InnerText + "";
             this.Options_TextBox_MountFolder.Text = "" + this.WR8_MountFolder + "";
@@ -1091,7 +1078,6 @@ namespace Win8Reducer
         private void Options_Button_MountFolder_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog dialog = null;
-            IDisposable o;
             DialogResult result = MessageBox.Show("EXTREMELY DANGEROUS OPTIONS !\n\nDo not use it if you are not an expert ...\n\nChange the default path only if you know exactly what you are doing !\n\nIf you choose to use it anyway, create an empty folder, DO NOT CHOOSE A FOLDER THAT ALREADY EXISTS, IT WILL BE DELETED, AT THE END OF THE PROCESS, WITH YOUR PERSONAL FILES ...\n\n Are you sure you want to continue ?", "RESERVED OPTION FOR EXPERT", MessageBoxButtons.YesNo, MessageBoxIcon.Hand);
             if (result == DialogResult.Yes)
             {
@@ -1100,27 +1086,25 @@ namespace Win8Reducer
                 {
                     this.Options_TextBox_MountFolder.Text = "" + dialog.SelectedPath + "";
                 }
-                o = dialog;
-                if (o != null) {
-                    o.Dispose();
+                if (dialog != null) {
+                    dialog.Dispose();
                 }
             }
         }
         private void Options_CheckBox_EnableAutoUpdate_CheckedChanged(object sender, EventArgs e)
         {
-            XmlDocument document1 = null;
-            XmlNode node1 = null;
-            XmlNode node2 = null;
-            document1 = new XmlDocument();
-            document1.XmlResolver = null;
-            document1.Load("APPS\\Config.xml");
+            XmlDocument document = null;
+            XmlNode configNode = null;
+            document = new XmlDocument();
+            document.XmlResolver = null;
+            document.Load("APPS\\Config.xml");
             if (this.Options_CheckBox_EnableAutoUpdate.Checked == true)
             {
                 try
                 {
-                    node2 = document1.SelectSingleNode("Config");
-                    node2.ChildNodes[5].InnerText = "true";
-                    document1.Save("APPS\\Config.xml");
+                    configNode = document.SelectSingleNode("Config");
+                    configNode.ChildNodes[5].InnerText = "true";
+                    document.Save("APPS\\Config.xml");
                 }
                 catch (Exception)
                 {
@@ -1129,11 +1113,11 @@ namespace Win8Reducer
             }
             else if (!this.Options_CheckBox_EnableAutoUpdate.Checked)
             {
-                node1 = document1.SelectSingleNode("Config");
-                if (node1.ChildNodes[5].Name == "Update")
+                configNode = document.SelectSingleNode("Config");
+                if (configNode.ChildNodes[5].Name == "Update")
                 {
-                    node1.ChildNodes[5].InnerText = "false";
-                    document1.Save("APPS\\Config.xml");
+                    configNode.ChildNodes[5].InnerText = "false";
+                    document.Save("APPS\\Config.xml");
                 }
                 else
                 {
@@ -1154,8 +1138,8 @@ namespace Win8Reducer
                 writer1.WriteComment("File generated by WinReducer 8 created by Velterix from www.tools-site.example");
                 writer1.WriteStartElement("Config");
                 writer1.WriteStartElement("Date");
-                DateTime time1 = DateTime.Now;
-                writer1.WriteString("" + time1 + "");
+                DateTime now = DateTime.Now;
+                writer1.WriteString("" + now + "");
                 writer1.WriteEndElement();
                 writer1.WriteStartElement("Architecture");
                 writer1.WriteString("" + this.WR8_Architecture + "");
@@ -1328,8 +1312,8 @@ namespace Win8Reducer
                 {
                     if (this.WR8_VIP == "1")
                     {
-                        DialogResult result1 = MessageBox.Show("Your file will be downloaded if you hit \"YES\" ...", "INFORMATION - LIFETIME VIP Edition", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
-                        if (result1 == DialogResult.Yes)
+                        DialogResult result = MessageBox.Show("Your file will be downloaded if you hit \"YES\" ...", "INFORMATION - LIFETIME VIP Edition", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
+                        if (result == DialogResult.Yes)
                         {
                             this.Options_GroupBox.Enabled = false;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Visible = true;
@@ -1407,16 +1391,13 @@ namespace Win8Reducer
         }
         private void Options_LinkLabel_Software_x32_7zip_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Exception exception = null;
             try
             {
                 Process.Start("http://www.7-zip.org/");
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                exception = exception2;
-                string[] textArray1 = new string[] { "An error has ben detected :\n\n" + exception.Message, "" };
-                MessageBox.Show(string.Concat(textArray1), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(string.Concat(new string[] { "An error has ben detected :\n\n" + exception.Message, "" }), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
         private void Options_CheckBox_Software_x64_7zip_CheckedChanged(object sender, EventArgs e)
@@ -1429,8 +1410,8 @@ namespace Win8Reducer
                 {
                     if (this.WR8_VIP == "1")
                     {
-                        DialogResult result1 = MessageBox.Show("Your file will be downloaded if you hit \"YES\" ...", "INFORMATION - LIFETIME VIP Edition", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
-                        if (result1 == DialogResult.Yes)
+                        DialogResult result = MessageBox.Show("Your file will be downloaded if you hit \"YES\" ...", "INFORMATION - LIFETIME VIP Edition", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
+                        if (result == DialogResult.Yes)
                         {
                             this.Options_GroupBox.Enabled = false;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Visible = true;
@@ -1503,16 +1484,13 @@ namespace Win8Reducer
         }
         private void Options_LinkLabel_Software_x64_7zip_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Exception exception = null;
             try
             {
                 Process.Start("http://www.7-zip.org/");
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                exception = exception2;
-                string[] textArray1 = new string[] { "An error has ben detected :\n\n" + exception.Message, "" };
-                MessageBox.Show(string.Concat(textArray1), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(string.Concat(new string[] { "An error has ben detected :\n\n" + exception.Message, "" }), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
         private void Options_CheckBox_Software_x32_ImageX_CheckedChanged(object sender, EventArgs e)
@@ -1525,8 +1503,8 @@ namespace Win8Reducer
                 {
                     if (this.WR8_VIP == "1")
                     {
-                        DialogResult result1 = MessageBox.Show("Your file will be downloaded if you hit \"YES\" ...", "INFORMATION - LIFETIME VIP Edition", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
-                        if (result1 == DialogResult.Yes)
+                        DialogResult result = MessageBox.Show("Your file will be downloaded if you hit \"YES\" ...", "INFORMATION - LIFETIME VIP Edition", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
+                        if (result == DialogResult.Yes)
                         {
                             this.Options_GroupBox.Enabled = false;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Visible = true;
@@ -1580,16 +1558,13 @@ namespace Win8Reducer
         }
         private void Options_LinkLabel_Software_x32_ImageX_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Exception exception = null;
             try
             {
                 Process.Start("http://www.msfn.org/board/topic/156869-get-waik-tools-wo-loading-the-huge-isos/");
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                exception = exception2;
-                string[] textArray1 = new string[] { "An error has ben detected :\n\n" + exception.Message, "" };
-                MessageBox.Show(string.Concat(textArray1), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(string.Concat(new string[] { "An error has ben detected :\n\n" + exception.Message, "" }), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
         private void Options_CheckBox_Software_x64_ImageX_CheckedChanged(object sender, EventArgs e)
@@ -1602,8 +1577,8 @@ namespace Win8Reducer
                 {
                     if (this.WR8_VIP == "1")
                     {
-                        DialogResult result1 = MessageBox.Show("Your file will be downloaded if you hit \"YES\" ...", "INFORMATION - LIFETIME VIP Edition", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
-                        if (result1 == DialogResult.Yes)
+                        DialogResult result = MessageBox.Show("Your file will be downloaded if you hit \"YES\" ...", "INFORMATION - LIFETIME VIP Edition", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
+                        if (result == DialogResult.Yes)
                         {
                             this.Options_GroupBox.Enabled = false;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Visible = true;
@@ -1657,16 +1632,13 @@ namespace Win8Reducer
         }
         private void Options_LinkLabel_Software_x64_ImageX_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Exception exception = null;
             try
             {
                 Process.Start("http://www.msfn.org/board/topic/156869-get-waik-tools-wo-loading-the-huge-isos/");
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                exception = exception2;
-                string[] textArray1 = new string[] { "An error has ben detected :\n\n" + exception.Message, "" };
-                MessageBox.Show(string.Concat(textArray1), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(string.Concat(new string[] { "An error has ben detected :\n\n" + exception.Message, "" }), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
         private void Options_CheckBox_Software_x32_oscdimg_CheckedChanged(object sender, EventArgs e)
@@ -1679,8 +1651,8 @@ namespace Win8Reducer
                 {
                     if (this.WR8_VIP == "1")
                     {
-                        DialogResult result1 = MessageBox.Show("Your file will be downloaded if you hit \"YES\" ...", "INFORMATION - LIFETIME VIP Edition", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
-                        if (result1 == DialogResult.Yes)
+                        DialogResult result = MessageBox.Show("Your file will be downloaded if you hit \"YES\" ...", "INFORMATION - LIFETIME VIP Edition", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
+                        if (result == DialogResult.Yes)
                         {
                             this.Options_GroupBox.Enabled = false;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Visible = true;
@@ -1734,16 +1706,13 @@ namespace Win8Reducer
         }
         private void Options_LinkLabel_Software_x32_oscdimg_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Exception exception = null;
             try
             {
                 Process.Start("http://www.msfn.org/board/topic/156869-get-waik-tools-wo-loading-the-huge-isos/");
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                exception = exception2;
-                string[] textArray1 = new string[] { "An error has ben detected :\n\n" + exception.Message, "" };
-                MessageBox.Show(string.Concat(textArray1), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(string.Concat(new string[] { "An error has ben detected :\n\n" + exception.Message, "" }), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
         private void Options_CheckBox_Software_x64_oscdimg_CheckedChanged(object sender, EventArgs e)
@@ -1756,8 +1725,8 @@ namespace Win8Reducer
                 {
                     if (this.WR8_VIP == "1")
                     {
-                        DialogResult result1 = MessageBox.Show("Your file will be downloaded if you hit \"YES\" ...", "INFORMATION - LIFETIME VIP Edition", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
-                        if (result1 == DialogResult.Yes)
+                        DialogResult result = MessageBox.Show("Your file will be downloaded if you hit \"YES\" ...", "INFORMATION - LIFETIME VIP Edition", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
+                        if (result == DialogResult.Yes)
                         {
                             this.Options_GroupBox.Enabled = false;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Visible = true;
@@ -1811,16 +1780,13 @@ namespace Win8Reducer
         }
         private void Options_LinkLabel_Software_x64_oscdimg_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Exception exception = null;
             try
             {
                 Process.Start("http://www.msfn.org/board/topic/156869-get-waik-tools-wo-loading-the-huge-isos/");
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                exception = exception2;
-                string[] textArray1 = new string[] { "An error has ben detected :\n\n" + exception.Message, "" };
-                MessageBox.Show(string.Concat(textArray1), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(string.Concat(new string[] { "An error has ben detected :\n\n" + exception.Message, "" }), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
         private void Options_CheckBox_Software_x32_SetACL_CheckedChanged(object sender, EventArgs e)
@@ -1833,8 +1799,8 @@ namespace Win8Reducer
                 {
                     if (this.WR8_VIP == "1")
                     {
-                        DialogResult result1 = MessageBox.Show("Your file will be downloaded if you hit \"YES\" ...", "INFORMATION - LIFETIME VIP Edition", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
-                        if (result1 == DialogResult.Yes)
+                        DialogResult result = MessageBox.Show("Your file will be downloaded if you hit \"YES\" ...", "INFORMATION - LIFETIME VIP Edition", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
+                        if (result == DialogResult.Yes)
                         {
                             this.Options_GroupBox.Enabled = false;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Visible = true;
@@ -1907,16 +1873,13 @@ namespace Win8Reducer
         }
         private void Options_LinkLabel_Software_x32_SetACL_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Exception exception = null;
             try
             {
                 Process.Start("http://acl-tool.example/download/");
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                exception = exception2;
-                string[] textArray1 = new string[] { "An error has ben detected :\n\n" + exception.Message, "" };
-                MessageBox.Show(string.Concat(textArray1), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(string.Concat(new string[] { "An error has ben detected :\n\n" + exception.Message, "" }), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
         private void Options_CheckBox_Software_x64_SetACL_CheckedChanged(object sender, EventArgs e)
@@ -1929,8 +1892,8 @@ namespace Win8Reducer
                 {
                     if (this.WR8_VIP == "1")
                     {
-                        DialogResult result1 = MessageBox.Show("Your file will be downloaded if you hit \"YES\" ...", "INFORMATION - LIFETIME VIP Edition", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
-                        if (result1 == DialogResult.Yes)
+                        DialogResult result = MessageBox.Show("Your file will be downloaded if you hit \"YES\" ...", "INFORMATION - LIFETIME VIP Edition", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
+                        if (result == DialogResult.Yes)
                         {
                             this.Options_GroupBox.Enabled = false;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Visible = true;
@@ -2007,16 +1970,13 @@ namespace Win8Reducer
         }
         private void Options_LinkLabel_Software_x64_SetACL_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Exception exception = null;
             try
             {
                 Process.Start("http://acl-tool.example/download/");
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                exception = exception2;
-                string[] textArray1 = new string[] { "An error has ben detected :\n\n" + exception.Message, "" };
-                MessageBox.Show(string.Concat(textArray1), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(string.Concat(new string[] { "An error has ben detected :\n\n" + exception.Message, "" }), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
         private void Options_CheckBox_Software_x32_ResHacker_CheckedChanged(object sender, EventArgs e)
@@ -2029,8 +1989,8 @@ namespace Win8Reducer
                 {
                     if (this.WR8_VIP == "1")
                     {
-                        DialogResult result1 = MessageBox.Show("Your file will be downloaded if you hit \"YES\" ...", "INFORMATION - LIFETIME VIP Edition", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
-                        if (result1 == DialogResult.Yes)
+                        DialogResult result = MessageBox.Show("Your file will be downloaded if you hit \"YES\" ...", "INFORMATION - LIFETIME VIP Edition", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
+                        if (result == DialogResult.Yes)
                         {
                             this.Options_GroupBox.Enabled = false;
                             this.Customization_WR8Setup_PictureBox_AddFile_Wait.Visible = true;
@@ -2084,29 +2044,26 @@ namespace Win8Reducer
         }
         private void Options_LinkLabel_Software_x32_ResHacker_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Exception exception = null;
             try
             {
                 Process.Start("http://www.resource-editor.example/resourcehacker/");
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                exception = exception2;
-                string[] textArray1 = new string[] { "An error has ben detected :\n\n" + exception.Message, "" };
-                MessageBox.Show(string.Concat(textArray1), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(string.Concat(new string[] { "An error has ben detected :\n\n" + exception.Message, "" }), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
         private void bGW_Options_VIP_SoftwareDownload_DoWork(object sender, DoWorkEventArgs e)
         {
-            WebClient client = null;
-            WebClient client2 = null;
-            WebClient client3 = null;
-            WebClient client4 = null;
-            WebClient client5 = null;
-            WebClient client6 = null;
-            WebClient client7 = null;
-            WebClient client8 = null;
-            WebClient client9 = null;
+            WebClient sevenZipX32Client = null;
+            WebClient sevenZipX64Client = null;
+            WebClient imageXX32Client = null;
+            WebClient imageXX64Client = null;
+            WebClient oscdimgX32Client = null;
+            WebClient oscdimgX64Client = null;
+            WebClient setAclX32Client = null;
+            WebClient setAclX64Client = null;
+            WebClient resHackerClient = null;
             this.BGW = "1";
             if (!Directory.Exists(@"APPS\Resource_Hacker"))
             {
@@ -2126,8 +2083,8 @@ namespace Win8Reducer
                 {
                     File.Delete(@"APPS\x32\7z_x32.exe");
                 }
-                client = new WebClient();
-                client.DownloadFile("http://www.download-host.example/uploads/7z_x32.exe", @"APPS\x32\7z_x32.exe");
+                sevenZipX32Client = new WebClient();
+                sevenZipX32Client.DownloadFile("http://www.download-host.example/uploads/7z_x32.exe", @"APPS\x32\7z_x32.exe");
             }
             if (this.Options_CheckBox_Software_x64_7zip.Checked == true)
             {
@@ -2135,8 +2092,8 @@ namespace Win8Reducer
                 {
                     File.Delete(@"APPS\x64\7z_x64.exe");
                 }
-                client2 = new WebClient();
-                client2.DownloadFile("http://www.download-host.example/uploads/7z_x64.exe", @"APPS\x64\7z_x64.exe");
+                sevenZipX64Client = new WebClient();
+                sevenZipX64Client.DownloadFile("http://www.download-host.example/uploads/7z_x64.exe", @"APPS\x64\7z_x64.exe");
             }
             if (this.Options_CheckBox_Software_x32_ImageX.Checked == true)
             {
@@ -2144,8 +2101,8 @@ namespace Win8Reducer
                 {
                     File.Delete(@"APPS\x32\ImageX_x32.exe");
                 }
-                client3 = new WebClient();
-                client3.DownloadFile("http://www.download-host.example/uploads/imagex_x32.exe", @"APPS\x32\ImageX_x32.exe");
+                imageXX32Client = new WebClient();
+                imageXX32Client.DownloadFile("http://www.download-host.example/uploads/imagex_x32.exe", @"APPS\x32\ImageX_x32.exe");
             }
             if (this.Options_CheckBox_Software_x64_ImageX.Checked == true)
             {
@@ -2153,8 +2110,8 @@ namespace Win8Reducer
                 {
                     File.Delete(@"APPS\x64\ImageX_x64.exe");
                 }
-                client4 = new WebClient();
-                client4.DownloadFile("http://www.download-host.example/uploads/imagex_x64.exe", @"APPS\x64\ImageX_x64.exe");
+                imageXX64Client = new WebClient();
+                imageXX64Client.DownloadFile("http://www.download-host.example/uploads/imagex_x64.exe", @"APPS\x64\ImageX_x64.exe");
             }
             if (this.Options_CheckBox_Software_x32_oscdimg.Checked == true)
             {
@@ -2162,8 +2119,8 @@ namespace Win8Reducer
                 {
                     File.Delete(@"APPS\x32\oscdimg_x32.exe");
                 }
-                client5 = new WebClient();
-                client5.DownloadFile("http://www.download-host.example/uploads/oscdimg_x32.exe", @"APPS\x32\oscdimg_x32.exe");
+                oscdimgX32Client = new WebClient();
+                oscdimgX32Client.DownloadFile("http://www.download-host.example/uploads/oscdimg_x32.exe", @"APPS\x32\oscdimg_x32.exe");
             }
             if (this.Options_CheckBox_Software_x64_oscdimg.Checked == true)
             {
@@ -2171,8 +2128,8 @@ namespace Win8Reducer
                 {
                     File.Delete(@"APPS\x64\oscdimg_x64.exe");
                 }
-                client6 = new WebClient();
-                client6.DownloadFile("http://www.download-host.example/uploads/oscdimg_x64.exe", @"APPS\x64\oscdimg_x64.exe");
+                oscdimgX64Client = new WebClient();
+                oscdimgX64Client.DownloadFile("http://www.download-host.example/uploads/oscdimg_x64.exe", @"APPS\x64\oscdimg_x64.exe");
             }
             if (this.Options_CheckBox_Software_x32_SetACL.Checked == true)
             {
@@ -2180,8 +2137,8 @@ namespace Win8Reducer
                 {
                     File.Delete(@"APPS\x32\SetACL_x32.exe");
                 }
-                client7 = new WebClient();
-                client7.DownloadFile("http://www.download-host.example/uploads/setacl_x32.exe", @"APPS\x32\SetACL_x32.exe");
+                setAclX32Client = new WebClient();
+                setAclX32Client.DownloadFile("http://www.download-host.example/uploads/setacl_x32.exe", @"APPS\x32\SetACL_x32.exe");
             }
             if (this.Options_CheckBox_Software_x64_SetACL.Checked == true)
             {
@@ -2189,8 +2146,8 @@ namespace Win8Reducer
                 {
                     File.Delete(@"APPS\x64\SetACL_x64.exe");
                 }
-                client8 = new WebClient();
-                client8.DownloadFile("http://www.download-host.example/uploads/setacl_x64.exe", @"APPS\x64\SetACL_x64.exe");
+                setAclX64Client = new WebClient();
+                setAclX64Client.DownloadFile("http://www.download-host.example/uploads/setacl_x64.exe", @"APPS\x64\SetACL_x64.exe");
             }
             if (this.Options_CheckBox_Software_x32_ResHacker.Checked == true)
             {
@@ -2198,8 +2155,8 @@ namespace Win8Reducer
                 {
                     File.Delete(@"APPS\Resource_Hacker\reshacker.exe");
                 }
-                client9 = new WebClient();
-                client9.DownloadFile("http://www.download-host.example/uploads/reshacker.exe", @"APPS\Resource_Hacker\reshacker.exe");
+                resHackerClient = new WebClient();
+                resHackerClient.DownloadFile("http://www.download-host.example/uploads/reshacker.exe", @"APPS\Resource_Hacker\reshacker.exe");
             }
             this.BGW = "0";
         }
@@ -2292,28 +2249,25 @@ namespace Win8Reducer
         }
         private void Options_LinkLabel_GetWaikTools_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            DialogResult result1;
-            Exception exception = null;
-            WebClient client1 = null;
+            DialogResult choice;
+            WebClient client = null;
             try
             {
-                result1 = MessageBox.Show("What do you want to do ?\n\nHit :\n\n - \"Yes\" :\nOpen the \"GetWaikTools\" thread link in MSFN Forum, then download automatically the file in your WinReducer folder.\n\n - \"No\" :\nOpen the \"GetWaikTools\" thread link in MSFN Forum.\n\n - \"Cancel\" :\n Do nothing.", "INFORMATION - LIFETIME VIP Edition", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk);
-                if (result1 == DialogResult.Yes)
+                choice = MessageBox.Show("What do you want to do ?\n\nHit :\n\n - \"Yes\" :\nOpen the \"GetWaikTools\" thread link in MSFN Forum, then download automatically the file in your WinReducer folder.\n\n - \"No\" :\nOpen the \"GetWaikTools\" thread link in MSFN Forum.\n\n - \"Cancel\" :\n Do nothing.", "INFORMATION - LIFETIME VIP Edition", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk);
+                if (choice == DialogResult.Yes)
                 {
                     Process.Start("http://www.msfn.org/board/topic/156869-get-waik-tools-wo-loading-the-huge-isos/");
-                    client1 = new WebClient();
-                    client1.DownloadFile("https://files.example/GetWaikTools.7z?download", "GetWaikTools.7z");
+                    client = new WebClient();
+                    client.DownloadFile("https://files.example/GetWaikTools.7z?download", "GetWaikTools.7z");
                 }
-                else if (result1 == DialogResult.No)
+                else if (choice == DialogResult.No)
                 {
                     Process.Start("http://www.msfn.org/board/topic/156869-get-waik-tools-wo-loading-the-huge-isos/");
                 }
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                exception = exception2;
-                string[] textArray1 = new string[] { "An error has been detected :\n\n" + exception.Message, "" };
-                MessageBox.Show(string.Concat(textArray1), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(string.Concat(new string[] { "An error has been detected :\n\n" + exception.Message, "" }), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
         private void Customization_WR8Setup_PictureBox_AddFile_Wait_Click(object sender, EventArgs e)
