@@ -216,7 +216,7 @@ namespace Win8Reducer {
         private void Form0_Load(object sender, System.EventArgs e) {
             int i;
             
-            XmlNodeList test = null;
+            XmlNodeList easterEggNodes = null;
             XmlDocument configDocument = null;
             String S_TestHideSplash = null;
             // The form starts hidden and at zero opacity, so with the skip setting it closes
@@ -228,12 +228,12 @@ namespace Win8Reducer {
                 // missing or malformed file throws, and the catch shows the notice without the
                 // status indicators.
                 configDocument.Load("APPS\\Config.xml");
-                test = configDocument.GetElementsByTagName("EasterEgg");
+                easterEggNodes = configDocument.GetElementsByTagName("EasterEgg");
                 // Any EasterEgg element whose inner XML is exactly "Hide Splash Screen" turns the
                 // notice off. No match, or no such element, leaves it showing.
-                for (i = 0; (i < test.Count); i = (i + 1)) {
-                    if (((test.Count > 0) 
-                                && (test.Item(i).InnerXml == "Hide Splash Screen"))) {
+                for (i = 0; (i < easterEggNodes.Count); i = (i + 1)) {
+                    if (((easterEggNodes.Count > 0) 
+                                && (easterEggNodes.Item(i).InnerXml == "Hide Splash Screen"))) {
                         S_TestHideSplash = "1";
                     }
                 }

@@ -225,18 +225,18 @@ namespace Win8Reducer
 
 		private void bGW_Download_DoWork(object sender, DoWorkEventArgs e)
 		{
-			XmlNode xmlNode = null;
-			XmlNode xmlNode2 = null;
-			XmlDocument xmlDocument = null;
+			XmlNode updateNode = null;
+			XmlNode configNode = null;
+			XmlDocument updateDocument = null;
 			WebClient webClient = null;
-			XmlDocument xmlDocument2 = null;
+			XmlDocument configDocument = null;
 			this.bGW_Download.ReportProgress(33);
-			xmlDocument2 = new XmlDocument();
-			xmlDocument2.Load("APPS\\Config.xml");
-			xmlNode2 = xmlDocument2.SelectSingleNode("Config");
-			if (xmlNode2.ChildNodes[5].Name == "Update")
+			configDocument = new XmlDocument();
+			configDocument.Load("APPS\\Config.xml");
+			configNode = configDocument.SelectSingleNode("Config");
+			if (configNode.ChildNodes[5].Name == "Update")
 			{
-				if (xmlNode2.ChildNodes[5].InnerText == "true")
+				if (configNode.ChildNodes[5].InnerText == "true")
 				{
 					try
 					{
@@ -249,15 +249,15 @@ namespace Win8Reducer
 						{
 							webClient.DownloadFile("http://downloads.example/uploads/1/4/0/2/14027261/update.xml", "APPS\\Update.xml");
 						}
-						xmlDocument = new XmlDocument();
-						xmlDocument.XmlResolver = null;
-						xmlDocument.Load("APPS\\Update.xml");
-						xmlNode = xmlDocument.SelectSingleNode("Update");
-						if (xmlNode.ChildNodes[0].InnerText != xmlNode2.ChildNodes[4].InnerText + "")
+						updateDocument = new XmlDocument();
+						updateDocument.XmlResolver = null;
+						updateDocument.Load("APPS\\Update.xml");
+						updateNode = updateDocument.SelectSingleNode("Update");
+						if (updateNode.ChildNodes[0].InnerText != configNode.ChildNodes[4].InnerText + "")
 						{
-							if (xmlNode.ChildNodes[0].InnerText != "none")
+							if (updateNode.ChildNodes[0].InnerText != "none")
 							{
-								this.Updates_TextBox_Version.Text = "  " + xmlNode.ChildNodes[0].InnerText;
+								this.Updates_TextBox_Version.Text = "  " + updateNode.ChildNodes[0].InnerText;
 								if (this.WR8_VIP != "1")
 								{
 									DialogResult dialogResult = MessageBox.Show(" Do you want to open the WinReducer Website to download the update ?", "NEW UPDATE", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
@@ -283,12 +283,12 @@ namespace Win8Reducer
 									DialogResult dialogResult = MessageBox.Show(" Do you want to proceed to download ?", "NEW UPDATE", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
 									if (dialogResult == DialogResult.Yes)
 									{
-										WebClient webClient2 = new WebClient();
+										WebClient zipClient = new WebClient();
 										this.Text = "Downloading Updates ... Please wait ...";
 										this.bGW_Download.ReportProgress(33);
-										if (xmlNode.ChildNodes[0].InnerText.Contains(" (alpha)"))
+										if (updateNode.ChildNodes[0].InnerText.Contains(" (alpha)"))
 										{
-											string zipName = "WinReducer8_" + xmlNode.ChildNodes[0].InnerText.Replace(" (alpha)", "") + ".zip";
+											string zipName = "WinReducer8_" + updateNode.ChildNodes[0].InnerText.Replace(" (alpha)", "") + ".zip";
 											if (zipName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0 || Path.GetFileName(zipName) != zipName)
 											{
 												throw new InvalidDataException("The version in the update notice is not a valid file name.");
@@ -297,7 +297,7 @@ namespace Win8Reducer
 											{
 												File.Delete(zipName);
 											}
-											webClient2.DownloadFile("http://downloads.example/uploads/1/4/0/2/14027261/winreducer8.zip", zipName);
+											zipClient.DownloadFile("http://downloads.example/uploads/1/4/0/2/14027261/winreducer8.zip", zipName);
 										}
 										this.bGW_Download.ReportProgress(33);
 										MessageBox.Show("Exit and launch the new build from this folder :\n\n\"" + Directory.GetCurrentDirectory() + "\"", "DOWNLOADED SUCCESSFULLY", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

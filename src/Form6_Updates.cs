@@ -70,99 +70,99 @@ namespace Win8Reducer
         private void bGW_Updates_Dowload_DoWork(object sender, DoWorkEventArgs e)
         {
             XmlElement documentElement = null;
-            XmlDocument document2 = new XmlDocument();
-            document2.XmlResolver = null;
-            document2.Load("APPS\\Updates.wcu");
-            documentElement = document2.DocumentElement;
+            XmlDocument updatesDocument = new XmlDocument();
+            updatesDocument.XmlResolver = null;
+            updatesDocument.Load("APPS\\Updates.wcu");
+            documentElement = updatesDocument.DocumentElement;
             if ((this.Updates_CheckBox_Updates_Deprecated.Enabled == true) && (this.Updates_CheckBox_Updates_Deprecated.Checked == true))
             {
-                XmlNodeList elementsByTagName = documentElement.GetElementsByTagName("Old");
-                for (int k = 0; k < elementsByTagName.Count; k++)
+                XmlNodeList oldUpdateNodes = documentElement.GetElementsByTagName("Old");
+                for (int k = 0; k < oldUpdateNodes.Count; k++)
                 {
                     if (this.Updates_GroupBox_CheckFile.Text.Contains("for Windows 8 (x32)"))
                     {
-                        if (((elementsByTagName.Item(k).Attributes.Item(0).InnerXml != "") && File.Exists(string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", elementsByTagName.Item(k).Attributes.Item(0).InnerXml }))))
+                        if (((oldUpdateNodes.Item(k).Attributes.Item(0).InnerXml != "") && File.Exists(string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", oldUpdateNodes.Item(k).Attributes.Item(0).InnerXml }))))
                         {
-                            File.Delete(string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", elementsByTagName.Item(k).Attributes.Item(0).InnerXml }));
+                            File.Delete(string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", oldUpdateNodes.Item(k).Attributes.Item(0).InnerXml }));
                         }
                     }
-                    else if ((this.Updates_GroupBox_CheckFile.Text.Contains("for Windows 8 (x64)") && (elementsByTagName.Item(k).Attributes.Item(1).InnerXml != "")) && File.Exists(string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", elementsByTagName.Item(k).Attributes.Item(1).InnerXml })))
+                    else if ((this.Updates_GroupBox_CheckFile.Text.Contains("for Windows 8 (x64)") && (oldUpdateNodes.Item(k).Attributes.Item(1).InnerXml != "")) && File.Exists(string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", oldUpdateNodes.Item(k).Attributes.Item(1).InnerXml })))
                     {
-                        File.Delete(string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", elementsByTagName.Item(k).Attributes.Item(1).InnerXml }));
+                        File.Delete(string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", oldUpdateNodes.Item(k).Attributes.Item(1).InnerXml }));
                     }
                 }
             }
             int nodeCount = this.Updates_Treeview_Updates.GetNodeCount(true);
-            XmlNodeList list2 = documentElement.GetElementsByTagName("Update");
+            XmlNodeList updateNodes = documentElement.GetElementsByTagName("Update");
             for (int i = 0; i <= (nodeCount - 1); i++)
             {
                 if (this.Updates_Treeview_Updates.Nodes[i].Checked == true)
                 {
-                    for (int j = 0; j < list2.Count; j++)
+                    for (int j = 0; j < updateNodes.Count; j++)
                     {
-                        if (this.Updates_Treeview_Updates.Nodes[i].Text == string.Concat(new object[] { list2.Item(j).Attributes.Item(0).InnerXml, " - ", list2.Item(j).Attributes.Item(1).InnerText }))
+                        if (this.Updates_Treeview_Updates.Nodes[i].Text == string.Concat(new object[] { updateNodes.Item(j).Attributes.Item(0).InnerXml, " - ", updateNodes.Item(j).Attributes.Item(1).InnerText }))
                         {
                             if (this.Updates_GroupBox_CheckFile.Text.Contains("for Windows 8 (x32)"))
                             {
-                                if (list2.Item(j).ChildNodes[0].Attributes.Item(0).InnerXml != "")
+                                if (updateNodes.Item(j).ChildNodes[0].Attributes.Item(0).InnerXml != "")
                                 {
                                     WebClient client = new WebClient();
-                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[0].Attributes.Item(1).InnerXml, ")" }));
+                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", updateNodes.Item(j).Attributes.Item(1).InnerText, " - ", updateNodes.Item(j).ChildNodes[0].Attributes.Item(1).InnerXml, ")" }));
 
-                                    client.DownloadFile(list2.Item(j).ChildNodes[0].Attributes.Item(0).InnerXml, 
-                                        string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", list2.Item(j).ChildNodes[0].Attributes.Item(2).InnerXml }));                                    
+                                    client.DownloadFile(updateNodes.Item(j).ChildNodes[0].Attributes.Item(0).InnerXml, 
+                                        string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", updateNodes.Item(j).ChildNodes[0].Attributes.Item(2).InnerXml }));                                    
 
                                     this.bGW_Updates_Dowload.ReportProgress(this.totalCompo);
                                 }
                             }
-                            else if (this.Updates_GroupBox_CheckFile.Text.Contains("for Windows 8 (x64)") && (list2.Item(j).ChildNodes[1].Attributes.Item(0).InnerXml != ""))
+                            else if (this.Updates_GroupBox_CheckFile.Text.Contains("for Windows 8 (x64)") && (updateNodes.Item(j).ChildNodes[1].Attributes.Item(0).InnerXml != ""))
                             {
-                                WebClient client2 = new WebClient();
-                                if (list2.Item(j).Attributes.Item(1).InnerText == "2012")
+                                WebClient client = new WebClient();
+                                if (updateNodes.Item(j).Attributes.Item(1).InnerText == "2012")
                                 {
-                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[0].Attributes.Item(1).InnerXml, ")" }));
-                                    client2.DownloadFile(list2.Item(j).ChildNodes[0].Attributes.Item(0).InnerXml, 
-                                        string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", list2.Item(j).ChildNodes[0].Attributes.Item(2).InnerXml }));                                    
+                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", updateNodes.Item(j).Attributes.Item(1).InnerText, " - ", updateNodes.Item(j).ChildNodes[0].Attributes.Item(1).InnerXml, ")" }));
+                                    client.DownloadFile(updateNodes.Item(j).ChildNodes[0].Attributes.Item(0).InnerXml, 
+                                        string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", updateNodes.Item(j).ChildNodes[0].Attributes.Item(2).InnerXml }));                                    
                                     
-                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[1].Attributes.Item(1).InnerXml, ")" }));
-                                    client2.DownloadFile(list2.Item(j).ChildNodes[1].Attributes.Item(0).InnerXml, 
-                                        string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", list2.Item(j).ChildNodes[1].Attributes.Item(2).InnerXml }));                                    
+                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", updateNodes.Item(j).Attributes.Item(1).InnerText, " - ", updateNodes.Item(j).ChildNodes[1].Attributes.Item(1).InnerXml, ")" }));
+                                    client.DownloadFile(updateNodes.Item(j).ChildNodes[1].Attributes.Item(0).InnerXml, 
+                                        string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", updateNodes.Item(j).ChildNodes[1].Attributes.Item(2).InnerXml }));                                    
                                 }
-                                else if (list2.Item(j).Attributes.Item(1).InnerText == "2010 SP1")
+                                else if (updateNodes.Item(j).Attributes.Item(1).InnerText == "2010 SP1")
                                 {
-                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[0].Attributes.Item(1).InnerXml, ")" }));
-                                    client2.DownloadFile(list2.Item(j).ChildNodes[0].Attributes.Item(0).InnerXml, 
-                                        string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", list2.Item(j).ChildNodes[0].Attributes.Item(2).InnerXml }));                                    
+                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", updateNodes.Item(j).Attributes.Item(1).InnerText, " - ", updateNodes.Item(j).ChildNodes[0].Attributes.Item(1).InnerXml, ")" }));
+                                    client.DownloadFile(updateNodes.Item(j).ChildNodes[0].Attributes.Item(0).InnerXml, 
+                                        string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", updateNodes.Item(j).ChildNodes[0].Attributes.Item(2).InnerXml }));                                    
                                     
-                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[1].Attributes.Item(1).InnerXml, ")" }));
-                                    client2.DownloadFile(list2.Item(j).ChildNodes[1].Attributes.Item(0).InnerXml, 
-                                        string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", list2.Item(j).ChildNodes[1].Attributes.Item(2).InnerXml }));                                  
+                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", updateNodes.Item(j).Attributes.Item(1).InnerText, " - ", updateNodes.Item(j).ChildNodes[1].Attributes.Item(1).InnerXml, ")" }));
+                                    client.DownloadFile(updateNodes.Item(j).ChildNodes[1].Attributes.Item(0).InnerXml, 
+                                        string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", updateNodes.Item(j).ChildNodes[1].Attributes.Item(2).InnerXml }));                                  
                                 }
-                                else if (list2.Item(j).Attributes.Item(1).InnerText == "2008 SP1")
+                                else if (updateNodes.Item(j).Attributes.Item(1).InnerText == "2008 SP1")
                                 {
-                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[0].Attributes.Item(1).InnerXml, ")" }));
-                                    client2.DownloadFile(list2.Item(j).ChildNodes[0].Attributes.Item(0).InnerXml, 
-                                        string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", list2.Item(j).ChildNodes[0].Attributes.Item(2).InnerXml }));
+                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", updateNodes.Item(j).Attributes.Item(1).InnerText, " - ", updateNodes.Item(j).ChildNodes[0].Attributes.Item(1).InnerXml, ")" }));
+                                    client.DownloadFile(updateNodes.Item(j).ChildNodes[0].Attributes.Item(0).InnerXml, 
+                                        string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", updateNodes.Item(j).ChildNodes[0].Attributes.Item(2).InnerXml }));
 
-                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[1].Attributes.Item(1).InnerXml, ")" }));
-                                    client2.DownloadFile(list2.Item(j).ChildNodes[1].Attributes.Item(0).InnerXml, 
-                                        string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", list2.Item(j).ChildNodes[1].Attributes.Item(2).InnerXml }));
+                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", updateNodes.Item(j).Attributes.Item(1).InnerText, " - ", updateNodes.Item(j).ChildNodes[1].Attributes.Item(1).InnerXml, ")" }));
+                                    client.DownloadFile(updateNodes.Item(j).ChildNodes[1].Attributes.Item(0).InnerXml, 
+                                        string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", updateNodes.Item(j).ChildNodes[1].Attributes.Item(2).InnerXml }));
                                 }
-                                else if (list2.Item(j).Attributes.Item(1).InnerText == "2005 SP1")
+                                else if (updateNodes.Item(j).Attributes.Item(1).InnerText == "2005 SP1")
                                 {
-                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[0].Attributes.Item(1).InnerXml, ")" }));
-                                    client2.DownloadFile(list2.Item(j).ChildNodes[0].Attributes.Item(0).InnerXml, 
-                                        string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", list2.Item(j).ChildNodes[0].Attributes.Item(2).InnerXml }));
+                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", updateNodes.Item(j).Attributes.Item(1).InnerText, " - ", updateNodes.Item(j).ChildNodes[0].Attributes.Item(1).InnerXml, ")" }));
+                                    client.DownloadFile(updateNodes.Item(j).ChildNodes[0].Attributes.Item(0).InnerXml, 
+                                        string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", updateNodes.Item(j).ChildNodes[0].Attributes.Item(2).InnerXml }));
                                     
-                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[1].Attributes.Item(1).InnerXml, ")" }));
-                                    client2.DownloadFile(list2.Item(j).ChildNodes[1].Attributes.Item(0).InnerXml, 
-                                        string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", list2.Item(j).ChildNodes[1].Attributes.Item(2).InnerXml }));                                    
+                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", updateNodes.Item(j).Attributes.Item(1).InnerText, " - ", updateNodes.Item(j).ChildNodes[1].Attributes.Item(1).InnerXml, ")" }));
+                                    client.DownloadFile(updateNodes.Item(j).ChildNodes[1].Attributes.Item(0).InnerXml, 
+                                        string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", updateNodes.Item(j).ChildNodes[1].Attributes.Item(2).InnerXml }));                                    
                                 }
                                 else
                                 {
-                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", list2.Item(j).Attributes.Item(1).InnerText, " - ", list2.Item(j).ChildNodes[1].Attributes.Item(1).InnerXml, ")" }));
-                                    client2.DownloadFile(list2.Item(j).ChildNodes[1].Attributes.Item(0).InnerXml, 
-                                        string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", list2.Item(j).ChildNodes[1].Attributes.Item(2).InnerXml }));
+                                    this.SetDownloadLabel(string.Concat(new object[] { "", this.totalCompo, " Updates (Current : ", updateNodes.Item(j).Attributes.Item(1).InnerText, " - ", updateNodes.Item(j).ChildNodes[1].Attributes.Item(1).InnerXml, ")" }));
+                                    client.DownloadFile(updateNodes.Item(j).ChildNodes[1].Attributes.Item(0).InnerXml, 
+                                        string.Concat(new object[] { this.Update_TextBox_Choose.Text, @"\", updateNodes.Item(j).ChildNodes[1].Attributes.Item(2).InnerXml }));
                                 }
                                 this.bGW_Updates_Dowload.ReportProgress(this.totalCompo);
                             }
@@ -199,7 +199,7 @@ namespace Win8Reducer
             if (e.Error != null)
             {
                 this.Updates_Label_Download.Visible = false;
-                int numErr = (int)MessageBox.Show("An error occurred while downloading the updates ...\n\n" + e.Error.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("An error occurred while downloading the updates ...\n\n" + e.Error.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.Updates_Button_Download.Enabled = true;
                 this.Updates_GroupBox_Choose.Enabled = true;
                 this.Updates_GroupBox_CheckFile.Enabled = true;
@@ -225,7 +225,7 @@ namespace Win8Reducer
             {
             }
             this.Updates_Label_Download.Visible = false;
-            int num2 = (int)MessageBox.Show("All files have been downloaded successfully ...", "JOB FINISHED", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("All files have been downloaded successfully ...", "JOB FINISHED", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             this.BGW = "0";
             base.Close();
         }
@@ -248,20 +248,20 @@ namespace Win8Reducer
 
         private void Form6_Updates_Load(object sender, EventArgs e)
         {
-            XmlDocument document2 = null;
-            XmlDocument document = null;
+            XmlDocument tempDocument = null;
+            XmlDocument configDocument = null;
             XmlNodeList list = null;
-            XmlNode node = null;
+            XmlNode configNode = null;
             try
             {
-                document = new XmlDocument();
-                document.Load("APPS\\Config.xml");
-                node = document.SelectSingleNode("Config");
-                this.WR8_MountFolder = "" + node.ChildNodes[2].InnerText + "";
+                configDocument = new XmlDocument();
+                configDocument.Load("APPS\\Config.xml");
+                configNode = configDocument.SelectSingleNode("Config");
+                this.WR8_MountFolder = "" + configNode.ChildNodes[2].InnerText + "";
             }
             catch (Exception)
             {
-                int num = (int)MessageBox.Show("You could just download updates for future use, so " +
+                MessageBox.Show("You could just download updates for future use, so " +
                     "if you want to integrate them you need to mount your Wim file or an ISO with WinReducer ....", "INFORMATIONS", 
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
@@ -286,17 +286,17 @@ namespace Win8Reducer
                 }
                 try
                 {
-                    document2 = new XmlDocument();
-                    document2.Load("APPS\\Temp.xml");
-                    list = document2.GetElementsByTagName("Element");
+                    tempDocument = new XmlDocument();
+                    tempDocument.Load("APPS\\Temp.xml");
+                    list = tempDocument.GetElementsByTagName("Element");
                     for (int i = 0; i < list.Count; i++)
                     {
                         if (list.Item(i).Attributes.Item(1).InnerXml == "Updates Folder")
                         {
                             this.Update_TextBox_Choose.Text = "" + list.Item(i).Attributes.Item(3).InnerXml + "";
                             this.Updates_Label_FileCheck_Previous_Name.Text = "" + list.Item(i).Attributes.Item(4).InnerXml + "";
-                            Color color = Color.Green;
-                            this.Updates_Label_FileCheck_Previous_Name.ForeColor = color;
+                            Color green = Color.Green;
+                            this.Updates_Label_FileCheck_Previous_Name.ForeColor = green;
                         }
                     }
                 }
@@ -319,7 +319,7 @@ namespace Win8Reducer
 
         private void InitializeComponent()
         {
-            ComponentResourceManager manager = new ComponentResourceManager(typeof(Form6_Updates));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(Form6_Updates));
             this.Updates_GroupBox = new GroupBox();
             this.Updates_GroupBox_Download = new GroupBox();
             this.Updates_Label_Download = new Label();
@@ -448,7 +448,7 @@ namespace Win8Reducer
             this.Updates_Button_Choose.Click += new EventHandler(this.Updates_Button_Choose_Click);
             this.Updates_PictureBox_Download.BorderStyle = BorderStyle.Fixed3D;
             this.Updates_PictureBox_Download.Enabled = false;
-            this.Updates_PictureBox_Download.Image = (Image)manager.GetObject("Updates_PictureBox_Download.Image");
+            this.Updates_PictureBox_Download.Image = (Image)resources.GetObject("Updates_PictureBox_Download.Image");
             this.Updates_PictureBox_Download.Location = new Point(6, 0x16);
             this.Updates_PictureBox_Download.Name = "Updates_PictureBox_Download";
             this.Updates_PictureBox_Download.Size = new Size(60, 60);
@@ -562,7 +562,7 @@ namespace Win8Reducer
             this.Updates_Button_Choose_IE10.Click += new EventHandler(this.Updates_Button_Choose_IE10_Click);
             this.Updates_PictureBox_Updates.BorderStyle = BorderStyle.Fixed3D;
             this.Updates_PictureBox_Updates.Enabled = false;
-            this.Updates_PictureBox_Updates.Image = (Image)manager.GetObject("Updates_PictureBox_Updates.Image");
+            this.Updates_PictureBox_Updates.Image = (Image)resources.GetObject("Updates_PictureBox_Updates.Image");
             this.Updates_PictureBox_Updates.Location = new Point(6, 0x16);
             this.Updates_PictureBox_Updates.Name = "Updates_PictureBox_Updates";
             this.Updates_PictureBox_Updates.Size = new Size(60, 60);
@@ -754,7 +754,7 @@ namespace Win8Reducer
             this.Updates_Label_FileCheck_New.TextAlign = ContentAlignment.MiddleCenter;
             this.Updates_Label_FileCheck_New.Visible = false;
             this.Updates_PictureBox_Choose.BorderStyle = BorderStyle.Fixed3D;
-            this.Updates_PictureBox_Choose.Image = (Image)manager.GetObject("Updates_PictureBox_Choose.Image");
+            this.Updates_PictureBox_Choose.Image = (Image)resources.GetObject("Updates_PictureBox_Choose.Image");
             this.Updates_PictureBox_Choose.Location = new Point(6, 0x17);
             this.Updates_PictureBox_Choose.Name = "Updates_PictureBox_Choose";
             this.Updates_PictureBox_Choose.Size = new Size(60, 60);
@@ -815,7 +815,7 @@ namespace Win8Reducer
             this.Updates_GroupBox_Architecture.TabStop = false;
             this.Updates_GroupBox_Architecture.Text = "Architecture";
             this.pictureBox1.BorderStyle = BorderStyle.Fixed3D;
-            this.pictureBox1.Image = (Image)manager.GetObject("pictureBox1.Image");
+            this.pictureBox1.Image = (Image)resources.GetObject("pictureBox1.Image");
             this.pictureBox1.Location = new Point(0x11, 0x13);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new Size(60, 60);
@@ -829,7 +829,7 @@ namespace Win8Reducer
             base.Controls.Add(this.Updates_GroupBox);
             this.Font = new Font("Consolas", 8f, FontStyle.Regular, GraphicsUnit.Point, 0);
             base.FormBorderStyle = FormBorderStyle.Fixed3D;
-            base.Icon = (Icon)manager.GetObject("$this.Icon");
+            base.Icon = (Icon)resources.GetObject("$this.Icon");
             base.MaximizeBox = false;
             base.Name = "Form6_Updates";
             base.ShowIcon = false;
@@ -927,7 +927,7 @@ namespace Win8Reducer
             }
             else
             {
-                int num3 = (int)MessageBox.Show("You don't choose Updates to download ...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("You don't choose Updates to download ...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -947,8 +947,8 @@ namespace Win8Reducer
             }
             else if (this.Updates_Button_Choose_Critical.BackColor == Color.LightGreen)
             {
-                int num3 = this.Updates_Treeview_Updates.GetNodeCount(true);
-                for (int j = 0; j <= (num3 - 1); j++)
+                int nodeCount = this.Updates_Treeview_Updates.GetNodeCount(true);
+                for (int j = 0; j <= (nodeCount - 1); j++)
                 {
                     if (this.Updates_Treeview_Updates.Nodes[j].Text.Contains("Critical"))
                     {
@@ -975,8 +975,8 @@ namespace Win8Reducer
             }
             else if (this.Updates_Button_Choose_Important.BackColor == Color.LightGreen)
             {
-                int num3 = this.Updates_Treeview_Updates.GetNodeCount(true);
-                for (int j = 0; j <= (num3 - 1); j++)
+                int nodeCount = this.Updates_Treeview_Updates.GetNodeCount(true);
+                for (int j = 0; j <= (nodeCount - 1); j++)
                 {
                     if (this.Updates_Treeview_Updates.Nodes[j].Text.Contains("Important"))
                     {
@@ -1003,8 +1003,8 @@ namespace Win8Reducer
             }
             else if (this.Updates_Button_Choose_Moderate.BackColor == Color.LightGreen)
             {
-                int num3 = this.Updates_Treeview_Updates.GetNodeCount(true);
-                for (int j = 0; j <= (num3 - 1); j++)
+                int nodeCount = this.Updates_Treeview_Updates.GetNodeCount(true);
+                for (int j = 0; j <= (nodeCount - 1); j++)
                 {
                     if (this.Updates_Treeview_Updates.Nodes[j].Text.Contains("Moderate"))
                     {
@@ -1031,8 +1031,8 @@ namespace Win8Reducer
             }
             else if (this.Updates_Button_Choose_Low.BackColor == Color.LightGreen)
             {
-                int num3 = this.Updates_Treeview_Updates.GetNodeCount(true);
-                for (int j = 0; j <= (num3 - 1); j++)
+                int nodeCount = this.Updates_Treeview_Updates.GetNodeCount(true);
+                for (int j = 0; j <= (nodeCount - 1); j++)
                 {
                     if (this.Updates_Treeview_Updates.Nodes[j].Text.Contains("Low"))
                     {
@@ -1059,8 +1059,8 @@ namespace Win8Reducer
             }
             else if (this.Updates_Button_Choose_UpdateRollup.BackColor == Color.LightGreen)
             {
-                int num3 = this.Updates_Treeview_Updates.GetNodeCount(true);
-                for (int j = 0; j <= (num3 - 1); j++)
+                int nodeCount = this.Updates_Treeview_Updates.GetNodeCount(true);
+                for (int j = 0; j <= (nodeCount - 1); j++)
                 {
                     if (this.Updates_Treeview_Updates.Nodes[j].Text.Contains("Update Rollup"))
                     {
@@ -1087,8 +1087,8 @@ namespace Win8Reducer
             }
             else if (this.Updates_Button_Choose_IE10.BackColor == Color.LightGreen)
             {
-                int num3 = this.Updates_Treeview_Updates.GetNodeCount(true);
-                for (int j = 0; j <= (num3 - 1); j++)
+                int nodeCount = this.Updates_Treeview_Updates.GetNodeCount(true);
+                for (int j = 0; j <= (nodeCount - 1); j++)
                 {
                     if (this.Updates_Treeview_Updates.Nodes[j].Text.Contains("IE 10"))
                     {
@@ -1115,8 +1115,8 @@ namespace Win8Reducer
             }
             else if (this.Updates_Button_Choose_Net35.BackColor == Color.LightGreen)
             {
-                int num3 = this.Updates_Treeview_Updates.GetNodeCount(true);
-                for (int j = 0; j <= (num3 - 1); j++)
+                int nodeCount = this.Updates_Treeview_Updates.GetNodeCount(true);
+                for (int j = 0; j <= (nodeCount - 1); j++)
                 {
                     if (this.Updates_Treeview_Updates.Nodes[j].Text.Contains("NET Framework 3.5"))
                     {
@@ -1143,8 +1143,8 @@ namespace Win8Reducer
             }
             else if (this.Updates_Button_Choose_Net45.BackColor == Color.LightGreen)
             {
-                int num3 = this.Updates_Treeview_Updates.GetNodeCount(true);
-                for (int j = 0; j <= (num3 - 1); j++)
+                int nodeCount = this.Updates_Treeview_Updates.GetNodeCount(true);
+                for (int j = 0; j <= (nodeCount - 1); j++)
                 {
                     if (this.Updates_Treeview_Updates.Nodes[j].Text.Contains("NET Framework 4.5"))
                     {
@@ -1171,8 +1171,8 @@ namespace Win8Reducer
             }
             else if (this.Updates_Button_Choose_Silverlight.BackColor == Color.LightGreen)
             {
-                int num3 = this.Updates_Treeview_Updates.GetNodeCount(true);
-                for (int j = 0; j <= (num3 - 1); j++)
+                int nodeCount = this.Updates_Treeview_Updates.GetNodeCount(true);
+                for (int j = 0; j <= (nodeCount - 1); j++)
                 {
                     if (this.Updates_Treeview_Updates.Nodes[j].Text.Contains("Silverlight"))
                     {
@@ -1199,8 +1199,8 @@ namespace Win8Reducer
             }
             else if (this.Updates_Button_Choose_VisualC.BackColor == Color.LightGreen)
             {
-                int num3 = this.Updates_Treeview_Updates.GetNodeCount(true);
-                for (int j = 0; j <= (num3 - 1); j++)
+                int nodeCount = this.Updates_Treeview_Updates.GetNodeCount(true);
+                for (int j = 0; j <= (nodeCount - 1); j++)
                 {
                     if (this.Updates_Treeview_Updates.Nodes[j].Text.Contains("Visual C++"))
                     {
@@ -1231,8 +1231,8 @@ namespace Win8Reducer
             }
             else if (this.Updates_Button_Choose_OtherTools.BackColor == Color.LightGreen)
             {
-                int num3 = this.Updates_Treeview_Updates.GetNodeCount(true);
-                for (int j = 0; j <= (num3 - 1); j++)
+                int nodeCount = this.Updates_Treeview_Updates.GetNodeCount(true);
+                for (int j = 0; j <= (nodeCount - 1); j++)
                 {
                     if (this.Updates_Treeview_Updates.Nodes[j].Text.Contains("Malicious Software Removal Tool"))
                     {
@@ -1257,13 +1257,13 @@ namespace Win8Reducer
             this.Updates_GroupBox_Download.Visible = true;
 
             WebClient client = null;
-            XmlDocument document2 = null;
-            XmlNode node = null;
+            XmlDocument catalogDocument = null;
+            XmlNode packagesNode = null;
             XmlDocument document = null;
             XmlElement documentElement = null;
             XmlNodeList list = null;
             IEnumerator enumerator = null;
-            string[] strArray = null;
+            string[] updateFiles = null;
             string errorMessage = null;
             string fileName = null;
 
@@ -1277,20 +1277,20 @@ namespace Win8Reducer
                 client.DownloadFile("http://catalog.example/uploads/updates.xml", "APPS\\Updates.wcu");
 
                 errorMessage = "WinReducer 8 encountered an error : 001 !\n\nSorry for the inconvenient ...";
-                document2 = new XmlDocument();
-                document2.XmlResolver = null;
-                document2.Load("APPS\\Updates.wcu");
-                node = document2.SelectSingleNode("Packages");
-                if (node.ChildNodes[0].InnerText == "Windows 8")
+                catalogDocument = new XmlDocument();
+                catalogDocument.XmlResolver = null;
+                catalogDocument.Load("APPS\\Updates.wcu");
+                packagesNode = catalogDocument.SelectSingleNode("Packages");
+                if (packagesNode.ChildNodes[0].InnerText == "Windows 8")
                 {
-                    if (node.ChildNodes[1].InnerText != ("" + this.Updates_Label_FileCheck_Previous_Name.Text + ""))
+                    if (packagesNode.ChildNodes[1].InnerText != ("" + this.Updates_Label_FileCheck_Previous_Name.Text + ""))
                     {
-                        int num = (int)MessageBox.Show("There is a new available Updates Catalog : " + node.ChildNodes[1].InnerText + "", 
+                        MessageBox.Show("There is a new available Updates Catalog : " + packagesNode.ChildNodes[1].InnerText + "", 
                             "INFORMATIONS", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         Color red = Color.Red;
                         this.Updates_Label_FileCheck_Previous_Name.ForeColor = red;
                     }
-                    this.Updates_Label_FileCheck_New_Name.Text = "" + node.ChildNodes[1].InnerText + "";
+                    this.Updates_Label_FileCheck_New_Name.Text = "" + packagesNode.ChildNodes[1].InnerText + "";
                     Color green = Color.Green;
                     this.Updates_Label_FileCheck_New_Name.ForeColor = green;
                     this.Updates_Label_FileCheck_New.Visible = true;
@@ -1325,9 +1325,9 @@ namespace Win8Reducer
                             }
                         }
                         list = documentElement.GetElementsByTagName("Update");
-                        strArray = Directory.GetFiles("" + this.Update_TextBox_Choose.Text + "");
-                        enumerator = strArray.GetEnumerator();
-                        int num4 = strArray.Length;
+                        updateFiles = Directory.GetFiles("" + this.Update_TextBox_Choose.Text + "");
+                        enumerator = updateFiles.GetEnumerator();
+                        int fileCount = updateFiles.Length;
                         for (int i = 0; i < list.Count; i++)
                         {
                             if (this.Updates_GroupBox_CheckFile.Text.Contains("for Windows 8 (x32)"))
@@ -1343,7 +1343,7 @@ namespace Win8Reducer
                             }
                         }
                         errorMessage = "WinReducer 8 encountered an error : 003 !\n\nSorry for the inconvenient ...";
-                        if (num4 > 0)
+                        if (fileCount > 0)
                         {
                             while (enumerator.MoveNext())
                             {
@@ -1352,25 +1352,25 @@ namespace Win8Reducer
                                 {
                                     if (this.Updates_GroupBox_CheckFile.Text.Contains("for Windows 8 (x32)") && fileName.Contains(string.Concat(new object[] { "", list.Item(m).ChildNodes[0].Attributes.Item(2).InnerXml, "" })))
                                     {
-                                        int num5 = this.Updates_Treeview_Updates.GetNodeCount(true);
-                                        for (int k = 0; k <= (num5 - 1); k++)
+                                        int nodeCount = this.Updates_Treeview_Updates.GetNodeCount(true);
+                                        for (int k = 0; k <= (nodeCount - 1); k++)
                                         {
                                             if (this.Updates_Treeview_Updates.Nodes[k].Text.Contains(string.Concat(new object[] { "", list.Item(m).Attributes.Item(1).InnerText, "" })))
                                             {
-                                                Color color = Color.LightGreen;
-                                                this.Updates_Treeview_Updates.Nodes[k].BackColor = color;
+                                                Color lightGreen = Color.LightGreen;
+                                                this.Updates_Treeview_Updates.Nodes[k].BackColor = lightGreen;
                                             }
                                         }
                                     }
                                     if (this.Updates_GroupBox_CheckFile.Text.Contains("for Windows 8 (x64)") && fileName.Contains(string.Concat(new object[] { "", list.Item(m).ChildNodes[1].Attributes.Item(2).InnerXml, "" })))
                                     {
-                                        int num6 = this.Updates_Treeview_Updates.GetNodeCount(true);
-                                        for (int num2 = 0; num2 <= (num6 - 1); num2++)
+                                        int nodeCount = this.Updates_Treeview_Updates.GetNodeCount(true);
+                                        for (int k = 0; k <= (nodeCount - 1); k++)
                                         {
-                                            if (this.Updates_Treeview_Updates.Nodes[num2].Text.Contains(string.Concat(new object[] { "", list.Item(m).Attributes.Item(1).InnerText, "" })))
+                                            if (this.Updates_Treeview_Updates.Nodes[k].Text.Contains(string.Concat(new object[] { "", list.Item(m).Attributes.Item(1).InnerText, "" })))
                                             {
-                                                Color color2 = Color.LightGreen;
-                                                this.Updates_Treeview_Updates.Nodes[num2].BackColor = color2;
+                                                Color lightGreen = Color.LightGreen;
+                                                this.Updates_Treeview_Updates.Nodes[k].BackColor = lightGreen;
                                             }
                                         }
                                     }
@@ -1378,11 +1378,11 @@ namespace Win8Reducer
                             }
                         }
                     }
-                    int num7 = this.Updates_Treeview_Updates.GetNodeCount(true);
-                    for (int n = 0; n <= (num7 - 1); n++)
+                    int treeNodeCount = this.Updates_Treeview_Updates.GetNodeCount(true);
+                    for (int n = 0; n <= (treeNodeCount - 1); n++)
                     {
-                        Color color3 = Color.LightGreen;
-                        if (this.Updates_Treeview_Updates.Nodes[n].BackColor == color3)
+                        Color lightGreen = Color.LightGreen;
+                        if (this.Updates_Treeview_Updates.Nodes[n].BackColor == lightGreen)
                         {
                             this.Updates_Treeview_Updates.Nodes[n].ToolTipText = "ALREADY DOWNLOADED";
                         }
@@ -1390,14 +1390,14 @@ namespace Win8Reducer
                 }
                 else
                 {
-                    int num9 = (int)MessageBox.Show("You are trying to load an unsupported WinReducer Catalog Updates file ...", 
+                    MessageBox.Show("You are trying to load an unsupported WinReducer Catalog Updates file ...", 
                         "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 this.BGW = "0";
             }
             catch (Exception)
             {
-                int num8 = (int)MessageBox.Show("" + errorMessage + "", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("" + errorMessage + "", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.BGW = "0";
             }
         }
@@ -1438,7 +1438,7 @@ namespace Win8Reducer
                 Color lightGreen = Color.LightGreen;
                 if (e.Node.BackColor == lightGreen)
                 {
-                    int num = (int)MessageBox.Show("The update file : \"" + e.Node.Text + "\" is already downloaded !\n\nSo it is not necessary to select it to download ...", "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show("The update file : \"" + e.Node.Text + "\" is already downloaded !\n\nSo it is not necessary to select it to download ...", "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
         }
