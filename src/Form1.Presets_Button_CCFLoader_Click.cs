@@ -19,7 +19,7 @@ namespace Win8Reducer
         {
             // Compared against the Enabled and Checked flags further down, so those tests pass
             // only when the flag is true.
-            bool self = true;
+            bool flagOn = true;
             // Assigned inside the try block once the file has been parsed.
             XmlNodeList elemList = null;
             int i;
@@ -51,7 +51,7 @@ namespace Win8Reducer
                     Presets_TextBox_CCFLoader.Text = ("" + oDialog.FileName + "");
                     // Format marker as a string: "0" means the current format and "1" means the
                     // old format. It only ever changes from "0" to "1".
-                    string save = "0";
+                    string formatMarker = "0";
                     XmlDocument xmlDoc = new XmlDocument();
                     // With no resolver, external DTDs and entities referenced by the file are not
                     // fetched while it loads.
@@ -75,12 +75,12 @@ namespace Win8Reducer
                         if (elemList.Item(q).Attributes.Item(1).InnerText == "Apps (Metro UI) - Bing Food And Drink")
                         {
                             // Old File
-                            save = "1";
+                            formatMarker = "1";
                         }
                     }
                     // An empty element list still reaches the success message and the green
                     // marker, without ticking anything.
-                    if (save == "0")
+                    if (formatMarker == "0")
                     {
                         // New File
                         for (i = 0; i < elemList.Count; i++)
@@ -100,8 +100,8 @@ namespace Win8Reducer
                                     // indexes only the top-level nodes. If the tree ever had child
                                     // nodes, w would run past Nodes.Count and throw. With a flat
                                     // tree the two counts match.
-                                    int z = CR_TreeView_Accessories.GetNodeCount(true);
-                                    for (int w = 0; w <= z - 1; w++)
+                                    int nodeCount = CR_TreeView_Accessories.GetNodeCount(true);
+                                    for (int w = 0; w <= nodeCount - 1; w++)
                                     {
                                         // The match is on exact display text. A renamed node will
                                         // silently fail to load. Every node with that text gets
@@ -122,8 +122,8 @@ namespace Win8Reducer
                                     // Same count versus index rule as Accessories: the count
                                     // includes children, but the index covers only top-level
                                     // nodes.
-                                    int z = CR_TreeView_Drivers.GetNodeCount(true);
-                                    for (int w = 0; w <= z - 1; w++)
+                                    int nodeCount = CR_TreeView_Drivers.GetNodeCount(true);
+                                    for (int w = 0; w <= nodeCount - 1; w++)
                                     {
                                         // Exact, case-sensitive text match.
                                         if (CR_TreeView_Drivers.Nodes[w].Text == ("" + elemList.Item(i).Attributes.Item(1).InnerText + ""))
@@ -138,8 +138,8 @@ namespace Win8Reducer
                                 if (elemList.Item(i).Attributes.Item(0).InnerXml == "Fonts")
                                 {
                                     // Same count versus index rule as Accessories.
-                                    int z = CR_TreeView_Fonts.GetNodeCount(true);
-                                    for (int w = 0; w <= z - 1; w++)
+                                    int nodeCount = CR_TreeView_Fonts.GetNodeCount(true);
+                                    for (int w = 0; w <= nodeCount - 1; w++)
                                     {
                                         // Exact text match. An unknown font name is ignored.
                                         if (CR_TreeView_Fonts.Nodes[w].Text == ("" + elemList.Item(i).Attributes.Item(1).InnerText + ""))
@@ -154,8 +154,8 @@ namespace Win8Reducer
                                 if (elemList.Item(i).Attributes.Item(0).InnerXml == "Languages")
                                 {
                                     // Same count versus index rule as Accessories.
-                                    int z = CR_TreeView_Languages.GetNodeCount(true);
-                                    for (int w = 0; w <= z - 1; w++)
+                                    int nodeCount = CR_TreeView_Languages.GetNodeCount(true);
+                                    for (int w = 0; w <= nodeCount - 1; w++)
                                     {
                                         // Exact text match.
                                         if (CR_TreeView_Languages.Nodes[w].Text == ("" + elemList.Item(i).Attributes.Item(1).InnerText + ""))
@@ -170,8 +170,8 @@ namespace Win8Reducer
                                 if (elemList.Item(i).Attributes.Item(0).InnerXml == "Multimedia")
                                 {
                                     // Same count versus index rule as Accessories.
-                                    int z = CR_TreeView_Multimedia.GetNodeCount(true);
-                                    for (int w = 0; w <= z - 1; w++)
+                                    int nodeCount = CR_TreeView_Multimedia.GetNodeCount(true);
+                                    for (int w = 0; w <= nodeCount - 1; w++)
                                     {
                                         // Exact text match.
                                         if (CR_TreeView_Multimedia.Nodes[w].Text == ("" + elemList.Item(i).Attributes.Item(1).InnerText + ""))
@@ -186,8 +186,8 @@ namespace Win8Reducer
                                 if (elemList.Item(i).Attributes.Item(0).InnerXml == "Network")
                                 {
                                     // Same count versus index rule as Accessories.
-                                    int z = CR_TreeView_Network.GetNodeCount(true);
-                                    for (int w = 0; w <= z - 1; w++)
+                                    int nodeCount = CR_TreeView_Network.GetNodeCount(true);
+                                    for (int w = 0; w <= nodeCount - 1; w++)
                                     {
                                         // Exact text match.
                                         if (CR_TreeView_Network.Nodes[w].Text == ("" + elemList.Item(i).Attributes.Item(1).InnerText + ""))
@@ -204,8 +204,8 @@ namespace Win8Reducer
                                     // "Activation" is excluded from the Services tree above. That
                                     // entry ticks the separate services checkbox further down
                                     // instead of a node here.
-                                    int z = CR_TreeView_Services.GetNodeCount(true);
-                                    for (int w = 0; w <= z - 1; w++)
+                                    int nodeCount = CR_TreeView_Services.GetNodeCount(true);
+                                    for (int w = 0; w <= nodeCount - 1; w++)
                                     {
                                         // Exact text match.
                                         if (CR_TreeView_Services.Nodes[w].Text == ("" + elemList.Item(i).Attributes.Item(1).InnerText + ""))
@@ -220,8 +220,8 @@ namespace Win8Reducer
                                 if (elemList.Item(i).Attributes.Item(0).InnerXml == "Themes")
                                 {
                                     // Same count versus index rule as Accessories.
-                                    int z = CR_TreeView_Themes.GetNodeCount(true);
-                                    for (int w = 0; w <= z - 1; w++)
+                                    int nodeCount = CR_TreeView_Themes.GetNodeCount(true);
+                                    for (int w = 0; w <= nodeCount - 1; w++)
                                     {
                                         // Exact text match.
                                         if (CR_TreeView_Themes.Nodes[w].Text == ("" + elemList.Item(i).Attributes.Item(1).InnerText + ""))
@@ -236,8 +236,8 @@ namespace Win8Reducer
                                 if (elemList.Item(i).Attributes.Item(0).InnerXml == "Tweaks")
                                 {
                                     // Same count versus index rule as Accessories.
-                                    int z = CR_TreeView_Tweaks.GetNodeCount(true);
-                                    for (int w = 0; w <= z - 1; w++)
+                                    int nodeCount = CR_TreeView_Tweaks.GetNodeCount(true);
+                                    for (int w = 0; w <= nodeCount - 1; w++)
                                     {
                                         // Exact text match.
                                         if (CR_TreeView_Tweaks.Nodes[w].Text == ("" + elemList.Item(i).Attributes.Item(1).InnerText + ""))
@@ -252,8 +252,8 @@ namespace Win8Reducer
                                 if (elemList.Item(i).Attributes.Item(0).InnerXml == "Optimization")
                                 {
                                     // Same count versus index rule as Accessories.
-                                    int z = CR_TreeView_Optimization.GetNodeCount(true);
-                                    for (int w = 0; w <= z - 1; w++)
+                                    int nodeCount = CR_TreeView_Optimization.GetNodeCount(true);
+                                    for (int w = 0; w <= nodeCount - 1; w++)
                                     {
                                         // Exact text match.
                                         if (CR_TreeView_Optimization.Nodes[w].Text == ("" + elemList.Item(i).Attributes.Item(1).InnerText + ""))
@@ -271,8 +271,8 @@ namespace Win8Reducer
                                 if (elemList.Item(i).Attributes.Item(0).InnerXml == "IE_Tweaks")
                                 {
                                     // Same count versus index rule as Accessories.
-                                    int z = Custom_TreeView_IE_Tweaks.GetNodeCount(true);
-                                    for (int w = 0; w <= z - 1; w++)
+                                    int nodeCount = Custom_TreeView_IE_Tweaks.GetNodeCount(true);
+                                    for (int w = 0; w <= nodeCount - 1; w++)
                                     {
                                         // Exact text match.
                                         if (Custom_TreeView_IE_Tweaks.Nodes[w].Text == ("" + elemList.Item(i).Attributes.Item(1).InnerText + ""))
@@ -288,8 +288,8 @@ namespace Win8Reducer
                                 if (elemList.Item(i).Attributes.Item(0).InnerXml == "ControlPanel")
                                 {
                                     // Same count versus index rule as Accessories.
-                                    int z = Custom_Treeview_Apparence_ControlPanel.GetNodeCount(true);
-                                    for (int w = 0; w <= z - 1; w++)
+                                    int nodeCount = Custom_Treeview_Apparence_ControlPanel.GetNodeCount(true);
+                                    for (int w = 0; w <= nodeCount - 1; w++)
                                     {
                                         // Exact text match.
                                         if (Custom_Treeview_Apparence_ControlPanel.Nodes[w].Text == ("" + elemList.Item(i).Attributes.Item(1).InnerText + ""))
@@ -319,8 +319,8 @@ namespace Win8Reducer
                                 if (elemList.Item(i).Attributes.Item(0).InnerXml == "IE_AutoComplete")
                                 {
                                     // Same count versus index rule as Accessories.
-                                    int z = Custom_TreeView_IE_AutoComplete.GetNodeCount(true);
-                                    for (int w = 0; w <= z - 1; w++)
+                                    int nodeCount = Custom_TreeView_IE_AutoComplete.GetNodeCount(true);
+                                    for (int w = 0; w <= nodeCount - 1; w++)
                                     {
                                         // Exact text match.
                                         if (Custom_TreeView_IE_AutoComplete.Nodes[w].Text == ("" + elemList.Item(i).Attributes.Item(1).InnerText + ""))
@@ -337,8 +337,8 @@ namespace Win8Reducer
                                 if (elemList.Item(i).Attributes.Item(0).InnerXml == "IE_Privacy")
                                 {
                                     // Same count versus index rule as Accessories.
-                                    int z = Custom_TreeView_IE_Privacy.GetNodeCount(true);
-                                    for (int w = 0; w <= z - 1; w++)
+                                    int nodeCount = Custom_TreeView_IE_Privacy.GetNodeCount(true);
+                                    for (int w = 0; w <= nodeCount - 1; w++)
                                     {
                                         // Exact text match.
                                         if (Custom_TreeView_IE_Privacy.Nodes[w].Text == ("" + elemList.Item(i).Attributes.Item(1).InnerText + ""))
@@ -391,8 +391,8 @@ namespace Win8Reducer
                                         {
                                             // The orange colour is not cleared anywhere in this
                                             // method, so it stays until other code resets it.
-                                            Color cc = System.Drawing.Color.Orange;
-                                            Customization_Mouse_Alternate_1.BackColor = cc;
+                                            Color missingColor = System.Drawing.Color.Orange;
+                                            Customization_Mouse_Alternate_1.BackColor = missingColor;
                                         }
                                     }
                                     // Alternate
@@ -408,9 +408,9 @@ namespace Win8Reducer
                                         }
                                         else
                                         {
-                                            Color cc = System.Drawing.Color.Orange;
+                                            Color missingColor = System.Drawing.Color.Orange;
                                             // Marks the missing file.
-                                            Customization_Mouse_Arrow_1.BackColor = cc;
+                                            Customization_Mouse_Arrow_1.BackColor = missingColor;
                                         }
                                     }
                                     // Arrow
@@ -426,9 +426,9 @@ namespace Win8Reducer
                                         }
                                         else
                                         {
-                                            Color cc = System.Drawing.Color.Orange;
+                                            Color missingColor = System.Drawing.Color.Orange;
                                             // Marks the missing file.
-                                            Customization_Mouse_Busy_1.BackColor = cc;
+                                            Customization_Mouse_Busy_1.BackColor = missingColor;
                                         }
                                     }
                                     // Busy
@@ -444,9 +444,9 @@ namespace Win8Reducer
                                         }
                                         else
                                         {
-                                            Color cc = System.Drawing.Color.Orange;
+                                            Color missingColor = System.Drawing.Color.Orange;
                                             // Marks the missing file.
-                                            Customization_Mouse_Cross_1.BackColor = cc;
+                                            Customization_Mouse_Cross_1.BackColor = missingColor;
                                         }
                                     }
                                     // Cross
@@ -462,9 +462,9 @@ namespace Win8Reducer
                                         }
                                         else
                                         {
-                                            Color cc = System.Drawing.Color.Orange;
+                                            Color missingColor = System.Drawing.Color.Orange;
                                             // Marks the missing file.
-                                            Customization_Mouse_Help_1.BackColor = cc;
+                                            Customization_Mouse_Help_1.BackColor = missingColor;
                                         }
                                     }
                                     // Help
@@ -480,9 +480,9 @@ namespace Win8Reducer
                                         }
                                         else
                                         {
-                                            Color cc = System.Drawing.Color.Orange;
+                                            Color missingColor = System.Drawing.Color.Orange;
                                             // Marks the missing file.
-                                            Customization_Mouse_Link_1.BackColor = cc;
+                                            Customization_Mouse_Link_1.BackColor = missingColor;
                                         }
                                     }
                                     // Link
@@ -498,9 +498,9 @@ namespace Win8Reducer
                                         }
                                         else
                                         {
-                                            Color cc = System.Drawing.Color.Orange;
+                                            Color missingColor = System.Drawing.Color.Orange;
                                             // Marks the missing file.
-                                            Customization_Mouse_Move_1.BackColor = cc;
+                                            Customization_Mouse_Move_1.BackColor = missingColor;
                                         }
                                     }
                                     // Move
@@ -516,9 +516,9 @@ namespace Win8Reducer
                                         }
                                         else
                                         {
-                                            Color cc = System.Drawing.Color.Orange;
+                                            Color missingColor = System.Drawing.Color.Orange;
                                             // Marks the missing file.
-                                            Customization_Mouse_Pen_1.BackColor = cc;
+                                            Customization_Mouse_Pen_1.BackColor = missingColor;
                                         }
                                     }
                                     // Pen
@@ -534,9 +534,9 @@ namespace Win8Reducer
                                         }
                                         else
                                         {
-                                            Color cc = System.Drawing.Color.Orange;
+                                            Color missingColor = System.Drawing.Color.Orange;
                                             // Marks the missing file.
-                                            Customization_Mouse_RD1_1.BackColor = cc;
+                                            Customization_Mouse_RD1_1.BackColor = missingColor;
                                         }
                                     }
                                     // Resize Diagonal 1
@@ -552,9 +552,9 @@ namespace Win8Reducer
                                         }
                                         else
                                         {
-                                            Color cc = System.Drawing.Color.Orange;
+                                            Color missingColor = System.Drawing.Color.Orange;
                                             // Marks the missing file.
-                                            Customization_Mouse_RD2_1.BackColor = cc;
+                                            Customization_Mouse_RD2_1.BackColor = missingColor;
                                         }
                                     }
                                     // Resize Diagonal 2
@@ -570,9 +570,9 @@ namespace Win8Reducer
                                         }
                                         else
                                         {
-                                            Color cc = System.Drawing.Color.Orange;
+                                            Color missingColor = System.Drawing.Color.Orange;
                                             // Marks the missing file.
-                                            Customization_Mouse_Horizontal_1.BackColor = cc;
+                                            Customization_Mouse_Horizontal_1.BackColor = missingColor;
                                         }
                                     }
                                     // Resize Horizontal
@@ -588,9 +588,9 @@ namespace Win8Reducer
                                         }
                                         else
                                         {
-                                            Color cc = System.Drawing.Color.Orange;
+                                            Color missingColor = System.Drawing.Color.Orange;
                                             // Marks the missing file.
-                                            Customization_Mouse_Vertical_1.BackColor = cc;
+                                            Customization_Mouse_Vertical_1.BackColor = missingColor;
                                         }
                                     }
                                     // Resize Vertical
@@ -606,9 +606,9 @@ namespace Win8Reducer
                                         }
                                         else
                                         {
-                                            Color cc = System.Drawing.Color.Orange;
+                                            Color missingColor = System.Drawing.Color.Orange;
                                             // Marks the missing file.
-                                            Customization_Mouse_Text_1.BackColor = cc;
+                                            Customization_Mouse_Text_1.BackColor = missingColor;
                                         }
                                     }
                                     // Text
@@ -624,9 +624,9 @@ namespace Win8Reducer
                                         }
                                         else
                                         {
-                                            Color cc = System.Drawing.Color.Orange;
+                                            Color missingColor = System.Drawing.Color.Orange;
                                             // Marks the missing file.
-                                            Customization_Mouse_Unavailable_1.BackColor = cc;
+                                            Customization_Mouse_Unavailable_1.BackColor = missingColor;
                                         }
                                     }
                                     // Unavailable
@@ -642,9 +642,9 @@ namespace Win8Reducer
                                         }
                                         else
                                         {
-                                            Color cc = System.Drawing.Color.Orange;
+                                            Color missingColor = System.Drawing.Color.Orange;
                                             // Marks the missing file.
-                                            Customization_Mouse_Working_1.BackColor = cc;
+                                            Customization_Mouse_Working_1.BackColor = missingColor;
                                         }
                                     }
                                     // Working
@@ -666,10 +666,10 @@ namespace Win8Reducer
                                         }
                                         else
                                         {
-                                            Color cc = System.Drawing.Color.Orange;
+                                            Color missingColor = System.Drawing.Color.Orange;
                                             // The text box, not the checkbox, is coloured, and it
                                             // keeps whatever text it had before.
-                                            Unattended_Boot_TextBox_Background.BackColor = cc;
+                                            Unattended_Boot_TextBox_Background.BackColor = missingColor;
                                         }
                                     }
                                     // Background
@@ -686,8 +686,8 @@ namespace Win8Reducer
                                         }
                                         else
                                         {
-                                            Color cc = System.Drawing.Color.Orange;
-                                            Customization_Integration_TextBox_Lockscreen.BackColor = cc;
+                                            Color missingColor = System.Drawing.Color.Orange;
+                                            Customization_Integration_TextBox_Lockscreen.BackColor = missingColor;
                                         }
                                     }
                                     // Lockscreen
@@ -703,8 +703,8 @@ namespace Win8Reducer
                                         }
                                         else
                                         {
-                                            Color cc = System.Drawing.Color.Orange;
-                                            Customization_Integration_TextBox_Wallpaper.BackColor = cc;
+                                            Color missingColor = System.Drawing.Color.Orange;
+                                            Customization_Integration_TextBox_Wallpaper.BackColor = missingColor;
                                         }
                                     }
                                     // Wallpaper
@@ -722,8 +722,8 @@ namespace Win8Reducer
                                         }
                                         else
                                         {
-                                            Color cc = System.Drawing.Color.Orange;
-                                            Customization_Integration_TextBox_Theme.BackColor = cc;
+                                            Color missingColor = System.Drawing.Color.Orange;
+                                            Customization_Integration_TextBox_Theme.BackColor = missingColor;
                                         }
                                     }
                                     // Theme
@@ -740,8 +740,8 @@ namespace Win8Reducer
                                         }
                                         else
                                         {
-                                            Color cc = System.Drawing.Color.Orange;
-                                            Customization_Integration_TextBox_SysInfoLogo.BackColor = cc;
+                                            Color missingColor = System.Drawing.Color.Orange;
+                                            Customization_Integration_TextBox_SysInfoLogo.BackColor = missingColor;
                                         }
                                     }
                                     // SysInfoLogo
@@ -916,8 +916,8 @@ namespace Win8Reducer
                                         }
                                         else
                                         {
-                                            Color cc = System.Drawing.Color.Orange;
-                                            Customization_Integration_TextBox_Drivers.BackColor = cc;
+                                            Color missingColor = System.Drawing.Color.Orange;
+                                            Customization_Integration_TextBox_Drivers.BackColor = missingColor;
                                         }
                                     }
                                     // Drivers
@@ -933,14 +933,14 @@ namespace Win8Reducer
                                         }
                                         else
                                         {
-                                            Color cc = System.Drawing.Color.Orange;
-                                            Customization_Integration_TextBox_Updates.BackColor = cc;
+                                            Color missingColor = System.Drawing.Color.Orange;
+                                            Customization_Integration_TextBox_Updates.BackColor = missingColor;
                                         }
                                     }
                                     // Updates
 
                                     // NetFramework35
-                                    if (elemList.Item(i).Attributes.Item(1).InnerXml == "Net Framework 3.5" && Customization_Integration_CheckBox_Framework35.Enabled == self)
+                                    if (elemList.Item(i).Attributes.Item(1).InnerXml == "Net Framework 3.5" && Customization_Integration_CheckBox_Framework35.Enabled == flagOn)
                                     {
                                         // .NET 3.5 is restored only while its checkbox is enabled.
                                         // When it is disabled, the entry is skipped completely and
@@ -952,8 +952,8 @@ namespace Win8Reducer
                                         }
                                         else
                                         {
-                                            Color cc = System.Drawing.Color.Orange;
-                                            Customization_Integration_TextBox_Framework35_Folder.BackColor = cc;
+                                            Color missingColor = System.Drawing.Color.Orange;
+                                            Customization_Integration_TextBox_Framework35_Folder.BackColor = missingColor;
                                         }
                                     }
                                     // NetFramework35
@@ -1350,7 +1350,7 @@ namespace Win8Reducer
                                         // ticked in every case.
                                         if (elemList.Item(i).Attributes.Item(3).InnerXml == "Administrator")
                                         {
-                                            if (Unattended_Windows_CheckBox_AdminAccount.Checked == self)
+                                            if (Unattended_Windows_CheckBox_AdminAccount.Checked == flagOn)
                                             {
                                                 Unattended_Windows_RadioButton_AutoLogon_Admin.Checked = true;
                                             }
@@ -1359,7 +1359,7 @@ namespace Win8Reducer
                                         {
                                             // Any value other than "Administrator" is treated as
                                             // the user account.
-                                            if (Unattended_Windows_CheckBox_UserAccount.Checked == self)
+                                            if (Unattended_Windows_CheckBox_UserAccount.Checked == flagOn)
                                             {
                                                 Unattended_Windows_RadioButton_AutoLogon_User.Checked = true;
                                             }
@@ -1441,8 +1441,8 @@ namespace Win8Reducer
                                     }
                                     else
                                     {
-                                        Color cc = System.Drawing.Color.Orange;
-                                        Presets_TextBox_ThemePack.BackColor = cc;
+                                        Color missingColor = System.Drawing.Color.Orange;
+                                        Presets_TextBox_ThemePack.BackColor = missingColor;
                                     }
                                 }
                                 // Themes
@@ -1453,8 +1453,8 @@ namespace Win8Reducer
                         MessageBox.Show("WinReducer 8 (WCCF) loaded sucessfully !!!", "", MessageBoxButtons.OK);
                         // Green marks a successful load. Old-format files skip this, so the box
                         // keeps its earlier colour.
-                        Color c = System.Drawing.Color.LightGreen;
-                        Presets_TextBox_CCFLoader.BackColor = c;
+                        Color successColor = System.Drawing.Color.LightGreen;
+                        Presets_TextBox_CCFLoader.BackColor = successColor;
                     }
                     else
                     {
@@ -1468,8 +1468,8 @@ namespace Win8Reducer
                 {
                     // Some options may already have been applied before the exception. They are
                     // not rolled back.
-                    Color c = System.Drawing.Color.Orange;
-                    Presets_TextBox_CCFLoader.BackColor = c;
+                    Color errorColor = System.Drawing.Color.Orange;
+                    Presets_TextBox_CCFLoader.BackColor = errorColor;
                     // The file path shown in the box is replaced by this message, so the user has
                     // to pick the file again.
                     Presets_TextBox_CCFLoader.Text = ("An error has been detected during Restore and prevent loading your settings !");

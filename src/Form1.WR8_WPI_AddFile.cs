@@ -12,9 +12,7 @@ namespace Win8Reducer
         {
             bool enabled = true;
             string name = null;
-            Exception exception;
             WebClient webClient = null;
-            exception = null;
             if (!Customization_WR8Setup_CheckBox_Activated.Checked)
             {
                 Customization_WR8Setup_CheckBox_Activated.Checked = true;
@@ -396,10 +394,9 @@ namespace Win8Reducer
                     Customization_WR8Setup_GroupBox_OtherApps.Visible = false;
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                exception = exception1;
-                MessageBox.Show(("There is a problem with \"" + name + "\" Integration !\n\n \"" + exception.Message + "\""), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(("There is a problem with \"" + name + "\" Integration !\n\n \"" + ex.Message + "\""), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             Customization_WR8Setup_Button_Add.Enabled = false;
             Customization_WR8Setup_TextBox_App.Text = "";

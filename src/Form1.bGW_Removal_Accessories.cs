@@ -15,10 +15,10 @@ namespace Win8Reducer
         /// </summary>
         private void bGW_Removal_Accessories()
         {
-            string[] array1;
-            string[] array2 = null;
-            System.Collections.IEnumerator enumerator1;
-            System.Collections.IEnumerator enumerator2 = null;
+            string[] windowsMailFiles;
+            string[] windowsAppsFiles = null;
+            System.Collections.IEnumerator windowsMailFileEnumerator;
+            System.Collections.IEnumerator windowsAppsFileEnumerator = null;
             // The loop counter i is a field, not a local, so any other code that uses i while this
             // loop runs changes which entry is read next.
             for (i = 0; i < xml_BoosterList.Count; i++) { 
@@ -623,11 +623,11 @@ namespace Win8Reducer
             {
                 // GetFiles lists only files directly inside WindowsApps, not its subfolders. The
                 // deletion below works on directories found by DIR, not on this array.
-                array2 = System.IO.Directory.GetFiles("" + WR8_MountFolder + "\\Program Files\\WindowsApps");
-                enumerator2 = array2.GetEnumerator();
-                int upperBound3 = array2.Length;
-                upperBound3 = 1;
-                if (upperBound3 != 0)
+                windowsAppsFiles = System.IO.Directory.GetFiles("" + WR8_MountFolder + "\\Program Files\\WindowsApps");
+                windowsAppsFileEnumerator = windowsAppsFiles.GetEnumerator();
+                int windowsAppsFileCount = windowsAppsFiles.Length;
+                windowsAppsFileCount = 1;
+                if (windowsAppsFileCount != 0)
                 {
                     // These two fields are put into the command text below. They must be set
                     // before Arguments is built, because the string is built once at assignment.
@@ -653,11 +653,11 @@ namespace Win8Reducer
             {
                 // As above, this array holds only top-level files. The directory pass below does
                 // not read it.
-                array1 = System.IO.Directory.GetFiles("" + WR8_MountFolder + "\\Program Files\\Windows Mail");
-                enumerator1 = array1.GetEnumerator();
-                int upperBound4 = array1.Length;
-                upperBound4 = 1;
-                if (upperBound4 != 0)
+                windowsMailFiles = System.IO.Directory.GetFiles("" + WR8_MountFolder + "\\Program Files\\Windows Mail");
+                windowsMailFileEnumerator = windowsMailFiles.GetEnumerator();
+                int windowsMailFileCount = windowsMailFiles.Length;
+                windowsMailFileCount = 1;
+                if (windowsMailFileCount != 0)
                 {
                     component_Removed = "Windows Mail"; folder_Removed = "Program Files";
                     /* SetACL */

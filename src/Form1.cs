@@ -17,7 +17,7 @@ namespace Win8Reducer
         /// </summary>
         private void bGW_Mount_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            Boolean q = true;
+            Boolean flagOn = true;
             // The WinSxS manifests folder is the sign that the image is mounted. Without it
             // nothing below can be filled, so the app exits instead of showing the main window.
             if (!Directory.Exists(WR8_MountFolder + "\\Windows\\WinSxS\\Manifests"))
@@ -42,8 +42,8 @@ namespace Win8Reducer
                     // category, 1 is the item name, 2 is the state, and 3 to 6 hold values.
                     // Reordering the attributes in Temp.xml or the .wccf file shifts every read
                     // below.
-                    XmlDocument AT = new XmlDocument(); AT.Load("APPS\\Temp.xml");
-                    XmlElement xRoot = AT.DocumentElement; XmlNodeList xList = xRoot.GetElementsByTagName("Element");
+                    XmlDocument tempDocument = new XmlDocument(); tempDocument.Load("APPS\\Temp.xml");
+                    XmlElement xRoot = tempDocument.DocumentElement; XmlNodeList xList = xRoot.GetElementsByTagName("Element");
                     // First pass. It merges the saved configuration into Temp.xml, picks the
                     // default language, and normalises states so the later passes only need to
                     // test for "ok".
@@ -134,12 +134,12 @@ namespace Win8Reducer
                         {
                             if (xList.Item(i).Attributes.Item(4).InnerXml != "")
                             {
-                                // q is always true, so each Checked == q test just means "this
+                                // flagOn is always true, so each Checked == flagOn test just means "this
                                 // radio button is checked".
-                                if (Splash_RadioButton_Windows8.Checked == q && xList.Item(i).Attributes.Item(4).InnerXml == Splash_Label_W8_Edition.Text + "") { xList.Item(i).Attributes.Item(2).InnerXml = "default"; }
-                                if (Splash_RadioButton_Windows8Pro.Checked == q && xList.Item(i).Attributes.Item(4).InnerXml == Splash_Label_W8Pro_Edition.Text + "") { xList.Item(i).Attributes.Item(2).InnerXml = "default"; }
-                                if (Splash_RadioButton_Windows8Enterprise.Checked == q && xList.Item(i).Attributes.Item(4).InnerXml == Splash_Label_W8Ent_Edition.Text + "") { xList.Item(i).Attributes.Item(2).InnerXml = "default"; }
-                                if (Splash_RadioButton_Windows8other.Checked == q && xList.Item(i).Attributes.Item(4).InnerXml == Splash_Label_W8other_Edition.Text + "") { xList.Item(i).Attributes.Item(2).InnerXml = "default"; }
+                                if (Splash_RadioButton_Windows8.Checked == flagOn && xList.Item(i).Attributes.Item(4).InnerXml == Splash_Label_W8_Edition.Text + "") { xList.Item(i).Attributes.Item(2).InnerXml = "default"; }
+                                if (Splash_RadioButton_Windows8Pro.Checked == flagOn && xList.Item(i).Attributes.Item(4).InnerXml == Splash_Label_W8Pro_Edition.Text + "") { xList.Item(i).Attributes.Item(2).InnerXml = "default"; }
+                                if (Splash_RadioButton_Windows8Enterprise.Checked == flagOn && xList.Item(i).Attributes.Item(4).InnerXml == Splash_Label_W8Ent_Edition.Text + "") { xList.Item(i).Attributes.Item(2).InnerXml = "default"; }
+                                if (Splash_RadioButton_Windows8other.Checked == flagOn && xList.Item(i).Attributes.Item(4).InnerXml == Splash_Label_W8other_Edition.Text + "") { xList.Item(i).Attributes.Item(2).InnerXml = "default"; }
                             }
                             // Languages that stay in the image ("false" or "default") feed the
                             // unattended language combos. Only entries carrying an attribute 4
@@ -177,7 +177,7 @@ namespace Win8Reducer
                     // The merged and normalised states are written back, so anything reading
                     // Temp.xml later sees "ok", "keep" and "default" instead of the raw saved
                     // values.
-                    AT.Save("APPS\\Temp.xml");
+                    tempDocument.Save("APPS\\Temp.xml");
 
 
                     // A WinReducer8.cmd inside the mounted image is copied over any APPS copy and
@@ -605,47 +605,47 @@ namespace Win8Reducer
                     }
 
                     //+++++++++++++++++++++++++++++++++++++++++++++++++++++++ IF STUFFS ++++++++++++++++++++++++++++++++++++++++++++++++++++++
-                    Int32 b = 0;
+                    Int32 vmwareBlocked = 0;
 
                     // Third pass. It has to run after the second pass, which checks and locks
                     // saved presets. Running it earlier would let a saved preset survive the
                     // removal of the component it needs.
-                    for (Int32 i2 = 0; i2 < xList.Count; i2++)
+                    for (Int32 i = 0; i < xList.Count; i++)
                     {
-                        if (xList.Item(i2).Attributes.Item(2).InnerXml == "true" || xList.Item(i2).Attributes.Item(2).InnerXml == "ok" || xList.Item(i2).Attributes.Item(2).InnerXml == "keep")
+                        if (xList.Item(i).Attributes.Item(2).InnerXml == "true" || xList.Item(i).Attributes.Item(2).InnerXml == "ok" || xList.Item(i).Attributes.Item(2).InnerXml == "keep")
                         {
-                            if (xList.Item(i2).Attributes.Item(0).InnerXml == "Accessories")
+                            if (xList.Item(i).Attributes.Item(0).InnerXml == "Accessories")
                             {
                                 // Removing Action Center locks off the Windows Activation GUI
                                 // preset.
-                                if (xList.Item(i2).Attributes.Item(1).InnerXml == "Action Center") { Presets_CheckBox_Presets_ProtectWinActivate.Enabled = false; Presets_CheckBox_Presets_ProtectWinActivate.Checked = false; }
-                                if (xList.Item(i2).Attributes.Item(1).InnerXml == "Help and Support") { Presets_CheckBox_Presets_Help.Enabled = false; Presets_CheckBox_Presets_Help.Checked = false; }
-                                if (xList.Item(i2).Attributes.Item(1).InnerXml == "Natural Language") { Presets_CheckBox_Presets_ProtectWinSearch.Enabled = false; Presets_CheckBox_Presets_ProtectWinSearch.Checked = false; }
+                                if (xList.Item(i).Attributes.Item(1).InnerXml == "Action Center") { Presets_CheckBox_Presets_ProtectWinActivate.Enabled = false; Presets_CheckBox_Presets_ProtectWinActivate.Checked = false; }
+                                if (xList.Item(i).Attributes.Item(1).InnerXml == "Help and Support") { Presets_CheckBox_Presets_Help.Enabled = false; Presets_CheckBox_Presets_Help.Checked = false; }
+                                if (xList.Item(i).Attributes.Item(1).InnerXml == "Natural Language") { Presets_CheckBox_Presets_ProtectWinSearch.Enabled = false; Presets_CheckBox_Presets_ProtectWinSearch.Checked = false; }
                                 // Both Tablet PC (Engine) and Windows Recovery Environment lock
                                 // off the Sysprep preset, so either one alone is enough.
-                                if (xList.Item(i2).Attributes.Item(1).InnerXml == "Tablet PC (Engine)") { Presets_CheckBox_Presets_ProtectSysprep.Enabled = false; Presets_CheckBox_Presets_ProtectSysprep.Checked = false; }
-                                if (xList.Item(i2).Attributes.Item(1).InnerXml == "Windows Recovery Environment") { Presets_CheckBox_Presets_ProtectSysprep.Enabled = false; Presets_CheckBox_Presets_ProtectSysprep.Checked = false; }
+                                if (xList.Item(i).Attributes.Item(1).InnerXml == "Tablet PC (Engine)") { Presets_CheckBox_Presets_ProtectSysprep.Enabled = false; Presets_CheckBox_Presets_ProtectSysprep.Checked = false; }
+                                if (xList.Item(i).Attributes.Item(1).InnerXml == "Windows Recovery Environment") { Presets_CheckBox_Presets_ProtectSysprep.Enabled = false; Presets_CheckBox_Presets_ProtectSysprep.Checked = false; }
                             }
-                            if (xList.Item(i2).Attributes.Item(0).InnerXml == "Drivers")
+                            if (xList.Item(i).Attributes.Item(0).InnerXml == "Drivers")
                             {
                                 // The Intel Ethernet driver blocks both the VirtualBox and the
                                 // VMware presets. The LSI SAS driver blocks only VMware.
-                                if (xList.Item(i2).Attributes.Item(1).InnerXml == "Network - Ethernet - Intel") { Presets_CheckBox_Presets_VirtualBox.Enabled = false; Presets_CheckBox_Presets_VirtualBox.Checked = false; b = 1; }
-                                if (xList.Item(i2).Attributes.Item(1).InnerXml == "Storage - LSI SAS Controller") { b = 1; }
+                                if (xList.Item(i).Attributes.Item(1).InnerXml == "Network - Ethernet - Intel") { Presets_CheckBox_Presets_VirtualBox.Enabled = false; Presets_CheckBox_Presets_VirtualBox.Checked = false; vmwareBlocked = 1; }
+                                if (xList.Item(i).Attributes.Item(1).InnerXml == "Storage - LSI SAS Controller") { vmwareBlocked = 1; }
                             }
-                            if (xList.Item(i2).Attributes.Item(0).InnerXml == "Services")
+                            if (xList.Item(i).Attributes.Item(0).InnerXml == "Services")
                             {
                                 // Removing the Search service locks off the Windows Search preset,
                                 // as Natural Language does above.
-                                if (xList.Item(i2).Attributes.Item(1).InnerXml == "Search") { Presets_CheckBox_Presets_ProtectWinSearch.Enabled = false; Presets_CheckBox_Presets_ProtectWinSearch.Checked = false; }
-                                if (xList.Item(i2).Attributes.Item(1).InnerXml == "Windows Store") { Presets_CheckBox_Presets_ProtectMetroUIApps.Enabled = false; Presets_CheckBox_Presets_ProtectMetroUIApps.Checked = false; }
+                                if (xList.Item(i).Attributes.Item(1).InnerXml == "Search") { Presets_CheckBox_Presets_ProtectWinSearch.Enabled = false; Presets_CheckBox_Presets_ProtectWinSearch.Checked = false; }
+                                if (xList.Item(i).Attributes.Item(1).InnerXml == "Windows Store") { Presets_CheckBox_Presets_ProtectMetroUIApps.Enabled = false; Presets_CheckBox_Presets_ProtectMetroUIApps.Checked = false; }
                             }
                         }
                     }
 
                     // Checked after the loop, so the order of the driver entries in the list does
                     // not matter.
-                    if (b == 1) { Presets_CheckBox_Presets_VMware.Enabled = false; Presets_CheckBox_Presets_VMware.Checked = false; }
+                    if (vmwareBlocked == 1) { Presets_CheckBox_Presets_VMware.Enabled = false; Presets_CheckBox_Presets_VMware.Checked = false; }
                 }
                 catch (Exception ex)
                 {
@@ -686,10 +686,10 @@ namespace Win8Reducer
                 tabControl_Modules.Visible = true;
                 // Only one edition radio button is expected to be checked. If several were, the
                 // last matching line would set the label.
-                if (Splash_RadioButton_Windows8.Checked == q) { Presets_Label_ISOEdition.Text = Splash_RadioButton_Windows8.Text + ""; }
-                if (Splash_RadioButton_Windows8Pro.Checked == q) { Presets_Label_ISOEdition.Text = Splash_RadioButton_Windows8Pro.Text + ""; }
-                if (Splash_RadioButton_Windows8Enterprise.Checked == q) { Presets_Label_ISOEdition.Text = Splash_RadioButton_Windows8Enterprise.Text + ""; }
-                if (Splash_RadioButton_Windows8other.Checked == q) { Presets_Label_ISOEdition.Text = Splash_RadioButton_Windows8other.Text + ""; }
+                if (Splash_RadioButton_Windows8.Checked == flagOn) { Presets_Label_ISOEdition.Text = Splash_RadioButton_Windows8.Text + ""; }
+                if (Splash_RadioButton_Windows8Pro.Checked == flagOn) { Presets_Label_ISOEdition.Text = Splash_RadioButton_Windows8Pro.Text + ""; }
+                if (Splash_RadioButton_Windows8Enterprise.Checked == flagOn) { Presets_Label_ISOEdition.Text = Splash_RadioButton_Windows8Enterprise.Text + ""; }
+                if (Splash_RadioButton_Windows8other.Checked == flagOn) { Presets_Label_ISOEdition.Text = Splash_RadioButton_Windows8other.Text + ""; }
                 // Shows the folder the image was extracted to, not the mount folder.
                 Presets_Label_Path.Text = "mounted from \"" + WR8_ExtractFolder + "\"";
                 Show();
