@@ -20,11 +20,8 @@ internal partial class Module1
 
         XmlDocument XmlDoc = null;
         XmlNode NodeInUse;
-        // Holds the caught exception so the message text can be built from it.
-        Exception E;
 
         Write = null;
-        E = null;
 
         try
         {
@@ -4778,14 +4775,13 @@ internal partial class Module1
             Write.Close();
 
         }
-        catch (Exception E1)
+        catch (Exception ex)
         {
             // Catches everything raised above: a missing or bad Config.xml, a missing version
             // node, or file access errors.
-            E = E1;
             // The dialog text includes the exception message, but the method returns normally, so
             // callers are not told that it failed.
-            MessageBox.Show(" There is an error in your WinReducer8.wccf :\n\n\n " + E.Message + "\n\n POSSIBLE SOLUTION : Delete file or use a new ISO ...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(" There is an error in your WinReducer8.wccf :\n\n\n " + ex.Message + "\n\n POSSIBLE SOLUTION : Delete file or use a new ISO ...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 }
