@@ -27,7 +27,7 @@ namespace Win8Reducer
             // the tool's folder.
             XmlDocument doc = null;
             XmlNodeList nodes = null;
-            string Temp_String = null;
+            string slovenianRemoved = null;
 			
             // component_Removed is shared form state. Each block sets it before building its
             // command, so the order of assignments here decides what each command searches for.
@@ -197,7 +197,7 @@ namespace Win8Reducer
 				Remove_Process.Start();
 				Remove_Process.WaitForExit();
 
-				// Temp_String stays null unless a matching entry is found in the loop. Only the
+				// slovenianRemoved stays null unless a matching entry is found in the loop. Only the
 				// value "1" stops the kbdcr removal.
 				doc = new XmlDocument();
 				doc.Load("APPS\\Temp.xml"); // Load here.
@@ -211,11 +211,11 @@ namespace Win8Reducer
 					// later nodes cannot clear it.
 					if (nodes.Item(i).Attributes.Item(0).InnerXml == "Slovenian (Slovenia)" && nodes.Item(i).Attributes.Item(1).InnerXml == "true")
 					{
-						Temp_String = "1";
+						slovenianRemoved = "1";
 					}
 				}
 
-				if (Temp_String != "1")
+				if (slovenianRemoved != "1")
 				{
 					// kbdcr_ with the underscore matches the WinSxS component folders of this
 					// keyboard. KBDCR.DLL itself is handled separately below.

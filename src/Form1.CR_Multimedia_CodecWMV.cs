@@ -355,8 +355,8 @@ namespace Win8Reducer
             Remove_Process.WaitForExit();
             #endregion
             
-            // Waits for the final registry command, so that no command launched from here is still
-            // running when this method returns.
+            // The final registry command was already waited for above, so this second wait returns at
+            // once. No command launched from here is still running when this method returns.
             Remove_Process.WaitForExit();
             // Releases the resources held for the last started command. Every step in this method
             // must have called Start before this line.

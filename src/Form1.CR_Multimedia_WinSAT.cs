@@ -18,15 +18,13 @@ namespace Win8Reducer
         /// </summary>
         private void CR_Multimedia_WinSAT()
         {
-            XmlNodeList List;
-            XmlDocument XML = null;
-            List = null;
+            XmlNodeList elementNodes;
+            XmlDocument uiFileXml = null;
+            elementNodes = null;
 
-            int Z;
-            int Y;
-            Exception EX;
+            int sysWow64Index;
+            int system32Index;
             string ErrorMSG = null;
-            EX = null;
 
             //##################################################
             //Removes related things from WinSAT
@@ -418,25 +416,25 @@ namespace Win8Reducer
                 Remove_Process.StartInfo.Arguments = @"/C APPS\Resource_Hacker\reshacker.exe -extract """ + WR8_MountFolder + @"\Windows\System32\systemcpl_.dll"",""" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x32.xml"",UIFILE,1001,1033";
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
-                XML = new XmlDocument();
+                uiFileXml = new XmlDocument();
                 // If extraction produced no file, Load throws and the catch skips every later
                 // step. In that case no new systemcpl.dll is written, and the catch renames
                 // systemcpl_.dll back to systemcpl.dll.
-                XML.Load(@"" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x32.xml");
-                // The list is live. RemoveAll empties a matched element but keeps it at index Y.
-                // Any elements nested in it drop out of the list, so Y+1 then points at the next
+                uiFileXml.Load(@"" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x32.xml");
+                // The list is live. RemoveAll empties a matched element but keeps it at system32Index.
+                // Any elements nested in it drop out of the list, so system32Index + 1 points at the next
                 // element after it and none is skipped.
-                List = XML.GetElementsByTagName("element");
-                for (Y = 0; Y < List.Count; ++Y)
+                elementNodes = uiFileXml.GetElementsByTagName("element");
+                for (system32Index = 0; system32Index < elementNodes.Count; ++system32Index)
                 {
                     // Only the first attribute of each element is checked. For an element with no
                     // attributes, Item(0) is null and the access throws into the catch.
-                    if (List.Item(Y).Attributes.Item(0).InnerText.Contains(@"(RatingInfo)"))
+                    if (elementNodes.Item(system32Index).Attributes.Item(0).InnerText.Contains(@"(RatingInfo)"))
                     {
-                        List.Item(Y).RemoveAll();
+                        elementNodes.Item(system32Index).RemoveAll();
                         // The file is rewritten on every match. With no match it stays as
                         // extracted, and -modify writes the resource back unchanged.
-                        XML.Save(@"" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x32.xml");
+                        uiFileXml.Save(@"" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x32.xml");
                     }
                 }
                 // Takes systemcpl_.dll as the source, replaces the resource with the same type,
@@ -466,16 +464,16 @@ namespace Win8Reducer
                     Remove_Process.WaitForExit();
                     // The same XmlDocument is reused; Load replaces the System32 content that was
                     // held before.
-                    XML.Load(@"" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x64.xml");
-                    List = XML.GetElementsByTagName("element");
+                    uiFileXml.Load(@"" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x64.xml");
+                    elementNodes = uiFileXml.GetElementsByTagName("element");
                     // The same rules as the System32 pass apply: only the first attribute is
                     // checked, and matched elements are emptied in place.
-                    for (Z = 0; Z < List.Count; ++Z)
+                    for (sysWow64Index = 0; sysWow64Index < elementNodes.Count; ++sysWow64Index)
                     {
-                        if (List.Item(Z).Attributes.Item(0).InnerText.Contains(@"(RatingInfo)"))
+                        if (elementNodes.Item(sysWow64Index).Attributes.Item(0).InnerText.Contains(@"(RatingInfo)"))
                         {
-                            List.Item(Z).RemoveAll();
-                            XML.Save(@"" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x64.xml");
+                            elementNodes.Item(sysWow64Index).RemoveAll();
+                            uiFileXml.Save(@"" + Directory.GetCurrentDirectory() + @"\APPS\Resource_Hacker\Temp_x64.xml");
                         }
                     }
                     // Produces SysWOW64\systemcpl.dll from the renamed SysWOW64 original and the
@@ -501,8 +499,7 @@ namespace Win8Reducer
                 // A failure anywhere in the patch block skips the rest of that block, including
                 // removal of the temp XML. A renamed DLL is put back under its original name,
                 // and the message is kept in ErrorMSG.
-                EX = ex;
-                ErrorMSG = @"" + EX.Message + @"";
+                ErrorMSG = @"" + ex.Message + @"";
                 Systemcpl_PutBack();
             }
             //##################################################

@@ -24,8 +24,6 @@ namespace Win8Reducer
             // REMOVE THE ANYTIME UPGRADE BUTTON
             XmlDocument Temp_XML = null;
             XmlNodeList Temp_Nodes = null;
-            Exception Temp_Error = null;
-            string Temp_String = null;
             int i;
             try
             {
@@ -121,12 +119,10 @@ namespace Win8Reducer
                 Remove_Process.Start();
                 Remove_Process.WaitForExit();
             }
-            catch (Exception Local_Error)
+            catch (Exception)
             {
                 // An error in the patch stage is caught here, so removal of the component files
                 // still goes ahead. A library left renamed gets its original name back.
-                Temp_Error = Local_Error;
-                Temp_String = @"" + Temp_Error.Message + @"";
                 Systemcpl_PutBack();
             }
             // TAKE THE OWNERSHIP OF AND REMOVE THE ASSEMBLY FOLDERS PACKAGE PROPERTIES
