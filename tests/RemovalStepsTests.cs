@@ -143,6 +143,25 @@ namespace Reducer.Tests
         }
 
         [Fact]
+        public void WindowsContactsRemovalDeletesTheLowerCaseWabKeysOfBothHives()
+        {
+            using (var run = new RunFolder())
+            {
+                string software = LoadSoftware(run, "Classes\\Applications\\wab.exe\nClasses\\Applications\\notepad.exe\n");
+                string user = run.File("TEMP", "Windows", "System32", "config", "DEFAULT");
+                File.WriteAllText(user, "Software\\Microsoft\\wab32\nSoftware\\Microsoft\\Notepad\n");
+                var load = Shell("/C REG LOAD \"HKLM\\WR8_Default\" \"" + user + "\"");
+                load.Start();
+                load.WaitForExit();
+
+                Remove(run, "CR_Accessories_WindowsContacts");
+
+                Assert.Equal("Classes\\Applications\\notepad.exe\n", File.ReadAllText(software));
+                Assert.Equal("Software\\Microsoft\\Notepad\n", File.ReadAllText(user));
+            }
+        }
+
+        [Fact]
         public void PhotoViewerRemovalDeletesItsProgramFolders()
         {
             using (var run = new RunFolder())
