@@ -257,7 +257,7 @@ namespace Win8Reducer
 						{
 							if (updateNode.ChildNodes[0].InnerText != "none")
 							{
-								this.Updates_TextBox_Version.Text = "  " + updateNode.ChildNodes[0].InnerText;
+								this.Invoke((MethodInvoker)delegate { this.Updates_TextBox_Version.Text = "  " + updateNode.ChildNodes[0].InnerText; });
 								if (this.WR8_VIP != "1")
 								{
 									DialogResult dialogResult = MessageBox.Show(" Do you want to open the WinReducer Website to download the update ?", "NEW UPDATE", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
@@ -279,26 +279,23 @@ namespace Win8Reducer
 								}
 								else
 								{
-									this.ClientSize = new Size(403, 383);
+									this.Invoke((MethodInvoker)delegate { this.ClientSize = new Size(403, 383); });
 									DialogResult dialogResult = MessageBox.Show(" Do you want to proceed to download ?", "NEW UPDATE", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
 									if (dialogResult == DialogResult.Yes)
 									{
 										WebClient zipClient = new WebClient();
-										this.Text = "Downloading Updates ... Please wait ...";
+										this.Invoke((MethodInvoker)delegate { this.Text = "Downloading Updates ... Please wait ..."; });
 										this.bGW_Download.ReportProgress(33);
-										if (updateNode.ChildNodes[0].InnerText.Contains(" (alpha)"))
+										string zipName = "WinReducer8_" + updateNode.ChildNodes[0].InnerText.Replace(" (alpha)", "") + ".zip";
+										if (zipName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0 || Path.GetFileName(zipName) != zipName)
 										{
-											string zipName = "WinReducer8_" + updateNode.ChildNodes[0].InnerText.Replace(" (alpha)", "") + ".zip";
-											if (zipName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0 || Path.GetFileName(zipName) != zipName)
-											{
-												throw new InvalidDataException("The version in the update notice is not a valid file name.");
-											}
-											if (File.Exists(zipName))
-											{
-												File.Delete(zipName);
-											}
-											zipClient.DownloadFile("http://downloads.example/uploads/1/4/0/2/14027261/winreducer8.zip", zipName);
+											throw new InvalidDataException("The version in the update notice is not a valid file name.");
 										}
+										if (File.Exists(zipName))
+										{
+											File.Delete(zipName);
+										}
+										zipClient.DownloadFile("http://downloads.example/uploads/1/4/0/2/14027261/winreducer8.zip", zipName);
 										this.bGW_Download.ReportProgress(33);
 										MessageBox.Show("Exit and launch the new build from this folder :\n\n\"" + Directory.GetCurrentDirectory() + "\"", "DOWNLOADED SUCCESSFULLY", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 									}
@@ -326,7 +323,7 @@ namespace Win8Reducer
 						}
 						this.BGW = "0";
 						MessageBox.Show("WinReducer 8 encountered a problem connecting server !\n\n Please try again later, Sorry for the inconvenient ...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-						this.Close();
+						this.BeginInvoke(new MethodInvoker(this.Close));
 					}
 				}
 				else
@@ -361,6 +358,11 @@ namespace Win8Reducer
 
 		private void Update_Exit()
 		{
+			if (this.InvokeRequired)
+			{
+				this.BeginInvoke(new MethodInvoker(this.Update_Exit));
+				return;
+			}
 			if (File.Exists("APPS/Update.xml"))
 			{
 				File.Delete("APPS/Update.xml");

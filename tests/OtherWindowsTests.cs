@@ -221,13 +221,16 @@ namespace Reducer.Tests
                 WriteConfig(run, version);
                 try
                 {
+                    // The check runs on a worker thread, which may ask with message boxes, but the
+                    // window itself must be changed and closed on its own thread.
+                    Control.CheckForIllegalCrossThreadCalls = captions.Length == 0;
                     Form5 update = Open<Form5>();
                     Ui.PumpUntil(() => update.IsDisposed || !update.Visible);
                     Assert.Equal(captions, boxes.Captions);
                     Assert.Equal(captions.Length == 0 ? "" : "  v0.56 (alpha)", Ui.Get<TextBox>(update, "Updates_TextBox_Version").Text);
                     Assert.False(File.Exists(run.File("APPS", "Update.xml")));
                 }
-                finally { Ui.CloseAll(); }
+                finally { Control.CheckForIllegalCrossThreadCalls = false; Ui.CloseAll(); }
             }
         }
 
